@@ -1,9 +1,7 @@
 using System;
-using Assets.SimpleAndroidNotifications;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using Assets.SimpleAndroidNotifications.Internals;
 using System.Text;
 using DG.Tweening;
 

@@ -210,7 +210,7 @@ public partial class Event : MonoBehaviour
     /// </summary>
     public void event_38()
     {
-        string GrouponNumber = IdolGroup.NowGroup_N;
+        string GrouponNumber = IdolGroup.NowGroup_N.ToString();
         string GroupFanName;
         GroupFanName = PlayerPrefs.GetString("FanClubName_" + GrouponNumber);
         Group_talk_t.text = string.Format("{0}", text_controll.data[984][setting_controll.lang_int]);

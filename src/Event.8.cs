@@ -5,10 +5,8 @@ using UnityEngine.UI;
 /// Writes Price_living into Price_t as grouped large-number text, colours losses red, and plays a
 /// sound for the result.
 /// </summary>
-public class Event : MonoBehaviour
+public partial class Event : MonoBehaviour
 {
-    public long Price_living;
-    public Text Price_t;
 
     public void money_text()
     {

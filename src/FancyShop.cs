@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using System;
 
 #if UNITY_EDITOR 
-using UnityEditor;
 #endif
 
 public class FancyShop : MonoBehaviour

@@ -4,7 +4,6 @@ using UnityEngine.SocialPlatforms;
 using GooglePlayGames;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.SocialPlatforms.GameCenter;
 using System.Xml;
 using System.Xml.Serialization;
 

@@ -317,12 +317,12 @@ public class Inventory : MonoBehaviour
             if(!HairPart)
             {
                 ResetBtnT.text = string.Format("{0}",
-                    text_controll.data[172][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
+                    (string)text_controll.data[172][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
             }
             if (HairPart)
             {
                 ResetBtnT.text = string.Format("{0}",
-                   text_controll.data[171][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
+                   (string)text_controll.data[171][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
             }
         }
         else
@@ -330,13 +330,13 @@ public class Inventory : MonoBehaviour
             if (!SHairPart)
             {
                 ResetBtnT.text = string.Format("{0}",
-                    text_controll.data[781][setting_controll.lang_int] +
+                    (string)text_controll.data[781][setting_controll.lang_int] +
                     text_controll.data[172][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
             }
             if (SHairPart)
             {
                 ResetBtnT.text = string.Format("{0}",
-                    text_controll.data[781][setting_controll.lang_int] + 
+                    (string)text_controll.data[781][setting_controll.lang_int] + 
                     text_controll.data[171][setting_controll.lang_int] + text_controll.data[1608][setting_controll.lang_int]);
             }
         }

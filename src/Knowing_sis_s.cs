@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using UI;
-using UnityEngine.Audio;
 using UnityEngine.Advertisements;
 
 /// <summary>

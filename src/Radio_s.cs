@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
-using UnityEngine.Networking;
 using DG.Tweening;
 
 /// <summary>

@@ -535,7 +535,7 @@ public class cashshop_controll : MonoBehaviour
     public static void AdsResult_8()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 20L;
+        Money_controll.alone += 20;
         Money_controll.G_controll();
         if (cashshop_controll.ad_Number == 1)
         {
@@ -631,7 +631,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 1;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 50L;
+        BuyOrNot_controll.Amount_alone = 50;
         InstantBuyOrNot();
     }
 
@@ -650,7 +650,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 2;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 100L;
+        BuyOrNot_controll.Amount_alone = 100;
         InstantBuyOrNot();
     }
 
@@ -666,7 +666,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 3;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 200L;
+        BuyOrNot_controll.Amount_alone = 200;
         InstantBuyOrNot();
     }
 
@@ -682,7 +682,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 4;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 400L;
+        BuyOrNot_controll.Amount_alone = 400;
         InstantBuyOrNot();
     }
 
@@ -698,7 +698,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 5;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 800L;
+        BuyOrNot_controll.Amount_alone = 800;
         InstantBuyOrNot();
     }
 
@@ -714,7 +714,7 @@ public class cashshop_controll : MonoBehaviour
         cashshop_controll.BuyMoney_i = 6;
         BuyOrNot_controll.BuyOrNot_N = 8;
         BuyOrNot_controll.MonOrGem_i = 1;
-        BuyOrNot_controll.Amount_alone = 8000L;
+        BuyOrNot_controll.Amount_alone = 8000;
         InstantBuyOrNot();
     }
 
@@ -731,70 +731,70 @@ public class cashshop_controll : MonoBehaviour
     public static void btn_gam_1()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 500L;
+        Money_controll.alone += 500;
         Money_controll.G_controll();
     }
 
     public static void btn_gam_2()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 2500L;
+        Money_controll.alone += 2500;
         Money_controll.G_controll();
     }
 
     public static void btn_gam_3()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 5000L;
+        Money_controll.alone += 5000;
         Money_controll.G_controll();
     }
 
     public static void btn_gam_4()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 25000L;
+        Money_controll.alone += 25000;
         Money_controll.G_controll();
     }
 
     public static void btn_gam_5()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.alone += 50000L;
+        Money_controll.alone += 50000;
         Money_controll.G_controll();
     }
 
     public static void btn_Pinkgam_1()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.idol += 2500L;
+        Money_controll.idol += 2500;
         Money_controll.G_controll();
     }
 
     public static void btn_Pinkgam_2()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.idol += 5000L;
+        Money_controll.idol += 5000;
         Money_controll.G_controll();
     }
 
     public static void btn_Pinkgam_3()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.idol += 10000L;
+        Money_controll.idol += 10000;
         Money_controll.G_controll();
     }
 
     public static void btn_Pinkgam_4()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.idol += 50000L;
+        Money_controll.idol += 50000;
         Money_controll.G_controll();
     }
 
     public static void btn_Pinkgam_5()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        Money_controll.idol += 100000L;
+        Money_controll.idol += 100000;
         Money_controll.G_controll();
     }
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using AssemblyCSharp;
 using System.Xml;
 
 public partial class coupon_controll : MonoBehaviour

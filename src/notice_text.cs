@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System.Text;
-using SimpleJSON;
-using UnityEngine.iOS;
 using UnityEngine.Purchasing;
 
 /// <summary>

@@ -334,9 +334,9 @@ public class play_gift : MonoBehaviour {
 
 		if (RoomMateType == 0) {
 			if (BothFriend == 1) {
-				content_text.text = string.Format ("{0} +{1}\n{2}", StageName + text_controll.data [549] [setting_controll.lang_int] + " " + LanguageNative.instance.GetText (Type_st), SupportPoint + text_controll.data [727] [setting_controll.lang_int], StageName + text_controll.data[1035][setting_controll.lang_int] + " " + Play_gift_Idol.SecondIdolStageName + text_controll.data[1032][setting_controll.lang_int] + " " + text_controll.data[1595][setting_controll.lang_int]);
+				content_text.text = string.Format ("{0} +{1}\n{2}", StageName + text_controll.data [549] [setting_controll.lang_int] + " " + LanguageNative.instance.GetText (Type_st), SupportPoint + (string)text_controll.data [727] [setting_controll.lang_int], StageName + text_controll.data[1035][setting_controll.lang_int] + " " + Play_gift_Idol.SecondIdolStageName + text_controll.data[1032][setting_controll.lang_int] + " " + text_controll.data[1595][setting_controll.lang_int]);
 			} else {
-				content_text.text = string.Format ("{0} +{1}", StageName + text_controll.data [549] [setting_controll.lang_int] + " " + LanguageNative.instance.GetText (Type_st), SupportPoint + text_controll.data [727] [setting_controll.lang_int]);
+				content_text.text = string.Format ("{0} +{1}", StageName + text_controll.data [549] [setting_controll.lang_int] + " " + LanguageNative.instance.GetText (Type_st), SupportPoint + (string)text_controll.data [727] [setting_controll.lang_int]);
 			}
 		}
 		if (RoomMateType == 1 || RoomMateType == 2 || RoomMateType == 3 || RoomMateType == 4) {

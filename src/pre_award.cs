@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GoogleMobileAds.Api;
 using System;
 using DG.Tweening;
 

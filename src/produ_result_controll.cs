@@ -3,7 +3,6 @@ using UnityEngine.SocialPlatforms;
 using GooglePlayGames;
 using System;
 using System.Text;
-using TMPro;        //추가
 using UnityEngine.UI;
 using UnityEngine.Purchasing ;
 

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using LLFBackendScripts;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

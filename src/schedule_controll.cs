@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
-using UnityEngine.Serialization;
 
 
 public class schedule_controll : MonoBehaviour

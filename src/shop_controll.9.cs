@@ -5,23 +5,9 @@ using UnityEngine.UI;
 /// Shop screen controller. It formats item prices into grouped number units and delivers the three
 /// one-time starter packs. A pack grants currency, then draws a trainee from a fixed number range.
 /// </summary>
-public class shop_controll : MonoBehaviour
+public partial class shop_controll : MonoBehaviour
 {
-    public Button starter1Button;
-    public Button starter2Button;
-    public Button starter3Button;
-    public Text starter1Text;
-    public Text starter2Text;
-    public Text starter3Text;
-    public GameObject _child;
-    public  GameObject _child2;
-
-    float fan_f = 0;
     public static long[] furni_price = new long[9];
-    public long[] concept_price;
-
-    public Text[] concept_price_T;
-    public Text[] furni_price_Text;
 
     //소장품 판매가 텍스트
     public void money_text_2()
