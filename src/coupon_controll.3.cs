@@ -817,7 +817,7 @@ public partial class coupon_controll : MonoBehaviour
         PlayerPrefs.SetInt("NewItemPackage", NewItemPackage);
         PlayerPrefs.SetInt("PMLOUNSEY", PMLOUNSEY);
         PlayerPrefs.SetInt("GSSETSIX", GSSETSIX);
-        PlayerPrefs.SetInt("LANVERA_7", LANVERA_7);
+        PlayerPrefs.SetInt("HOJUN_7", HOJUN_7);
         PlayerPrefs.SetInt("SSOSORRYBUG", SSOSORRYBUG);
         PlayerPrefs.SetInt("GSSETRA", GSSETRA);
         PlayerPrefs.SetInt("GSSETRBA", GSSETRBA);

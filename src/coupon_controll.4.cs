@@ -21,7 +21,7 @@ public partial class coupon_controll : MonoBehaviour {
         buff_ads_delet = PlayerPrefs.GetInt("buff_ads_delet");
         // This key name comes from Main_controll.key3 rather than a literal, so renaming that
         // constant changes which saved value is read here.
-        lemonjam_gems50=PlayerPrefs.GetInt(Main_controll.key3,0);
+        zalrelix_gems50=PlayerPrefs.GetInt(Main_controll.key3,0);
         Zyum4UuVVKbyT9 = PlayerPrefs.GetInt("Zyum4UuVVKbyT9",0);
         zYcx9jZ3uTuWqe = PlayerPrefs.GetInt("zYcx9jZ3uTuWqe",0);
         DwUL38qXIebm6H = PlayerPrefs.GetInt("DwUL38qXIebm6H",0);
@@ -64,7 +64,7 @@ public partial class coupon_controll : MonoBehaviour {
         PMLOUNSEY = PlayerPrefs.GetInt("PMLOUNSEY");
         
         GSSETSIX= PlayerPrefs.GetInt("GSSETSIX");
-        LANVERA_7= PlayerPrefs.GetInt("LANVERA_7");
+        HOJUN_7= PlayerPrefs.GetInt("HOJUN_7");
         SSOSORRYBUG= PlayerPrefs.GetInt("SSOSORRYBUG");
         GSSETRA= PlayerPrefs.GetInt("GSSETRA");
         GSSETRBA = PlayerPrefs.GetInt("GSSETRBA");

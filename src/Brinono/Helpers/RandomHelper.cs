@@ -94,7 +94,7 @@ namespace Brinono.Helpers {
 
         /// <summary> 取整數亂數向量 </summary>
         public static Vector3 RandomVector3Int(Vector3 min, Vector3 max) {
-            return RandomVector3((int)min.x, (int)min.y, (int)min.z, (int)max.x, (int)max.y, (int)max.z);
+            return RandomVector3Int((int)min.x, (int)min.y, (int)min.z, (int)max.x, (int)max.y, (int)max.z);
         }
 
         /// <summary> 取整數亂數向量 </summary>

@@ -1,0 +1,59 @@
+// The engine's part of the start: the scenes that Unity would load from scene files, written as the list
+// of root objects and the components that the game's start code looks up by name. Used by Program and
+// by the tests, so both start the game the same way.
+using UnityEngine;
+
+public static class GameScenes
+{
+    public const string First = "Splash";
+    public const string Main = "HomeScene";
+    public const float SplashSeconds = 8f;
+
+    // Object path, then its components in the order the scene holds them (Awake runs in this order).
+    static readonly string[][] MainObjects =
+    {
+        new[] { "Main Camera", "Camera" },
+        new[] { "BGM_cont", "AudioSource", "audio_controll" },
+        new[] { "Effect_sound", "AudioSource" },
+        new[] { "Extra_sound", "AudioSource" },
+        new[] { "Extra_sound_2", "AudioSource" },
+        new[] { "LanguageNative", "LanguageNative" },
+        new[] { "Text_cont", "text_controll", "date_controll" },
+        new[] { "Canvas", "Canvas", "canvas_controll" },
+        new[] { "Main_panel", "MainPlayerprefs", "xmlcont", "Main_controll", "Event_controller", "week_event_controll", "CallTime", "Tutorial_controll" },
+        new[] { "Money_panel", "Money_controll" },
+        new[] { "INFO", "Company_controll" },
+        new[] { "talk_box", "talk_box_controll" },
+        new[] { "PlugInCONT", "PlugIn_controller", "UnityAds_controller" },
+    };
+
+    // Named parts of the main screen that the start code finds with GameObject.Find, with the UI parts it reads.
+    // Named parts of the main screen that the start code finds with GameObject.Find.
+    static readonly string[] MainParts =
+    {
+        "award_icon", "award_icon_Image", "award_Text", "Office_Parent", "Menu_bottom", "no_money", "MMoney_text", "concert", "schedule", "_Concert_sell",
+        "producing",
+        "schedule_img",
+    };
+
+    public static void Register()
+    {
+        StandInPlayer.RegisterScene(First, 0, BuildSplash);
+        StandInPlayer.RegisterScene(Main, 1, BuildMain);
+    }
+
+    static void BuildSplash()
+    {
+        StandInPlayer.Place<CanvasGroup>("Splash");
+        StandInPlayer.Place<SplashStartAnimation>("Splash").isZalrelixVersion = true;
+    }
+
+    static void BuildMain()
+    {
+        foreach (string[] o in MainObjects) StandInPlayer.Part(o[0]);
+        GameObject.Find("Main Camera").tag = "MainCamera";
+        foreach (string[] o in MainObjects)
+            for (int i = 1; i < o.Length; i++) StandInPlayer.Place(o[0], o[i]);
+        foreach (string part in MainParts) StandInPlayer.Part(part);
+    }
+}

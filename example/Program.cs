@@ -1,0 +1,61 @@
+// The start: does the engine's part of starting the game and no more. It registers the first scene
+// (the splash) and the main scene, runs the frames, then reads typed commands, one a line:
+//   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it
+//   add <object> <Component>                  what an unwritten prefab would carry, placed as in a scene
+//   key <KeyCode>                             a key press during the next frame (the back key is Escape)
+//   wait <seconds>                            runs the player loop
+//   pref <key>                                prints a saved value
+//   quit
+// The save lives in the folder given as the first argument (default ./save), so a second start keeps it.
+using System;
+using System.IO;
+using UnityEngine;
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        StandInPlayer.EchoToConsole = true;
+        StandInPlayer.Reset(Path.GetFullPath(args.Length > 0 ? args[0] : "save"));
+        GameScenes.Register();
+        StandInPlayer.LoadScene(GameScenes.First);
+        StandInPlayer.Run(GameScenes.SplashSeconds);
+        string line;
+        while ((line = Console.ReadLine()) != null && !StandInPlayer.QuitRequested)
+        {
+            string[] w = line.Trim().Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) continue;
+            try
+            {
+                switch (w[0])
+                {
+                    case "quit": StandInPlayer.SavePrefs(); return;
+                    case "wait": StandInPlayer.Run(float.Parse(w[1])); break;
+                    case "key": StandInPlayer.PressKey(Enum.Parse<KeyCode>(w[1])); StandInPlayer.Frame(); break;
+                    case "add": StandInPlayer.Place(w[1], w[2]); StandInPlayer.Frame(); break;
+                    case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
+                    case "tap":
+                        string[] cm = w[2].Split('.');
+                        object r = StandInPlayer.Tap(w[1], cm[0], cm[1], w.Length > 3 ? w[3] : null);
+                        if (r != null) Console.WriteLine("-> " + r);
+                        StandInPlayer.Frame();
+                        break;
+                    default: Console.WriteLine("unknown command: " + w[0]); break;
+                }
+            }
+            catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
+            {
+                Console.WriteLine("bad command: " + e.Message);
+            }
+        }
+        StandInPlayer.SavePrefs();
+    }
+
+    static string Pref(string key)
+    {
+        if (!PlayerPrefs.HasKey(key)) return "(none)";
+        if (PlayerPrefs.GetInt(key, int.MinValue) != int.MinValue) return PlayerPrefs.GetInt(key).ToString();
+        float f = PlayerPrefs.GetFloat(key, float.NaN);
+        return float.IsNaN(f) ? "\"" + PlayerPrefs.GetString(key) + "\"" : f.ToString();
+    }
+}

@@ -1,0 +1,218 @@
+// Stand-in for UnityEngine (Unity engine): what the Unity editor/player does from outside the game's scripts
+// (load scenes, attach components as a scene file would, run frames, deliver a button click or a key press).
+// The only class the host programs (example/ and tests/) use besides the game.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class StandInPlayer
+    {
+        static readonly List<string> s_Log = new List<string>();
+        static int s_Exceptions;
+        internal static bool s_QuitRequested;
+
+        public static float FrameTime { get; set; } = 0.05f;
+        public static List<string> Log => s_Log;
+        public static bool EchoToConsole { get; set; }
+        public static int Exceptions => s_Exceptions;
+        public static bool QuitRequested => s_QuitRequested;
+        public static NetworkReachability Reachability { get; set; } = NetworkReachability.NotReachable;
+
+        internal static void AddLog(string line)
+        {
+            s_Log.Add(line);
+            if (EchoToConsole) Console.WriteLine(line);
+        }
+
+        internal static void ReportException(Exception e)
+        {
+            if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+            s_Exceptions++;
+            string line = e.GetType().Name + ": " + e.Message;
+            int shown = 0;
+            foreach (string frame in (e.StackTrace ?? "").Split('\n'))
+            {
+                string f = frame.Trim();
+                if (f.Length == 0 || f.StartsWith("at System.Reflection.") || f.StartsWith("---")) continue;
+                line += "\n  " + f;
+                if (++shown == 4) break;
+            }
+            AddLog(line);
+        }
+
+        public static void Reset(string dataPath = null)
+        {
+            StandInEngine.Clear();
+            Resources.Clear();
+            Time.s_Time = Time.s_UnscaledTime = 0;
+            Time.s_DeltaTime = Time.s_UnscaledDeltaTime = 0f;
+            Time.s_TimeScale = 1f;
+            Input.s_Pending.Clear();
+            Input.s_Down.Clear();
+            s_Exceptions = 0;
+            s_Log.Clear();
+            s_QuitRequested = false;
+            Reachability = NetworkReachability.NotReachable;
+            SetSeed(0);
+            if (dataPath == null)
+                dataPath = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataPath);
+            Application.s_DataPath = dataPath;
+            PlayerPrefs.Load();
+        }
+
+        public static void RegisterScene(string name, int buildIndex, Action build)
+        {
+            StandInEngine.s_Scenes.RemoveAll(s => s.name == name);
+            StandInEngine.s_Scenes.Add((name, buildIndex, build));
+        }
+
+        public static void LoadScene(string name)
+        {
+            SceneManagement.SceneManager.LoadScene(name);
+            Frame();
+        }
+
+        public static void Frame() => StandInEngine.RunFrame(FrameTime);
+
+        public static void Run(float seconds)
+        {
+            int frames = (int)Math.Ceiling(seconds / FrameTime - 1e-4);
+            for (int i = 0; i < frames; i++) Frame();
+        }
+
+        public static void PressKey(KeyCode key) => Input.s_Pending.Add(key);
+
+        public static void SetSeed(int seed) => Random.s_Rng = new System.Random(seed);
+
+        public static void SavePrefs() => PlayerPrefs.Save();
+
+        public static T Place<T>(string objectPath) where T : Component => (T)Place(objectPath, typeof(T));
+
+        public static Component Place(string objectPath, string componentTypeName) => Place(objectPath, FindType(componentTypeName));
+
+        static Component Place(string objectPath, Type type)
+        {
+            GameObject go = StandInEngine.Find(objectPath, false) ?? MakePath(objectPath);
+            return StandInEngine.AddComponent(go, type, FillFields);
+        }
+
+        // A named part of a scene (found or made), holding the engine components the game asks it for.
+        public static GameObject Part(string objectPath) => StandInEngine.Find(objectPath, false) ?? MakePath(objectPath);
+
+        static GameObject MakePath(string path)
+        {
+            GameObject cur = null;
+            foreach (string part in path.Split('/'))
+            {
+                if (part.Length == 0) continue;
+                GameObject next = cur == null ? StandInEngine.Find("/" + part, false) : cur.transform.Find(part)?.gameObject;
+                if (next == null)
+                {
+                    next = new GameObject(part) { m_SceneBlank = true };
+                    if (cur != null) next.transform.SetParent(cur.transform, false);
+                }
+                cur = next;
+            }
+            return cur;
+        }
+
+        static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+
+        static Type FindType(string name)
+        {
+            if (s_Types.TryGetValue(name, out Type found)) return found;
+            for (int pass = 0; pass < 2 && found == null; pass++)
+            {
+                if (pass == 1)
+                    try { Assembly.Load("Assembly-CSharp"); } catch (Exception) { }
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type[] types;
+                    try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+                    foreach (Type t in types)
+                        if (t != null && (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t)) { found = t; break; }
+                    if (found != null) break;
+                }
+            }
+            if (found == null) throw new ArgumentException("No component type named " + name);
+            s_Types[name] = found;
+            return found;
+        }
+
+        // What a scene file would have set: every unassigned serialized field holding an engine object gets a blank
+        // one named after the field (GameObjects and components on new children of the placed object); arrays
+        // without a size get 150 slots, and empty slots are filled. Fields of the game's own script types are left for
+        // the game to link; plain arrays (numbers, strings) without a size get 150 slots too.
+        static void FillFields(Component c)
+        {
+            for (Type t = c.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+                    Type ft = f.FieldType;
+                    if (ft.IsArray && ft.GetArrayRank() == 1 && Fillable(ft.GetElementType()))
+                    {
+                        var arr = (Array)f.GetValue(c) ?? Array.CreateInstance(ft.GetElementType(), 150);
+                        for (int i = 0; i < arr.Length; i++)
+                            if (!(arr.GetValue(i) as Object)) arr.SetValue(Blank(ft.GetElementType(), f.Name + "_" + i, c), i);
+                        f.SetValue(c, arr);
+                    }
+                    else if (ft.IsArray && ft.GetArrayRank() == 1 && f.GetValue(c) == null && (ft.GetElementType().IsPrimitive || ft.GetElementType() == typeof(string)))
+                        f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 150));
+                    else if (Fillable(ft) && !(f.GetValue(c) as Object))
+                        f.SetValue(c, Blank(ft, f.Name, c));
+                }
+        }
+
+        static bool Fillable(Type t) =>
+            t == typeof(GameObject) ||
+            (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Object).Assembly && (!t.IsAbstract || typeof(Transform).IsAssignableFrom(t))) ||
+            (typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Object));
+
+        static Object Blank(Type t, string name, Component owner)
+        {
+            if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+            {
+                var child = new GameObject(name) { m_SceneBlank = true };
+                child.transform.SetParent(owner.transform, false);
+                if (t == typeof(GameObject)) return child;
+                if (typeof(Transform).IsAssignableFrom(t)) return child.transform;
+                return child.AddComponent(t);
+            }
+            var asset = (Object)Activator.CreateInstance(t, true);
+            asset.name = name;
+            return asset;
+        }
+
+        public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
+        {
+            GameObject go = StandInEngine.Find(objectPath, false) ?? throw new ArgumentException("No object " + objectPath);
+            Component target = null;
+            foreach (Component c in go.m_Components)
+                for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)
+                    if (t.Name == componentTypeName || t.FullName == componentTypeName) target = c;
+            if (target == null) throw new ArgumentException("No component " + componentTypeName + " on " + objectPath);
+            int argc = arg == null ? 0 : 1;
+            MethodInfo m = null;
+            foreach (MethodInfo mi in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public))
+                if (mi.Name == method && mi.GetParameters().Length == argc) { m = mi; break; }
+            if (m == null) throw new ArgumentException("No public method " + method + " with " + argc + " argument(s) on " + componentTypeName);
+            object[] args = null;
+            if (argc == 1)
+            {
+                Type pt = m.GetParameters()[0].ParameterType;
+                object value;
+                if (pt == typeof(string)) value = arg;
+                else if (pt.IsEnum) value = Enum.Parse(pt, arg, true);
+                else value = Convert.ChangeType(arg, pt, CultureInfo.InvariantCulture);
+                args = new[] { value };
+            }
+            return StandInEngine.Call(target, m, args);
+        }
+    }
+}
