@@ -21,7 +21,7 @@ public static class GameScenes
         new[] { "Text_cont", "text_controll", "date_controll" },
         new[] { "Canvas", "Canvas", "canvas_controll" },
         new[] { "Main_panel", "MainPlayerprefs", "xmlcont", "Main_controll", "Event_controller", "week_event_controll", "CallTime", "Tutorial_controll" },
-        new[] { "Money_panel", "Money_controll" },
+        new[] { "Money_panel", "Money_controll", "SNS_controll" },
         new[] { "INFO", "Company_controll" },
         new[] { "talk_box", "talk_box_controll" },
         new[] { "PlugInCONT", "PlugIn_controller", "UnityAds_controller" },
@@ -34,6 +34,11 @@ public static class GameScenes
         "award_icon", "award_icon_Image", "award_Text", "Office_Parent", "Menu_bottom", "no_money", "MMoney_text", "concert", "schedule", "_Concert_sell",
         "producing",
         "schedule_img",
+        "SNS_parent",
+        "content",
+        "_Album_sell", "Menu_top",
+        "event_panel",
+        "bbtn_money", "bbtn_gam", "bbtn_pinkgam",
     };
 
     public static void Register()
@@ -54,6 +59,11 @@ public static class GameScenes
         GameObject.Find("Main Camera").tag = "MainCamera";
         foreach (string[] o in MainObjects)
             for (int i = 1; i < o.Length; i++) StandInPlayer.Place(o[0], o[i]);
+        // The scene's links between its objects: the canvas holds the text and company scripts.
+        canvas_controll canvas = GameObject.Find("Canvas").GetComponent<canvas_controll>();
+        canvas._text_controll = GameObject.Find("Text_cont").GetComponent<text_controll>();
+        canvas._company_controll = GameObject.Find("INFO").GetComponent<Company_controll>();
         foreach (string part in MainParts) StandInPlayer.Part(part);
+        GameObject.Find("concert").tag = "tuto_concert";   // the concert button, which the concert screens find by tag
     }
 }

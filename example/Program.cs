@@ -1,7 +1,7 @@
 // The start: does the engine's part of starting the game and no more. It registers the first scene
 // (the splash) and the main scene, runs the frames, then reads typed commands, one a line:
 //   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it
-//   add <object> <Component>                  what an unwritten prefab would carry, placed as in a scene
+//   add <object> <Component>[,<Component>..]  what an unwritten prefab would carry, placed as in a scene
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
 //   wait <seconds>                            runs the player loop
 //   pref <key>                                prints a saved value
@@ -32,7 +32,7 @@ public static class Program
                     case "quit": StandInPlayer.SavePrefs(); return;
                     case "wait": StandInPlayer.Run(float.Parse(w[1])); break;
                     case "key": StandInPlayer.PressKey(Enum.Parse<KeyCode>(w[1])); StandInPlayer.Frame(); break;
-                    case "add": StandInPlayer.Place(w[1], w[2]); StandInPlayer.Frame(); break;
+                    case "add": foreach (string c in w[2].Split(',')) StandInPlayer.Place(w[1], c); StandInPlayer.Frame(); break;
                     case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
                     case "tap":
                         string[] cm = w[2].Split('.');

@@ -154,10 +154,9 @@ public class AwardCeremonyMC_s : MonoBehaviour {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
         if (schedule_controll.choice_N[0] == 0) {
-            // The schedule marks this job with code 34 and the chosen idol in index 3 of choice_N
-            // and choice_N_Idol_N, whichever money slot is filled.
-            schedule_controll.choice_N[3] = 34;
-            schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+            // The schedule marks this job with code 34 and the chosen idol in the slot it fills.
+            schedule_controll.choice_N[0] = 34;
+            schedule_controll.choice_N_Idol_N[0] = SoloIdol_N;
             // The button is greyed out and disabled so a second click in the same week cannot fill
             // another slot.
             btn.GetComponent<Button>().enabled = false;
@@ -184,8 +183,8 @@ public class AwardCeremonyMC_s : MonoBehaviour {
             }
         }
         else if (schedule_controll.choice_N[1] == 0) {
-            schedule_controll.choice_N[3] = 34;
-            schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+            schedule_controll.choice_N[1] = 34;
+            schedule_controll.choice_N_Idol_N[1] = SoloIdol_N;
             btn.GetComponent<Button>().enabled = false;
             btn.GetComponent<Image>().color = new Color32(130, 130, 130, 255);
 
@@ -207,8 +206,8 @@ public class AwardCeremonyMC_s : MonoBehaviour {
             }
         }
         else if (schedule_controll.choice_N[2] == 0) {
-            schedule_controll.choice_N[3] = 34;
-            schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+            schedule_controll.choice_N[2] = 34;
+            schedule_controll.choice_N_Idol_N[2] = SoloIdol_N;
             btn.GetComponent<Button>().enabled = false;
             btn.GetComponent<Image>().color = new Color32(130, 130, 130, 255);
 

@@ -294,11 +294,11 @@ public class CONCERT_RATIO : MonoBehaviour
 	{
 		DebugExtension.DebugLog("ResetConcertData");
 		PlayerPrefs.SetInt("member_N", 0);
-		Concert.ConcertMember.Clear();
 		for (int i = 0; i < Concert.ConcertMember.Count; i++)
 		{
 			PlayerPrefs.SetString("ConcertMemberNumber" + i, null);
 		}
+		Concert.ConcertMember.Clear();
 	}
 
 	public void Exit_Btn()

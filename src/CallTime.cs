@@ -164,6 +164,7 @@ public class CallTime : MonoBehaviour
         {
             PlayerPrefs.SetInt("TodayReview", 0);
             Main_controll.ResetDqQuest();
+            Main_controll.Attendance_open();
             if (Tutorial_controll.Tutorial_N != 0)
             {
                 // The 3-day absence flag is set only after the tutorial has begun, that is, when

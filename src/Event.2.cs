@@ -920,7 +920,7 @@ public partial class Event : MonoBehaviour {
         }
 
         if(Event_N == 44) {
-            event_Yes_Living();
+            event_Yes_Alone();
         }
     }
 

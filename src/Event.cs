@@ -550,8 +550,6 @@ public partial class Event : MonoBehaviour
             }
         }
 
-        // EventType 1 draws the head on Head_1 but still puts special hair on SpHair, not
-        // SpHair_1.
         if (EventType == 1)
         {
             if (BasicHairID == Basic_Hair)
@@ -567,19 +565,19 @@ public partial class Event : MonoBehaviour
             {
                 if (Sp_Hair == "Sh_co_3" || Sp_Hair == "Sh_p_3")
                 {
-                    SpHair.GetComponent<Animator>().enabled = true;
-                    SpHair.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + Sp_Hair);
+                    SpHair_1.GetComponent<Animator>().enabled = true;
+                    SpHair_1.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + Sp_Hair);
                 }
                 if (Sp_Hair != "Sh_co_3" && Sp_Hair != "Sh_p_3")
                 {
-                    SpHair.GetComponent<Animator>().enabled = false;
-                    SpHair.sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + Sp_Hair + "_b");
+                    SpHair_1.GetComponent<Animator>().enabled = false;
+                    SpHair_1.sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + Sp_Hair + "_b");
                 }
             }
             else
             {
-                SpHair.GetComponent<Animator>().enabled = false;
-                SpHair.sprite = Resources.Load<Sprite>("Character/Transperant");
+                SpHair_1.GetComponent<Animator>().enabled = false;
+                SpHair_1.sprite = Resources.Load<Sprite>("Character/Transperant");
             }
         }
 

@@ -930,9 +930,7 @@ public class Event_controller : MonoBehaviour {
 							Event.EventType=1;
 							Event.YesOrNot = 1;
 							NowEvent=true;
-							// Event_N here is 50, the same as the block above, while the flag
-							// written is eventFromIdol_51.
-							Event.Event_N=50;
+							Event.Event_N=51;
 							InstantEvent();
 							PlayerPrefs.SetInt("eventFromIdol_51",1);		
 							return;

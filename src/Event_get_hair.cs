@@ -123,8 +123,8 @@ public class Event_get_hair : MonoBehaviour {
     }
 
     /// <summary>
-    /// Claiming only opens the selection prefab; it does not reset the saved state or restart the
-    /// timer, so start_2 is expected to be called elsewhere.
+    /// Claiming only opens the selection prefab; its OK (HAIR_CLO_PAC_product.OkBtn) gives the chosen
+    /// item and restarts the timer through start_2.
     /// </summary>
     public void btn_click() {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();

@@ -26,8 +26,7 @@ public class GPGS_controll : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// GetComponent returns null if no xmlcont component is on this object. The field is not
-		// used in the code shown.
+		// GetComponent returns null if no xmlcont component is on this object. Save_GD_ios uses it.
 		_xmlcont = this.gameObject.GetComponent<xmlcont> ();
 	}
 	bool isSaving;
@@ -851,8 +850,7 @@ public class GPGS_controll : MonoBehaviour {
 			PlayerPrefs.SetInt ("Quest_Idol_N_20", int.Parse(node.SelectSingleNode ("Quest_Idol_N_20").InnerText));
 			PlayerPrefs.SetInt ("Quest_Idol_N_48", int.Parse(node.SelectSingleNode ("Quest_Idol_N_48").InnerText));
 
-			// The tag Complete_6_i is stored under the key Complete_6_ii.
-			PlayerPrefs.SetInt ("Complete_6_ii", int.Parse(node.SelectSingleNode ("Complete_6_i").InnerText));
+			PlayerPrefs.SetInt ("Complete_6_i", int.Parse(node.SelectSingleNode ("Complete_6_i").InnerText));
 			PlayerPrefs.SetInt ("Quest_Idol_N_28", int.Parse(node.SelectSingleNode ("Quest_Idol_N_28").InnerText));
 			PlayerPrefs.SetInt ("Quest_Idol_N_66", int.Parse(node.SelectSingleNode ("Quest_Idol_N_66").InnerText));
 			PlayerPrefs.SetInt ("Quest_Idol_N_81", int.Parse(node.SelectSingleNode ("Quest_Idol_N_81").InnerText));
@@ -1397,9 +1395,7 @@ public class GPGS_controll : MonoBehaviour {
 					}
 					if (node.SelectSingleNode ("ImNew" + numbers) != null) {
 						DebugExtension.DebugLog(node.SelectSingleNode ("ImNew" + numbers).InnerText);
-						// ImNew is parsed as an int but stored with SetFloat, so readers have to
-						// use GetFloat. For example, "1" is stored as 1.0.
-						PlayerPrefs.SetFloat ("ImNew" + numbers, int.Parse (node.SelectSingleNode ("ImNew" + numbers).InnerText));
+						PlayerPrefs.SetInt ("ImNew" + numbers, int.Parse (node.SelectSingleNode ("ImNew" + numbers).InnerText));
 					}
 
 				}
@@ -1598,8 +1594,8 @@ public class GPGS_controll : MonoBehaviour {
 	/// <summary>
 	/// Prepares a save by loading the local backup file into xmlDoc, requesting network time, and
 	/// then calling Save_GD_ios 0.1 seconds later. The short delay gives GetNetworkTime a frame or
-	/// so before the save step runs. Save_GD_ios has an empty body, so the only lasting effect here
-	/// is that xmlDoc is replaced with the file's contents.
+	/// so before the save step runs. Save_GD_ios writes the game into the backup file through the
+	/// xmlcont on this object, behind the saving notice (30).
 	/// </summary>
 	public void icloud_save(){
 		xmlDoc = new XmlDocument ();
@@ -1615,9 +1611,8 @@ public class GPGS_controll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Restores from the local backup: loads xmlDoc, runs Load_GD_ios, then reloads the active
-	/// scene one second later. Load_GD_ios only selects nodes and writes nothing, so PlayerPrefs
-	/// are not changed on this path.
+	/// Restores from the local backup: loads xmlDoc, runs Load_GD_ios (SetXmlGameData behind the
+	/// loading notice, 31), then reloads the active scene one second later.
 	/// </summary>
 	public void icloud_Load(){
 		xmlDoc = new XmlDocument ();
@@ -1637,10 +1632,17 @@ public class GPGS_controll : MonoBehaviour {
 	}
 
 	public void Save_GD_ios(){
+		notification_controll.notifi_N = 30;
+		Notification ();
+		_xmlcont.SaveFile ();
+		Noti.GetComponent<notification_controll> ().notifi_exit ();
 	}
 
 	public void Load_GD_ios(){
 		XmlNodeList GameData = xmlDoc.SelectNodes ("dataroot/GameDataControll/GameData");
+		notification_controll.notifi_N = 31;
+		Notification ();
+		SetXmlGameData ();
 	}
 
 }

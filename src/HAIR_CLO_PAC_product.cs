@@ -486,4 +486,21 @@ public class HAIR_CLO_PAC_product : MonoBehaviour
 			CheckBox.sprite = Resources.Load<Sprite> ("icon_45");
 		}
 	}
+
+	// OK of the event selection (EVENTHAIR_SELECT has no script of its own, so its button calls a tile): the
+	// chosen item is given as a bought package item is, the window closes and the two-hour wait starts again.
+	public void OkBtn()
+	{
+		if (Select_ItemType == 0) return;
+		HAIR_CLO_PAC_2 pac = gameObject.AddComponent<HAIR_CLO_PAC_2> ();
+		pac.enabled = false; // used for its grant only, so it never starts; removed below
+		HAIR_CLO_PAC_2.ResultHair_N = SelectEventHair_N;
+		HAIR_CLO_PAC_2.ResultClo_N = SelectEventClo_N;
+		if (Select_ItemType == 1) pac.CheckHair ();
+		if (Select_ItemType == 2) pac.CheckClo ();
+		Destroy (pac);
+		Select_ItemType = 0;
+		GameObject.Find ("event_get_hair(Clone)").GetComponent<Event_get_hair> ().start_2 ();
+		Destroy (GameObject.Find ("EVENTHAIR_SELECT(Clone)"));
+	}
 }

@@ -15,21 +15,15 @@ public class InApp_controller : MonoBehaviour, IStoreListener
     static bool initializing;
 
     /// <summary>
-    /// Store ids of every product the game sells. The first NumofConsumables are consumables, the
-    /// rest are bought once (buffs and packages) and come back with RestorePurchases.
+    /// Store ids (made-up names: the game gives none) of the products the game's code buys, all
+    /// consumables.
     /// </summary>
     public static string[] ProductID = new string[]
     {
-        "gems_500", "gems_2500", "gems_5000", "gems_25000", "gems_50000",                    // cashshop_controll.btn_gam_1..5
-        "pinkgems_2500", "pinkgems_5000", "pinkgems_10000", "pinkgems_50000", "pinkgems_100000", // cashshop_controll.btn_Pinkgam_1..5
         "costume_item",                                                                      // BuyConsumable7: one hair + clothes (HAIR_CLO_PAC_2)
         "costume_set_girl",                                                                  // BuyConsumable13: girls' theme set (FancyShop) or a contest group set
         "costume_set_boy",                                                                   // BuyConsumable14: boys' theme set (FancyShop)
-        "buff_exp", "buff_profit", "buff_speed", "buff_auto", "buff_ad", "buff_all",         // shop_controll buff shop
-        "starter_1", "starter_2", "starter_3",                                               // shop_controll starter packs
-        "hotsell"                                                                            // cash_sell_controll package
     };
-    const int NumofConsumables = 13;
 
     /// <summary>
     /// Price label of each product, at the product's index in ProductID; a shop fills only the
@@ -60,17 +54,17 @@ public class InApp_controller : MonoBehaviour, IStoreListener
 
     public void BuyConsumable7()
     {
-        BuyProductID(ProductID[10]);
+        BuyProductID(ProductID[0]);
     }
 
     public void BuyConsumable13()
     {
-        BuyProductID(ProductID[11]);
+        BuyProductID(ProductID[1]);
     }
 
     public void BuyConsumable14()
     {
-        BuyProductID(ProductID[12]);
+        BuyProductID(ProductID[2]);
     }
 
     public void RestorePurchases()
@@ -81,7 +75,7 @@ public class InApp_controller : MonoBehaviour, IStoreListener
             InitializePurchasing();
             return;
         }
-        // The bought-once products come back through ProcessPurchase.
+        // Bought-once products would come back through ProcessPurchase; the products above are all consumables.
         m_StoreExtensionProvider.GetExtension<IAppleExtensions>().RestoreTransactions(result =>
         {
             Debug.Log("RestorePurchases continuing: " + result);
@@ -103,7 +97,7 @@ public class InApp_controller : MonoBehaviour, IStoreListener
         ConfigurationBuilder builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
         for (int i = 0; i < ProductID.Length; i++)
         {
-            builder.AddProduct(ProductID[i], i < NumofConsumables ? ProductType.Consumable : ProductType.NonConsumable);
+            builder.AddProduct(ProductID[i], ProductType.Consumable);
         }
         UnityPurchasing.Initialize(this, builder);
     }
@@ -175,20 +169,6 @@ public class InApp_controller : MonoBehaviour, IStoreListener
 
     bool Grant(string id)
     {
-        switch (id)
-        {
-            case "gems_500": cashshop_controll.btn_gam_1(); return true;
-            case "gems_2500": cashshop_controll.btn_gam_2(); return true;
-            case "gems_5000": cashshop_controll.btn_gam_3(); return true;
-            case "gems_25000": cashshop_controll.btn_gam_4(); return true;
-            case "gems_50000": cashshop_controll.btn_gam_5(); return true;
-            case "pinkgems_2500": cashshop_controll.btn_Pinkgam_1(); return true;
-            case "pinkgems_5000": cashshop_controll.btn_Pinkgam_2(); return true;
-            case "pinkgems_10000": cashshop_controll.btn_Pinkgam_3(); return true;
-            case "pinkgems_50000": cashshop_controll.btn_Pinkgam_4(); return true;
-            case "pinkgems_100000": cashshop_controll.btn_Pinkgam_5(); return true;
-        }
-
         if (id == "costume_item")
         {
             // HAIR_CLO_PAC_2_Idol.BtnBuy set ResultHair_N and ResultClo_N before buying.
@@ -227,29 +207,6 @@ public class InApp_controller : MonoBehaviour, IStoreListener
                 case 8: fancy.BLUE_InAppItem_Boy(); return true;
             }
             return false;
-        }
-
-        if (id == "hotsell")
-        {
-            if (!GameObject.Find("cash_sell(Clone)")) return false;
-            GameObject.Find("cash_sell(Clone)").GetComponent<cash_sell_controll>().btn_click();
-            return true;
-        }
-
-        // Buffs and starter packs are sold in the shop.
-        if (!GameObject.Find("SHOP(Clone)")) return false;
-        shop_controll shop = GameObject.Find("SHOP(Clone)").GetComponent<shop_controll>();
-        switch (id)
-        {
-            case "buff_exp": shop.btn_buff_exp(); return true;
-            case "buff_profit": shop.btn_buff_profit(); return true;
-            case "buff_speed": shop.btn_buff_speed(); return true;
-            case "buff_auto": shop.btn_buff_auto(); return true;
-            case "buff_ad": shop.btn_buff_AD(); return true;
-            case "buff_all": shop.btn_buff_all(); return true;
-            case "starter_1": shop.StarterPACK_1(); return true;
-            case "starter_2": shop.StarterPACK_2(); return true;
-            case "starter_3": shop.StarterPACK_3(); return true;
         }
         return false;
     }

@@ -177,8 +177,8 @@ public class Inventory : MonoBehaviour
         _xmlcont.LoadFile();
         setting_controll.lang_int = PlayerPrefs.GetString("lang_int");
         text_controll.CustomProcess();
-        NumofSpHair = PlayerPrefs.GetInt("NumofSpHair", 0);
-        NumofSpClo = PlayerPrefs.GetInt("NumofSpClo", 0);
+        NumofSpHair = PlayerPrefs.GetInt("NumOfSHair", 0);
+        NumofSpClo = PlayerPrefs.GetInt("NumOfSClo", 0);
         
         NumOfHair = PlayerPrefs.GetInt("NumOfHair", 0);
         NumOfClo = PlayerPrefs.GetInt("NumOfClo", 0);

@@ -283,12 +283,12 @@ public class ATTENDANCE : MonoBehaviour
 			gem_effect ();
 
 			// The access-quest progress is read from PlayerPrefs and written back with 1 added, so
-			// it counts check-ins across sessions. The goal defaults to 10.
+			// it counts check-ins across sessions. The goal defaults to 5.
 			QUEST.TQ_8_GameAcess_pt = PlayerPrefs.GetFloat ("TQ_8_GameAcess_pt", 0);
 			QUEST.TQ_8_GameAcess_pt += 1;
 			PlayerPrefs.SetFloat ("TQ_8_GameAcess_pt", QUEST.TQ_8_GameAcess_pt);
 			QUEST.TQ_8_GameAcess_pt = PlayerPrefs.GetFloat ("TQ_8_GameAcess_pt", 0);
-			QUEST.TQ_8_GameAcess_max = PlayerPrefs.GetFloat ("TQ_8_GameAcess_max", 10);
+			QUEST.TQ_8_GameAcess_max = PlayerPrefs.GetFloat ("TQ_8_GameAcess_max", 5);
 			if (QUEST.TQ_8_GameAcess_pt >= QUEST.TQ_8_GameAcess_max) {
 			    PlayerPrefs.SetInt("Quest_Tq",1);        
                	 	GameObject.Find("Main_panel").GetComponent<Main_controll>().SetQuestNotice();
@@ -348,7 +348,7 @@ public class ATTENDANCE : MonoBehaviour
 		QUEST.TQ_8_GameAcess_pt += 1;
 		PlayerPrefs.SetFloat ("TQ_8_GameAcess_pt", QUEST.TQ_8_GameAcess_pt);
 		QUEST.TQ_8_GameAcess_pt = PlayerPrefs.GetFloat ("TQ_8_GameAcess_pt", 0);
-		QUEST.TQ_8_GameAcess_max = PlayerPrefs.GetFloat ("TQ_8_GameAcess_max", 10);
+		QUEST.TQ_8_GameAcess_max = PlayerPrefs.GetFloat ("TQ_8_GameAcess_max", 5);
 		if (QUEST.TQ_8_GameAcess_pt >= QUEST.TQ_8_GameAcess_max) {
 		    PlayerPrefs.SetInt("Quest_Tq",1);        
                  	GameObject.Find("Main_panel").GetComponent<Main_controll>().SetQuestNotice();

@@ -425,7 +425,7 @@ public class MainPlayerprefs : MonoBehaviour
         PlayerPrefs.SetInt("TopicList_" + 2, 29);
         PlayerPrefs.SetInt("TopicList_" + 3, 30);
 
-        Company_controll.Company_Exp = PlayerPrefs.GetInt("Company_Exp");
+        Company_controll.Company_Exp = PlayerPrefs.GetFloat("Company_Exp");
         Company_controll.Company_Lv = PlayerPrefs.GetInt("Company_Lv");
         manage_company.CompanyName = PlayerPrefs.GetString("CompanyName");
         manage_Trainee.NumofTrainees = PlayerPrefs.GetInt("NumofTrainees");
@@ -444,8 +444,8 @@ public class MainPlayerprefs : MonoBehaviour
         manage_Group.NumofIdols_1 = PlayerPrefs.GetInt("NumofIdols_1");
         manage_Group.NumofIdols_2 = PlayerPrefs.GetInt("NumofIdols_2");
 
-        Inventory.NumofSpHair = PlayerPrefs.GetInt("NumofSpHair", 0);
-        Inventory.NumofSpClo = PlayerPrefs.GetInt("NumofSpClo", 0);
+        Inventory.NumofSpHair = PlayerPrefs.GetInt("NumOfSHair", 0);
+        Inventory.NumofSpClo = PlayerPrefs.GetInt("NumOfSClo", 0);
         SavedNumof_Hair = PlayerPrefs.GetInt("SavedNumof_Hair", 0);
         SavedNumof_Clo = PlayerPrefs.GetInt("SavedNumof_Clo", 0);
         SavedNumof_SpHair = PlayerPrefs.GetInt("SavedNumof_SpHair", 0);

@@ -426,6 +426,13 @@ public class QUEST : MonoBehaviour {
 		}
 		else Tq_Btn[6].interactable = false;
 
+		if(TQ_8_GameAcess_pt >= TQ_8_GameAcess_max)
+		{
+			Tq_Btn[8].interactable = true;
+			Tq_Notice_b = true;
+		}
+		else Tq_Btn[8].interactable = false;
+
 		// Above 9E+18 this goal is shown as finished and can no longer be claimed. Btn_Tq_7
 		// multiplies the target by 500 per claim: 1e6, 5e8, 2.5e11, 1.25e14, 6.25e16, then
 		// 3.125e19. So the sixth target crosses this limit after five claims.
@@ -1237,9 +1244,8 @@ public class QUEST : MonoBehaviour {
 	{
 		GameObject.Find("BGM_cont").GetComponent<audio_controll> ().cha_ching ();
 		Plus_TQ_mainpt ();
-		// When the key is missing, this goal falls back to a target of 3 here, and each claim adds
-		// 5.
-		TQ_6_companyLv_max = PlayerPrefs.GetFloat ("TQ_6_companyLv_max", 3);
+		// Each claim adds 5 to the target.
+		TQ_6_companyLv_max = PlayerPrefs.GetFloat ("TQ_6_companyLv_max", 10);
 		PlayerPrefs.SetFloat ("TQ_6_companyLv_max", TQ_6_companyLv_max + 5);
 		
 		SetTQData ();

@@ -786,6 +786,7 @@ public class QUEST_ITEM : MonoBehaviour
     //Notice 케어
     public void CheckNotice_WH ()
     {
+        CheckRQNotice();
     }
 
     public void CheckNotice_MH()

@@ -29,8 +29,8 @@ public class SDKInterfaceDefault : U8SDKInterface
     override public void ShowIncentivizeAds()
     {
         DebugExtension.DebugLog("默认实现");
-        // Sound setting 1 is recorded as already off; otherwise sound is switched off here and the
-        // prior state kept in _preSoundOff.
+        // Sound setting 1 is recorded as already off; otherwise sound is switched off for the ad and
+        // switched on again once it has ended.
         if (setting_controll.GetSoundInt() == 1)
         {
             _preSoundOff = true;
@@ -50,6 +50,10 @@ public class SDKInterfaceDefault : U8SDKInterface
         else
         {
             DebugExtension.DebugLog("回调为空");
+        }
+        if (!_preSoundOff)
+        {
+            setting_controll.SoundOn();
         }
     }
     override public void ShowBannerAds() { DebugExtension.DebugLog("Unity默认实现ShowBannerAds"); }

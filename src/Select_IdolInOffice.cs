@@ -1118,14 +1118,14 @@ public class Select_IdolInOffice : MonoBehaviour {
 	}
 	/// <summary>
 	/// Fills the activity time bar. In the dorm the bar fills in (ActTime - 0.3) * (1 -
-	/// speed_buff_f) seconds. In the cafeteria it fills in 4.7 * speed_buff_f seconds.
+	/// speed_buff_f) seconds. In the cafeteria it fills in 4.7 * (1 - speed_buff_f) seconds.
 	/// </summary>
 	public void FixedUpdate(){
 		if(GameObject.Find ("IDOLHOME(Clone)") && NowUsingFun){//아이돌Home이 있는 상태에
 			HomeTimeBar.fillAmount += ((1 / (IDOLHOME.ActTime - 0.3f - (IDOLHOME.ActTime - 0.3f)*schedule_controll.speed_buff_f)) * Time.deltaTime);
 		}
 		if(GameObject.Find ("CAFETERIA(Clone)") && NowEating){//카페테리아가 있는 상태에
-			HomeTimeBar.fillAmount += ((1 / (4.7f*schedule_controll.speed_buff_f)) * Time.deltaTime);
+			HomeTimeBar.fillAmount += ((1 / (4.7f - 4.7f*schedule_controll.speed_buff_f)) * Time.deltaTime);
 		}
 	}
 	/// <summary>

@@ -2,9 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The trainee detail window (prefab MANAGE/Trainee_window), opened by TraineeBox.SelectBtn for the
-/// trainee in TraineeBox.ThisTraineeNumbers; its labels are set by trainee_window_text. The
-/// ReallyExpulsion dialog calls back here when its OK is pressed: mode 2 dismisses the trainee,
-/// mode 4 hands the trainee's abilities to the idol in ReallyExpulsion.Selected_Idol_Number_2.
+/// trainee in TraineeBox.ThisTraineeNumbers; its labels are set by trainee_window_text. Its buttons
+/// open the ReallyExpulsion dialog, which calls back here when its OK is pressed: mode 2 dismisses the
+/// trainee, mode 4 hands the trainee's abilities to the idol in ReallyExpulsion.Selected_Idol_Number_2.
 /// </summary>
 public class Trainee_window : MonoBehaviour
 {
@@ -18,6 +18,76 @@ public class Trainee_window : MonoBehaviour
     /// special idol, who cannot be picked in the list's dismissal and transfer modes.
     /// </summary>
     public static int SpecialIdol_Int;
+
+    /// <summary>The window's idol list for the ability transfer, with its cards under IdolParent.</summary>
+    public GameObject SelectIdolPanel;
+    public GameObject IdolParent;
+
+    /// <summary>
+    /// Dismiss button: ReallyExpulsion asks in mode 2 about this window's trainee.
+    /// </summary>
+    public void ExpulsionBtn()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        ReallyExpulsion.Selected_Idol_Number = TraineeBox.ThisTraineeNumbers;
+        ReallyExpulsion.Expulsion_N = 2;
+        SetReally();
+    }
+
+    /// <summary>
+    /// Ability button: lists the current group's idols as AbilityIdol_member cards named
+    /// "AbilityIdol/index/number" (AbilityIdol_member.SelectIdol checks one at a time).
+    /// </summary>
+    public void PlusAbilityBtn()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        SelectIdolPanel.SetActive(true);
+        foreach (Transform child in IdolParent.transform)
+        {
+            Destroy(child.gameObject);
+        }
+        int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+        for (int i = 0; i < NumofIdols; i++)
+        {
+            GameObject card_r = (GameObject)Resources.Load("Prefab/MANAGE/AbilityIdol_member");
+            GameObject card = (GameObject)Instantiate(Resources.Load("Prefab/MANAGE/AbilityIdol_member"));
+            card.transform.SetParent(IdolParent.transform);
+            card.transform.localPosition = new Vector3(-1467f + 305 * i, 0, 0);
+            card.transform.localScale = card_r.transform.localScale;
+            card.name = "AbilityIdol/" + i + "/" + PlayerPrefs.GetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + i);
+        }
+    }
+
+    /// <summary>
+    /// Select button of the idol list: ReallyExpulsion asks in mode 4 whether the checked idol takes
+    /// this trainee's abilities. Nothing happens while no idol is checked.
+    /// </summary>
+    public void SelectIdolBtn()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        foreach (Transform child in IdolParent.transform)
+        {
+            AbilityIdol_member card = child.GetComponent<AbilityIdol_member>();
+            if (card.Check.sprite == card.Check_sp[1])
+            {
+                ReallyExpulsion.Selected_Idol_Number = TraineeBox.ThisTraineeNumbers;
+                ReallyExpulsion.Selected_Idol_Number_2 = child.name.Split('/')[2];
+                ReallyExpulsion.Expulsion_N = 4;
+                SelectIdolPanel.SetActive(false);
+                SetReally();
+                break;
+            }
+        }
+    }
+
+    void SetReally()
+    {
+        GameObject ReallyPanel_r = (GameObject)Resources.Load("Prefab/ReallyExpulsion");
+        GameObject ReallyPanel = (GameObject)Instantiate(Resources.Load("Prefab/ReallyExpulsion"));
+        ReallyPanel.transform.SetParent(GameObject.Find("Main_panel").transform);
+        ReallyPanel.transform.localPosition = ReallyPanel_r.transform.localPosition;
+        ReallyPanel.transform.localScale = ReallyPanel_r.transform.localScale;
+    }
 
     /// <summary>
     /// Dismisses this window's trainee. manage_Trainee.Expulsion removes TraineeBox.ThisTraineeNumbers

@@ -76,8 +76,8 @@ public class canvas_controll : MonoBehaviour
             if (GameObject.Find("Album_sell(Clone)")) {
                 GameObject.Find("Album_sell(Clone)").GetComponent<album_sell_controll>().btn_2();
             } 
-            if (GameObject.Find("concert_sell(Clone)")) {
-                GameObject.Find("concert_sell(Clone)").GetComponent<concert_sell>().btn_2();
+            if (GameObject.Find("Concert_sell(Clone)")) {
+                GameObject.Find("Concert_sell(Clone)").GetComponent<concert_sell>().btn_2();
             }
         }
         if (ExternalManager.IsIphoneX()) {

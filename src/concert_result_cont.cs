@@ -625,11 +625,11 @@ public class concert_result_cont : MonoBehaviour {
     {
         DebugExtension.DebugLog("ResetConcertData");
         PlayerPrefs.SetInt("member_N", 0);
-        Concert.ConcertMember.Clear();
         for (int i = 0; i < Concert.ConcertMember.Count; i++)
         {
             PlayerPrefs.SetString("ConcertMemberNumber" + i, null);
         }
+        Concert.ConcertMember.Clear();
     }
 
     public void money_text()

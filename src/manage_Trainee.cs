@@ -410,9 +410,8 @@ public class manage_Trainee : MonoBehaviour
         Traineefan_list.Sort();
         Traineefan_list.Reverse();
         
-        // Trainees with equal fan counts match for every occurrence of that count, so ties add the
-        // same trainee more than once; for example, two trainees with 50 fans produce four
-        // entries.
+        // Trainees with equal fan counts match for every occurrence of that count, so a trainee
+        // already listed is skipped.
         for (int i = 0; i < NumofTrainees; i++)
         {
             for (int j = 0; j < NumofTrainees; j++)
@@ -421,7 +420,7 @@ public class manage_Trainee : MonoBehaviour
             string fan_s_j = PlayerPrefs.GetString("Char_N_"+ Trainee_Numbers_j  + "_fan");
             float fan_f_j = float.Parse(fan_s_j);
 
-            if (Traineefan_list[i] == (long)fan_f_j)
+            if (Traineefan_list[i] == (long)fan_f_j && !TraineeNumberslist.Contains(Trainee_Numbers_j))
             {
                TraineeNumberslist.Add(Trainee_Numbers_j);
 
@@ -776,6 +775,9 @@ public class manage_Trainee : MonoBehaviour
         // The trainee is expelled after the transfer, which also rebuilds the lists and the boxes.
         Expulsion();
     }
+
+    // Opens the new-topic window of NewTopic.NewTopic_N, as date_controll does (PlusAbility invokes it by name).
+    public void InstantNewTopic() => date_controll.InstantNewTopic();
 
     public void Btn_Trainee_Plus()
     {     

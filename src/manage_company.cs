@@ -1575,8 +1575,8 @@ public class manage_company : MonoBehaviour
             // which is null for strings, 0 for ints, and below 1 for the floats. Moving the value
             // to i and emptying i+1 lets the hole travel up one slot per iteration. For example,
             // with three groups and slot 0 deleted: at i=0 group 1 moves into 0 and slot 1 is
-            // emptied, then at i=1 group 2 moves into 1.
-            for (int i = 0; i < (NumOfGroups - 1); i++)
+            // emptied, then at i=1 group 2 moves into 1. The groups before the deleted slot are left as they are.
+            for (int i = IdolGroup.NowGroup_N; i < (NumOfGroups - 1); i++)
             {
                 // Only string values that are actually moved are written back to PlayerPrefs. The
                 // emptied i+1 entry stays in the array and is not written, so its old key keeps
@@ -1608,9 +1608,8 @@ public class manage_company : MonoBehaviour
 
 
 
-                // For int fields, 0 is both the empty marker and a real value. A surviving group
-                // whose saved value is 0 also counts as a hole, so it takes the next group's
-                // value.
+                // For int fields, 0 is both the empty marker and a real value. From the deleted slot
+                // on every slot is a hole in turn, so each later group moves down whatever its value.
                 if (eventfestival_int[i] == 0)
                 {
                     eventfestival_int[i] = eventfestival_int[i + 1];
@@ -1823,17 +1822,16 @@ public class manage_company : MonoBehaviour
             PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
 
-            // This pass shifts member lists and member counts down by group. It runs over every
-            // group with up to 10 member slots each. An empty member slot in group q takes the
-            // same slot from group q+1, and that slot is then cleared.
-            for (q = 0; q < NumOfGroups; q++)
+            // This pass shifts member lists and member counts down by group. It runs from the
+            // deleted group on, with up to 10 member slots each. An empty member slot in group q
+            // takes the same slot from group q+1, and that slot is then cleared.
+            for (q = IdolGroup.NowGroup_N; q < NumOfGroups; q++)
             {
                 for (w = 0; w < 10; w++)
                 {
                     string digit = PlayerPrefs.GetString("Idol_Member_Numbers_" + q + "_" + w);
-                    // An unset string key reads back as the empty string, so every unfilled member
-                    // slot, and not only the deleted group's slots, pulls from the next group at
-                    // the same slot index.
+                    // An unset string key reads back as the empty string, so an unfilled slot of a
+                    // later group pulls the next group's slot too, which is empty or moves down.
                     if (digit == string.Empty)
                     {
                         digit = PlayerPrefs.GetString("Idol_Member_Numbers_" + (q + 1) + "_" + w);

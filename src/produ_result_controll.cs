@@ -205,8 +205,8 @@ public class produ_result_controll : MonoBehaviour {
 		String CompanyTotalRS = PlayerPrefs.GetString("CompanyTotalRS","0");
 		if(CompanyTotalRS.Length == 0) CompanyTotalRS = "0";
 		long temp1 = long.Parse(CompanyTotalRS);
-		// Adds the group's cumulative sales total (the local long_2) to the company total.
-		long temp2 = temp1 + long_2;
+		// Adds this album's sales to the company total.
+		long temp2 = temp1 + new_album_sales_add;
 		PlayerPrefs.SetString("CompanyTotalRS",temp2.ToString());
 
 	}//public void change_lang()...
@@ -373,8 +373,8 @@ public class produ_result_controll : MonoBehaviour {
 
 		//회사수익 갱신.
 		manage_company.Static_CompanyOperateP_setting();
-		// tempStr is read once. Each milestone below builds its entry from this same starting
-		// history.
+		// Each milestone below appends its entry to tempStr, so an album that passes two
+		// milestones at once keeps both lines.
 		string tempStr = PlayerPrefs.GetString("CompanyHistory_st",".") ;
 		string tName = PlayerPrefs.GetString("GroupName_"+IdolGroup.NowGroup_N);
 		int nWrite10 = PlayerPrefs.GetInt("all_RS_10man"+IdolGroup.NowGroup_N, 0);
@@ -385,15 +385,15 @@ public class produ_result_controll : MonoBehaviour {
 		// history line is written at most once per group.
 		if(nWrite10 == 0 && album_sell_controll.all_RS >= 100000){
 			PlayerPrefs.SetInt("all_RS_10man"+IdolGroup.NowGroup_N,1);
-			PlayerPrefs.SetString("CompanyHistory_st",tempStr + "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=4");
+			PlayerPrefs.SetString("CompanyHistory_st",tempStr += "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=4");
 		}
 		if(nWrite100 == 0 && album_sell_controll.all_RS >= 1000000){
 			PlayerPrefs.SetInt("all_RS_100man"+IdolGroup.NowGroup_N,1);
-			PlayerPrefs.SetString("CompanyHistory_st",tempStr + "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=5");
+			PlayerPrefs.SetString("CompanyHistory_st",tempStr += "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=5");
 		}
 		if(nWrite1000 == 0 && album_sell_controll.all_RS >= 10000000){
 			PlayerPrefs.SetInt("all_RS_1000man"+IdolGroup.NowGroup_N,1);
-			PlayerPrefs.SetString("CompanyHistory_st",tempStr + "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=6");
+			PlayerPrefs.SetString("CompanyHistory_st",tempStr += "\n" +manage_company.CompanyOperatingPeriod + ":" + tName+" <" + AlbumTitle +">[" + Producing_controll.concetp_string + "," + produ_concept_cotroll.sub_concept +"]=6");
 		}
 
 		// The profit can be negative, which lowers both the group and company totals.
@@ -529,10 +529,10 @@ public class produ_result_controll : MonoBehaviour {
 		Producing_controll.Dance_p = long.Parse(PlayerPrefs.GetString("Dance_p"));
 		Producing_controll.Vera_p = long.Parse(PlayerPrefs.GetString("Vera_p"));
 		Producing_controll.com_Sco_av = long.Parse(PlayerPrefs.GetString("com_Sco_av"));
-		Producing_controll.vocal_Sco = PlayerPrefs.GetInt("COOL_Sco");
-		Producing_controll.vocal_Sco = PlayerPrefs.GetInt("CUTE_Sco");
-		Producing_controll.vocal_Sco = PlayerPrefs.GetInt("PRETTY_Sco");
-		Producing_controll.vocal_Sco = PlayerPrefs.GetInt("SEXY_Sco");
+		Producing_controll.COOL_Sco = PlayerPrefs.GetInt("COOL_Sco");
+		Producing_controll.CUTE_Sco = PlayerPrefs.GetInt("CUTE_Sco");
+		Producing_controll.PRETTY_Sco = PlayerPrefs.GetInt("PRETTY_Sco");
+		Producing_controll.SEXY_Sco = PlayerPrefs.GetInt("SEXY_Sco");
 
 		System.GC.Collect();
 		// The screen removes itself, so exit() must be the last thing called on it.

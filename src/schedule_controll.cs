@@ -314,7 +314,7 @@ public class schedule_controll : MonoBehaviour
         if (talk_box_talk_controll.award_int >= 10.1f && talk_box_talk_controll.award_int < 11f)
         {
             talk_box_talk_controll.award_int = 11;
-            GameObject.Find("(talk_box_text(Clone)").GetComponent<talk_box_talk_controll>().award_controll();
+            GameObject.Find("talk_box_text").GetComponent<talk_box_talk_controll>().award_controll();
         }
     }
 
@@ -352,8 +352,7 @@ public class schedule_controll : MonoBehaviour
         save_week_exp[2] = PlayerPrefs.GetFloat("save_week_exp[2]");
         save_week_exp[3] = PlayerPrefs.GetFloat("save_week_exp[3]");
 
-        // Weekly money is saved per group, but only groups 0 to 2 are loaded here. For any other
-        // group the values already in memory are kept.
+        // Weekly money is saved per group, and the current group's values are loaded here.
         if (IdolGroup.NowGroup_N == 0)
         {
             save_week_money[0] = PlayerPrefs.GetInt("save_week_money[0]_0");
@@ -370,12 +369,12 @@ public class schedule_controll : MonoBehaviour
             save_week_money[3] = PlayerPrefs.GetInt("save_week_money[3]_1");
         }
 
-        if (IdolGroup.NowGroup_N == 2)
+        if (IdolGroup.NowGroup_N >= 2)
         {
-            save_week_money[0] = PlayerPrefs.GetInt("save_week_money[0]_2");
-            save_week_money[1] = PlayerPrefs.GetInt("save_week_money[1]_2");
-            save_week_money[2] = PlayerPrefs.GetInt("save_week_money[2]_2");
-            save_week_money[3] = PlayerPrefs.GetInt("save_week_money[3]_2");
+            save_week_money[0] = PlayerPrefs.GetInt("save_week_money[0]_" + IdolGroup.NowGroup_N);
+            save_week_money[1] = PlayerPrefs.GetInt("save_week_money[1]_" + IdolGroup.NowGroup_N);
+            save_week_money[2] = PlayerPrefs.GetInt("save_week_money[2]_" + IdolGroup.NowGroup_N);
+            save_week_money[3] = PlayerPrefs.GetInt("save_week_money[3]_" + IdolGroup.NowGroup_N);
         }
 
         // The week choices use one key shared by all groups, not a per-group key.

@@ -111,9 +111,10 @@ public class set_teacher : MonoBehaviour
         {
             teacher_r = (GameObject)Resources.Load("Character/Teachers/Teacher_AI");
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
-            // Parent name is built as room prefix, office, room index, "(Clone)" and a suffix,
-            // e.g. "Prac_2_1(Clone)prac_parent"; if none matches, SetParent throws.
-            prac_parent = GameObject.Find("Prac_" + office_controll.Office_N + "_" + office_controll.Prac_N + "(Clone)" + "prac_parent");
+            // The parent is the room's "prac_parent" child, found by the path room prefix, office,
+            // room index, "(Clone)/prac_parent", e.g. "Prac_2_1(Clone)/prac_parent"; if none matches,
+            // SetParent throws.
+            prac_parent = GameObject.Find("Prac_" + office_controll.Office_N + "_" + office_controll.Prac_N + "(Clone)/" + "prac_parent");
             teacher.name = "Prac_teacher";
             teacher.transform.SetParent(prac_parent.transform);
             // Position and scale are copied from the prefab so the teacher sits the same way in
@@ -129,7 +130,7 @@ public class set_teacher : MonoBehaviour
         {
             teacher_r = (GameObject)Resources.Load("Character/Teachers/Teacher_AI");
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
-            reco_parent = GameObject.Find("Reco_" + office_controll.Office_N + "_" + office_controll.Reco_N + "(Clone)" + "reco_parent");
+            reco_parent = GameObject.Find("Reco_" + office_controll.Office_N + "_" + office_controll.Reco_N + "(Clone)/" + "reco_parent");
             teacher.name = "Reco_teacher";
             teacher.transform.SetParent(reco_parent.transform);
             teacher.transform.localPosition = teacher_r.transform.localPosition;
@@ -142,7 +143,7 @@ public class set_teacher : MonoBehaviour
         {
             teacher_r = (GameObject)Resources.Load("Character/Teachers/Teacher_AI");
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
-            vera_parent = GameObject.Find("Vera_" + office_controll.Office_N + "_" + office_controll.Vera_N + "(Clone)" + "vera_parent");
+            vera_parent = GameObject.Find("Vera_" + office_controll.Office_N + "_" + office_controll.Vera_N + "(Clone)/" + "vera_parent");
             teacher.name = "Vera_teacher";
             teacher.transform.SetParent(vera_parent.transform);
             teacher.transform.localPosition = teacher_r.transform.localPosition;
@@ -157,7 +158,7 @@ public class set_teacher : MonoBehaviour
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
             // Act, Write and Comp use lowercase room prefixes while Prac, Reco and Vera are
             // capitalised; keep them matching the room object names.
-            act_parent = GameObject.Find("act_" + office_controll.Office_N + "_" + office_controll.Act_N + "(Clone)" + "act_parent");
+            act_parent = GameObject.Find("act_" + office_controll.Office_N + "_" + office_controll.Act_N + "(Clone)/" + "act_parent");
             teacher.name = "Act_teacher";
             teacher.transform.SetParent(act_parent.transform);
             teacher.transform.localPosition = teacher_r.transform.localPosition;
@@ -170,7 +171,7 @@ public class set_teacher : MonoBehaviour
         {
             teacher_r = (GameObject)Resources.Load("Character/Teachers/Teacher_AI");
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
-            write_parent = GameObject.Find("write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)" + "write_parent");
+            write_parent = GameObject.Find("write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)/" + "write_parent");
             teacher.name = "Write_teacher";
             teacher.transform.SetParent(write_parent.transform);
             teacher.transform.localPosition = teacher_r.transform.localPosition;
@@ -183,7 +184,7 @@ public class set_teacher : MonoBehaviour
         {
             teacher_r = (GameObject)Resources.Load("Character/Teachers/Teacher_AI");
             teacher = Instantiate(Resources.Load("Character/Teachers/Teacher_AI")) as GameObject;
-            comp_parent = GameObject.Find("comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)" + "comp_parent");
+            comp_parent = GameObject.Find("comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)/" + "comp_parent");
             teacher.name = "Comp_teacher";
             teacher.transform.SetParent(comp_parent.transform);
             teacher.transform.localPosition = teacher_r.transform.localPosition;

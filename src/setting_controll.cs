@@ -1129,6 +1129,29 @@ public class setting_controll : MonoBehaviour
 			PlayerPrefs.SetInt("BUFF_SPEED", 1);
 			PlayerPrefs.SetInt("BUFF_AD", 1);
 		}
+		if (shop_controll.BUFF_AUTO == 0 && shop_controll.BUFF_EXP == 1 && shop_controll.BUFF_PROFIT == 0 && shop_controll.BUFF_SPEED == 1 && shop_controll.BUFF_AD == 1)
+		{
+			PlayerPrefs.DeleteAll();
+			PlayerPrefs.SetInt("BUFF_EXP", 1);
+			PlayerPrefs.SetInt("BUFF_SPEED", 1);
+			PlayerPrefs.SetInt("BUFF_AD", 1);
+		}
+		if (shop_controll.BUFF_AUTO == 1 && shop_controll.BUFF_EXP == 1 && shop_controll.BUFF_PROFIT == 0 && shop_controll.BUFF_SPEED == 1 && shop_controll.BUFF_AD == 1)
+		{
+			PlayerPrefs.DeleteAll();
+			PlayerPrefs.SetInt("BUFF_AUTO", 1);
+			PlayerPrefs.SetInt("BUFF_EXP", 1);
+			PlayerPrefs.SetInt("BUFF_SPEED", 1);
+			PlayerPrefs.SetInt("BUFF_AD", 1);
+		}
+		if (shop_controll.BUFF_AUTO == 1 && shop_controll.BUFF_EXP == 0 && shop_controll.BUFF_PROFIT == 1 && shop_controll.BUFF_SPEED == 1 && shop_controll.BUFF_AD == 1)
+		{
+			PlayerPrefs.DeleteAll();
+			PlayerPrefs.SetInt("BUFF_AUTO", 1);
+			PlayerPrefs.SetInt("BUFF_PROFIT", 1);
+			PlayerPrefs.SetInt("BUFF_SPEED", 1);
+			PlayerPrefs.SetInt("BUFF_AD", 1);
+		}
 		if (shop_controll.BUFF_AUTO == 1 && shop_controll.BUFF_EXP == 1 && shop_controll.BUFF_PROFIT == 1 && shop_controll.BUFF_SPEED == 1 && shop_controll.BUFF_AD == 0)
 		{
 			PlayerPrefs.DeleteAll();

@@ -315,16 +315,16 @@ public partial class shop_controll : MonoBehaviour
 			if (Train_Btn.Write_Btn_b)
 			{
 				training_controll.Write_Idol = GameObject.Find("Me_Class_AI_Write/" + training_controll.write_Idol_N);
-				// The object name prefix here is "Write_", and the removal loop must match it
-				// exactly. The name comparison is case-sensitive.
-				training_controll.Write_Idol.transform.SetParent(GameObject.Find("Write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)/me_write_parent").transform);
+				// The room prefix is lowercase "write_", as SetWrite names it; the comparison is
+				// case-sensitive.
+				training_controll.Write_Idol.transform.SetParent(GameObject.Find("write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)/me_write_parent").transform);
 				training_controll.Write_Idol.GetComponent<TrainMeImage>().SetParent();
 			}
 			foreach (Transform child in GameObject.Find("backgroundImg").transform)
 			{
 				string[] Splitname = child.name.Split('_');
-				if (Splitname[0] == "Write")
-					if (child.name != "Write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)") Destroy(child.gameObject);
+				if (Splitname[0] == "write")
+					if (child.name != "write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)") Destroy(child.gameObject);
 			}
 			_set_teacher.Instan_Write_teacher();
 		}
@@ -335,14 +335,14 @@ public partial class shop_controll : MonoBehaviour
 			if (Train_Btn.Comp_Btn_b)
 			{
 				training_controll.Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + training_controll.comp_Idol_N);
-				training_controll.Comp_Idol.transform.SetParent(GameObject.Find("Comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)/me_comp_parent").transform);
+				training_controll.Comp_Idol.transform.SetParent(GameObject.Find("comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)/me_comp_parent").transform);
 				training_controll.Comp_Idol.GetComponent<TrainMeImage>().SetParent();
 			}
 			foreach (Transform child in GameObject.Find("backgroundImg").transform)
 			{
 				string[] Splitname = child.name.Split('_');
-				if (Splitname[0] == "Comp")
-					if (child.name != "Comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)") Destroy(child.gameObject);
+				if (Splitname[0] == "comp")
+					if (child.name != "comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)") Destroy(child.gameObject);
 			}
 			_set_teacher.Instan_Comp_teacher();
 		}

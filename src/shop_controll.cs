@@ -220,7 +220,7 @@ public partial class shop_controll : MonoBehaviour {
     public GameObject[] btn_furni_up = new GameObject[9];
     public GameObject[] btn_furni_lock = new GameObject[9];
 
-    public GameObject[] btn_ok = new GameObject[5];
+    public GameObject[] btn_ok = new GameObject[6];
 
     public GameObject Vera_lock;
     public GameObject Act_lock;
@@ -262,7 +262,7 @@ public partial class shop_controll : MonoBehaviour {
 
 
     public long[] concept_price = new long[8];
-    public int[] furni_lv = new int[8];
+    public int[] furni_lv = new int[9];
     public Text[] furni_lv_Text = new Text[9];
     public Text[] furni_n_Text = new Text[8];
     public Text[] furni_price_Text = new Text[9];

@@ -44,7 +44,7 @@ namespace UnityEngine
         public static float GetFloat(string key) => Get(key, 0f);
         public static float GetFloat(string key, float defaultValue) => Get(key, defaultValue);
         public static string GetString(string key) => Get(key, "");
-        public static string GetString(string key, string defaultValue) => Get(key, defaultValue);
+        public static string GetString(string key, string defaultValue) => Get(key, defaultValue ?? ""); // a null default comes back "", as Unity marshals it
 
         public static bool HasKey(string key) => Values.ContainsKey(key);
 

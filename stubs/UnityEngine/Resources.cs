@@ -20,6 +20,7 @@ namespace UnityEngine
 
         public static Object Load(string path, Type systemTypeInstance)
         {
+            if (path == null) return null; // as Unity: a null path loads nothing
             if (systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
             {
                 TextAsset text = LoadText(path);

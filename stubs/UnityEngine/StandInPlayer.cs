@@ -48,6 +48,7 @@ namespace UnityEngine
         {
             StandInEngine.Clear();
             Resources.Clear();
+            s_Assets.Clear();
             Time.s_Time = Time.s_UnscaledTime = 0;
             Time.s_DeltaTime = Time.s_UnscaledDeltaTime = 0f;
             Time.s_TimeScale = 1f;
@@ -63,6 +64,7 @@ namespace UnityEngine
             Directory.CreateDirectory(dataPath);
             Application.s_DataPath = dataPath;
             PlayerPrefs.Load();
+            StandInStatics.Restart();
         }
 
         public static void RegisterScene(string name, int buildIndex, Action build)
@@ -97,17 +99,53 @@ namespace UnityEngine
 
         static Component Place(string objectPath, Type type)
         {
-            GameObject go = StandInEngine.Find(objectPath, false) ?? MakePath(objectPath);
+            GameObject go = HostFind(objectPath) ?? PrefabAsset(objectPath) ?? MakePath(objectPath);
             return StandInEngine.AddComponent(go, type, FillFields);
         }
 
+        // "Prefab/...", "Character/..." or "Office/Prefab/..." names a prefab the game loads with Resources.Load: the
+        // component goes on the prefab itself, so every copy the game makes of it carries the component, as the prefab
+        // file would.
+        static GameObject PrefabAsset(string path) =>
+            path.StartsWith("Prefab/") || path.StartsWith("Character/") || path.StartsWith("Office/Prefab/") ? Resources.Load(path) as GameObject : null;
+
         // A named part of a scene (found or made), holding the engine components the game asks it for.
-        public static GameObject Part(string objectPath) => StandInEngine.Find(objectPath, false) ?? MakePath(objectPath);
+        public static GameObject Part(string objectPath) => StandInEngine.Find(objectPath, false) ?? PrefabPart(objectPath) ?? MakePath(objectPath);
+
+        // "<prefab path>/<part>": a part inside a prefab the game loads, so every copy the game makes of it carries it.
+        static GameObject PrefabPart(string path)
+        {
+            int cut = path.LastIndexOf('/');
+            GameObject prefab = cut > 0 ? PrefabAsset(path.Substring(0, cut)) : null;
+            if (prefab == null) return null;
+            var part = new GameObject(path.Substring(cut + 1), true) { m_SceneBlank = true };
+            part.transform.SetParent(prefab.transform, false);
+            return part;
+        }
+
+        // An object by path; one whose own name holds '/' (a card named "IdolMember/0/3") is found by the end of its full path.
+        static GameObject HostFind(string path)
+        {
+            GameObject go = StandInEngine.Find(path, false);
+            if (go != null) return go;
+            foreach (GameObject o in StandInEngine.AllSceneObjects())
+            {
+                string full = o.name;
+                for (Transform t = o.transform.m_Parent; !ReferenceEquals(t, null); t = t.m_Parent) full = t.m_GameObject.name + "/" + full;
+                if (!o.m_Destroyed && (full == path.TrimStart('/') || full.EndsWith("/" + path))) return o;
+            }
+            return null;
+        }
 
         static GameObject MakePath(string path)
         {
             GameObject cur = null;
-            foreach (string part in path.Split('/'))
+            string[] parts = path.Split('/');
+            int from = 0;
+            // Below the deepest part that is there already (a card whose own name holds '/' included).
+            for (int n = parts.Length - 1; n > 0 && cur == null; n--)
+                if ((cur = HostFind(string.Join("/", parts, 0, n))) != null) from = n;
+            foreach (string part in parts[from..])
             {
                 if (part.Length == 0) continue;
                 GameObject next = cur == null ? StandInEngine.Find("/" + part, false) : cur.transform.Find(part)?.gameObject;
@@ -147,7 +185,7 @@ namespace UnityEngine
         // What a scene file would have set: every unassigned serialized field holding an engine object gets a blank
         // one named after the field (GameObjects and components on new children of the placed object); arrays
         // without a size get 150 slots, and empty slots are filled. Fields of the game's own script types are left for
-        // the game to link; plain arrays (numbers, strings) without a size get 150 slots too.
+        // the game to link (or take the script the host placed first on a child named after the field); plain arrays (numbers, strings) without a size get 150 slots too.
         static void FillFields(Component c)
         {
             for (Type t = c.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
@@ -166,6 +204,9 @@ namespace UnityEngine
                         f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 150));
                     else if (Fillable(ft) && !(f.GetValue(c) as Object))
                         f.SetValue(c, Blank(ft, f.Name, c));
+                    else if (typeof(MonoBehaviour).IsAssignableFrom(ft) && !(f.GetValue(c) as Object)
+                             && c.transform.Find(f.Name)?.gameObject.GetComponent(ft) is Component part)
+                        f.SetValue(c, part); // a game script the host placed first on the part named after the field
                 }
         }
 
@@ -178,20 +219,29 @@ namespace UnityEngine
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                var child = new GameObject(name) { m_SceneBlank = true };
-                child.transform.SetParent(owner.transform, false);
+                // A part the host placed first under the field's name is the one the scene wires in.
+                GameObject child = owner.transform.Find(name)?.gameObject;
+                if (child == null)
+                {
+                    child = new GameObject(name, owner.gameObject.m_IsAsset) { m_SceneBlank = true };   // inside a prefab: part of it
+                    child.transform.SetParent(owner.transform, false);
+                }
                 if (t == typeof(GameObject)) return child;
                 if (typeof(Transform).IsAssignableFrom(t)) return child.transform;
-                return child.AddComponent(t);
+                return child.GetComponent(t) ?? child.AddComponent(t);
             }
+            // Art of the same field name is one asset of the project (a select-all box and its cards share their check sprites).
+            if (s_Assets.TryGetValue((t, name), out Object shared) && shared) return shared;
             var asset = (Object)Activator.CreateInstance(t, true);
             asset.name = name;
-            return asset;
+            return s_Assets[(t, name)] = asset;
         }
+
+        static readonly Dictionary<(Type, string), Object> s_Assets = new Dictionary<(Type, string), Object>();
 
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
-            GameObject go = StandInEngine.Find(objectPath, false) ?? throw new ArgumentException("No object " + objectPath);
+            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
             Component target = null;
             foreach (Component c in go.m_Components)
                 for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)

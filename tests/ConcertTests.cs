@@ -1,0 +1,186 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ConcertTests
+{
+    const string C = "Main_panel/CONCERT(Clone)";
+    const string Sell = "_Concert_sell/Concert_sell(Clone)";
+
+    // A saved game after the tutorial, in English, with the ad-free buff: group 0 "Stars" with idols 3, 7 and 12
+    // (3,000, 5,000 and 12,000 fans; idol 3 at half passion), then its second start with the office and the promo
+    // button the main screen opens (and the scripts their prefabs carry).
+    static void StartSaved()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "concerts-" + Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetString("lang_int", "2");
+        PlayerPrefs.SetInt("BUFF_AD", 1);
+        PlayerPrefs.SetInt("NumOfGroups", 1);
+        PlayerPrefs.SetString("GroupName_0", "Stars");
+        PlayerPrefs.SetString("Group_Gender_0", "f");
+        PlayerPrefs.SetInt("NumofIdols_0", 3);
+        string[] idols = { "3", "7", "12" }, fans = { "3000", "5000", "12000" };
+        for (int i = 0; i < idols.Length; i++)
+        {
+            PlayerPrefs.SetString("Idol_Member_Numbers_0_" + i, idols[i]);
+            PlayerPrefs.SetString("Char_N_" + idols[i] + "_fan", fans[i]);
+        }
+        PlayerPrefs.SetFloat("Me_Idol_Passion_3", 50f);
+        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
+            PlayerPrefs.SetInt(room, 1);
+        PlayerPrefs.SetString("living_text", "100000000");
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+        const string Office = "Office_Parent/OFFICE(Clone)";
+        StandInPlayer.Part("Office/Prefab/p_room0/Off_0_1/trophy");
+        StandInPlayer.Place<setIdolsinOffice>(Office);
+        StandInPlayer.Place<training_controll>(Office);
+        StandInPlayer.Place<set_teacher>(Office);
+        StandInPlayer.Place<office_controll>(Office);
+        StandInPlayer.Part(Office + "/Office_List");
+        StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
+        StandInPlayer.Frame();
+        foreach (string room in new[] { "Prac", "Reco" })
+            StandInPlayer.Part(Office + "/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
+        StandInPlayer.Run(1);
+    }
+
+    static object Tap(string obj, string component, string method, string arg = null) => StandInPlayer.Tap(obj, component, method, arg);
+
+    static string Errors() => string.Join("\n", StandInPlayer.Log.Where(l => l.Contains("Exception") || l.StartsWith("Error")).Take(4));
+
+    // The CONCERT screen with the scripts its prefab carries, and its member cards'.
+    static concert_controll OpenConcert()
+    {
+        Tap("Main_panel", "Main_controll", "concert_open");
+        StandInPlayer.Place<Concert>(C);
+        concert_controll concert = StandInPlayer.Place<concert_controll>(C);
+        StandInPlayer.Frame();
+        foreach (string card in new[] { "Idol/0/3", "Idol/1/7", "Idol/2/12" })
+            StandInPlayer.Place<concert_member>(C + "/Idol_parent/" + card);
+        StandInPlayer.Frame();
+        return concert;
+    }
+
+    // Members 3 and 7 (one tapped, all, then 12 tapped off) at the company's share, confirmed with the manager;
+    // then the pre-sale screen (with its fans' rows) that the confirmation opens.
+    static concert_sell LineUpAndConfirm(string share)
+    {
+        Tap(C + "/Idol_parent/Idol/0/3", "concert_member", "RealCheckIdol");
+        Tap(C, "Concert", "AllBtn");
+        Tap(C + "/Idol_parent/Idol/2/12", "concert_member", "RealCheckIdol");
+        Tap(C, "concert_controll", "ratio_btn", share);
+        Tap(C, "concert_controll", "GoConcert");
+        StandInPlayer.Place<concert_notifi>("Main_panel/concert_notifi(Clone)");
+        StandInPlayer.Frame();
+        Tap("concert_notifi(Clone)", "concert_notifi", "go_1");
+        Tap("concert_notifi(Clone)", "concert_notifi", "go_2");
+        foreach (string row in new[] { "fan_folder", "fan_folder_2", "fan_folder_3", "cBG", "fire_sell" }) StandInPlayer.Part(Sell + "/" + row);
+        concert_sell sale = StandInPlayer.Place<concert_sell>(Sell);
+        StandInPlayer.Frame();
+        return sale;
+    }
+
+    // The stage that concert_go opens (the CONCERT prefab again), a love gem and an EXP bubble caught, the show
+    // to its end and the result screen it opens.
+    static concert_result_cont Stage()
+    {
+        Tap(Sell, "concert_sell", "concert_go");
+        StandInPlayer.Place<Concert>(C);
+        StandInPlayer.Place<concert_controll>(C);
+        StandInPlayer.Part(C + "/con_1");
+        StandInPlayer.Frame();
+        foreach (string bubble in new[] { "love_gem_stone(Clone)", "EXP_talk(Clone)", "love_gem_stone(Clone)" })
+        {
+            StandInPlayer.Place<love_gem_stone_controll>(C + "/" + bubble);
+            StandInPlayer.Frame();
+            Tap(C + "/" + bubble, "love_gem_stone_controll", "btn_love");
+            StandInPlayer.Frame();
+        }
+        StandInPlayer.Run(34);
+        concert_result_cont result = StandInPlayer.Place<concert_result_cont>("Main_panel/CONCERT_RESULT(Clone)");
+        StandInPlayer.Frame();
+        return result;
+    }
+
+    [Fact]
+    public void A_concert_sells_tickets_and_goods_pays_the_company_its_share_and_the_members_rate_it()
+    {
+        StartSaved();
+        concert_controll concert = OpenConcert();
+        concert_sell sale = LineUpAndConfirm("3");                  // the company keeps 3 tenths
+        Assert.Equal(2, PlayerPrefs.GetInt("member_N"));
+        Assert.Equal("7", PlayerPrefs.GetString("ConcertMemberNumber1"));
+        Assert.Equal(30000, PlayerPrefs.GetInt("ticket_price_int")); // 4,000 fans on average
+        Assert.Null(GameObject.Find("CONCERT(Clone)"));
+
+        StandInPlayer.SetSeed(3);                                    // a fan at the goods stand, who buys (one in two does)
+        StandInPlayer.Place<sell_motion_concert>(Sell + "/fan_folder/sell_motion_concert(Clone)").transform.localPosition = new Vector3(2566, 0, 0);
+        Tap(Sell, "concert_sell", "btn_1");                          // panel down, then the canvas lays it out again
+        GameObject.Find("Canvas").GetComponent<canvas_controll>().Start();
+        Assert.Equal(new Vector3(0, 697.16f, 0), sale.up_panel.transform.localPosition);
+        StandInPlayer.Run(21);
+        Assert.True(sale.concert_start_btn.activeSelf);
+        Assert.True(sell_motion_concert.concert_sell_profit > 0);
+
+        concert_result_cont result = Stage();
+        long money = Money_controll.living;
+        int pink = Money_controll.idol;
+        float exp = Company_controll.Company_Exp;
+        Assert.Equal("100 / 100", result.total_spec_T.text);        // sold out
+        Tap("CONCERT_RESULT(Clone)", "concert_result_cont", "exit");
+        Assert.Equal(money + result.total_profit_ong, Money_controll.living);
+        Assert.Equal(pink + 2, PlayerPrefs.GetInt("idol"));
+        Assert.Equal(exp + 1, PlayerPrefs.GetFloat("Company_Exp"));
+        Assert.Equal(1, PlayerPrefs.GetInt("ConcertTimes_0"));
+        Assert.Equal(2, PlayerPrefs.GetInt("month_0"));
+        Assert.Equal(2, PlayerPrefs.GetInt("all_sell_check"));      // the next venue opens
+
+        StandInPlayer.Place<CONCERT_RATIO>("Main_panel/CONCERT_RATIO(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal(54f, PlayerPrefs.GetFloat("Me_Idol_Passion_3"));  // +4 at a 7 : 3 split
+        Tap("CONCERT_RATIO(Clone)", "CONCERT_RATIO", "Exit_Btn");
+        Assert.Equal(0, PlayerPrefs.GetInt("member_N"));
+        Assert.Equal("", PlayerPrefs.GetString("ConcertMemberNumber0"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void A_concert_needs_members_asks_before_taking_more_than_half_and_an_even_split_skips_the_rating()
+    {
+        StartSaved();
+        OpenConcert();
+        Tap(C, "concert_controll", "GoConcert");
+        notification_controll notice = StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal((string)text_controll.data[220][setting_controll.lang_int], notice.notifi_T.text);
+        Assert.Null(GameObject.Find("concert_notifi(Clone)"));
+
+        Tap(C, "Concert", "AllBtn");
+        Tap(C, "concert_controll", "ratio_btn", "8");
+        Tap(C, "concert_controll", "GoConcert");
+        concert_notifi_2 warning = StandInPlayer.Place<concert_notifi_2>("Main_panel/concert_notifi_2(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal((string)text_controll.data[1422][setting_controll.lang_int], warning.content_texxt.text);
+        Assert.Null(GameObject.Find("concert_notifi(Clone)"));
+        Tap("concert_notifi_2(Clone)", "concert_notifi_2", "_go");
+        StandInPlayer.Place<concert_notifi>("Main_panel/concert_notifi(Clone)");
+        StandInPlayer.Frame();
+        Tap("concert_notifi(Clone)", "concert_notifi", "exit");     // back to the line-up, split evenly this time
+        StandInPlayer.Frame();
+        LineUpAndConfirm("5");
+        StandInPlayer.Run(21);
+        Stage();
+        Tap("CONCERT_RESULT(Clone)", "concert_result_cont", "exit");
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("CONCERT_RATIO(Clone)"));
+        Assert.Equal(50f, PlayerPrefs.GetFloat("Me_Idol_Passion_3"));
+        Assert.Equal("", PlayerPrefs.GetString("ConcertMemberNumber0"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+}

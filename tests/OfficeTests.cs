@@ -1,0 +1,317 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class OfficeTests
+{
+    const string Office = "Office_Parent/OFFICE(Clone)";
+
+    // A saved game after the tutorial with one group of idols 3 and 5 (idol 3 short of stamina), then its second start.
+    static void StartWithGroup(float hp3 = 40f, long money = 1000000, int beverageLv = 1, int gems = 0)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "office-" + System.Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetInt("NumOfGroups", 1);
+        PlayerPrefs.SetString("GroupName_0", "Stars");
+        PlayerPrefs.SetInt("NumofIdols_0", 2);
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "5");
+        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
+            PlayerPrefs.SetInt(room, 1);
+        PlayerPrefs.SetFloat("Me_Idol_HP_3", hp3);
+        PlayerPrefs.SetString("living_text", money.ToString());
+        PlayerPrefs.SetInt("beverage_lv", beverageLv);
+        PlayerPrefs.SetInt("alone", gems);
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+    }
+
+    // What the game's prefabs carry: the scripts of the idol, teacher, lesson figure and lesson-button prefabs, and the
+    // parents inside the room prefabs of the office tiers that the teachers and lesson figures go to.
+    static void Prefabs(int[] tiers)
+    {
+        StandInPlayer.Place("Character/Idols/Me_Idol_AI", "Select_IdolInOffice");
+        StandInPlayer.Place("Character/Idols/Me_Idol_AI", "Me_Idol_controll");
+        StandInPlayer.Place("Character/Teachers/Teacher_AI", "TeacherImage");
+        StandInPlayer.Place("Character/Teachers/Me_Class_AI", "TrainMeImage");
+        StandInPlayer.Place("Office/Prefab/Train_Btns/Train_Btn_0", "Train_Btn");
+        StandInPlayer.Part("Office/Prefab/Train_Btns/Train_Btn_0/Prac_Btn_0");
+        foreach (int tier in tiers)
+            foreach (string room in new[] { "Prac", "Reco", "Vera", "act", "write", "comp" })
+            {
+                string r = "Office/Prefab/p_room" + tier + "/" + room + "_" + tier + "_1/";
+                StandInPlayer.Part(r + room.ToLower() + "_parent");
+                StandInPlayer.Part(r + "me_" + room.ToLower() + "_parent");
+            }
+    }
+
+    // The OFFICE prefab that Main_controll.open_Office instantiates, with the scripts and parts it carries.
+    static GameObject PlaceOffice(params int[] tiers)
+    {
+        Prefabs(tiers.Length > 0 ? tiers : new[] { 0 });
+        GameObject idols = StandInPlayer.Part(Office + "/Idols_grp");
+        StandInPlayer.Place<setIdolsinOffice>(Office).Idol_obj_Parent = idols;
+        StandInPlayer.Place<training_controll>(Office).Idol_Parent = idols;
+        set_teacher teachers = StandInPlayer.Place<set_teacher>(Office);
+        teachers.PracT_obj = teachers.ReoT_obj = teachers.VeraT_obj = teachers.ActT_obj = teachers.WriteT_obj = teachers.CompT_obj = null;   // found at run time
+        StandInPlayer.Place<office_controll>(Office);
+        StandInPlayer.Part(Office + "/Train_Btns");
+        StandInPlayer.Part(Office + "/PointText_p");
+        StandInPlayer.Run(0.6f);
+        return idols;
+    }
+
+    static string Errors() => string.Join("\n", System.Linq.Enumerable.Take(StandInPlayer.Log.FindAll(l => l.Contains("Exception") || l.StartsWith("Error")), 4));
+
+    static long Stats(string n)
+    {
+        long sum = 0;
+        foreach (string st in new[] { "dance", "sing", "variety", "act", "write", "comp" })
+            sum += long.Parse(PlayerPrefs.GetString("Char_N_" + n + "_" + st));
+        return sum;
+    }
+
+    const string Shop = "Main_panel/SHOP(Clone)";
+
+    // The SHOP prefab that Main_controll.open_shop instantiates, with its scripts and the member cards' script.
+    static shop_controll OpenShop()
+    {
+        StandInPlayer.Place("Prefab/SHOP/Product_Hair", "Product_Hair");
+        StandInPlayer.Place("Prefab/SHOP/Product_Clo", "Product_Clo");
+        StandInPlayer.Place("Prefab/SHOP/FoodshopMember", "foodshopMember");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_shop_2");
+        StandInPlayer.Place(Shop, "InApp_controller");
+        StandInPlayer.Place(Shop, "shop_text");
+        StandInPlayer.Place(Shop + "/FANCY_SHOP", "FancyShop");
+        StandInPlayer.Place(Shop, "FoodShop_controll");
+        shop_controll shop = StandInPlayer.Place<shop_controll>(Shop);
+        StandInPlayer.Run(0.1f);
+        return shop;
+    }
+
+    [Fact]
+    public void Office_life_places_teachers_refills_stamina_trains_by_itself_and_gives_sns_and_pet_gifts()
+    {
+        StartWithGroup();
+        PlayerPrefs.SetInt("HavePet", 1);              // pet 0 brings 10 gems every 180 s
+        PlayerPrefs.SetInt("SNS_have_You3", 1);        // idol 3's video channel at level 100: a gem every 10 s
+        PlayerPrefs.SetInt("SNS_You_Lv3", 100);
+        StandInPlayer.Place("Prefab/PET", "PET");
+        GameObject idols = PlaceOffice();
+        int gems = Money_controll.alone;
+        long stats = Stats("3");
+
+        Assert.Equal(0, office_controll.Office_N);
+        Assert.NotNull(GameObject.Find("Prac_0_1(Clone)/prac_parent/Prac_teacher"));
+        Assert.NotNull(GameObject.Find("Reco_0_1(Clone)/reco_parent/Reco_teacher"));
+        Assert.NotNull(GameObject.Find("Idols_grp/Me_Idol_AI_/0/3"));
+        Assert.NotNull(GameObject.Find("Idols_grp/Me_Idol_AI_/1/5"));
+        Assert.NotNull(GameObject.Find("Idols_grp/PET"));
+
+        StandInPlayer.Run(182f);
+        Assert.Equal(40f + 15, PlayerPrefs.GetFloat("Me_Idol_HP_3"));   // +1 every 12 s
+        Assert.Equal(100f, PlayerPrefs.GetFloat("Me_Idol_HP_5"));       // full stays full
+        Assert.True(Stats("3") > stats);
+        Assert.Equal(gems + 18 + 10, Money_controll.alone);       // 18 rolls after the first, one gift
+        Assert.Equal("+10", GameObject.Find("Idols_grp/PET").GetComponent<PET>().PlusPoint_T.text);
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Cafeteria_meal_fills_its_bar_over_the_meal_and_adds_one_max_stamina()
+    {
+        StartWithGroup();
+        PlaceOffice();
+        StandInPlayer.Part("Prefab/CAFETERIA/weather_img");
+        StandInPlayer.Tap(Office, "office_controll", "Btn_Cafeteria");
+        const string Cafe = "Office_Parent/CAFETERIA(Clone)";
+        StandInPlayer.Place<setIdolsinOffice>(Cafe).Idol_obj_Parent = StandInPlayer.Part(Cafe + "/CAFETERIAIdols_grp");
+        CAFETERIA cafe = StandInPlayer.Place<CAFETERIA>(Cafe);
+        for (int i = 0; i < 6; i++) { cafe.Table1.Add(false); cafe.Table1_P.Add(new Vector3(100 * i, 0, 0)); }   // the seats the prefab lays out
+        StandInPlayer.Run(0.1f);
+        const string Idol = Cafe + "/CAFETERIAIdols_grp/Me_Idol_AI_/0/3";
+
+        StandInPlayer.Tap(Idol, "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap(Cafe, "CAFETERIA", "BtnKitchen");
+        Select_IdolInOffice eater = GameObject.Find(Idol).GetComponent<Select_IdolInOffice>();
+        eater.HomeTimeBar.fillAmount = 0f;   // the prefab's empty bar
+        StandInPlayer.Run(14.5f + 2f);
+        Assert.True(eater.NowEating, Errors());
+        Assert.InRange(eater.HomeTimeBar.fillAmount, 0.3f, 0.6f);   // about 2 s of a 4.7 s meal, without the speed buff
+        StandInPlayer.Run(3.5f);
+        Assert.False(eater.NowEating);
+        Assert.Equal(101f, PlayerPrefs.GetFloat("Me_Idol_HPmax_3"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Lesson_needs_stamina_then_raises_the_skill_and_spends_the_trainer_level_in_stamina()
+    {
+        StartWithGroup();
+        PlayerPrefs.SetFloat("Me_Idol_HP_5", 0f);
+        PlaceOffice();
+        Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
+
+        // Idol 5 has no stamina: the lesson is refused with the notice.
+        StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/1/5", "Select_IdolInOffice", "SelectBtn");
+        const string Btns = Office + "/Train_Btns/Train_Btn";
+        StandInPlayer.Frame();
+        StandInPlayer.Tap(Btns, "Train_Btn", "Prac_Btn");
+        Assert.True(main.Notice.activeSelf);
+        Assert.Equal(text_controll.data[490][setting_controll.lang_int], main.Notice_t.text);
+        Assert.False(GameObject.Find(Btns + "/Prac_Btn_0").GetComponent<Button>().interactable);
+        Assert.Equal("10", PlayerPrefs.GetString("Char_N_5_dance"));
+
+        // Idol 3 takes the dance lesson: after the lesson time the skill rises and stamina falls by the trainer level 1.
+        StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/0/3", "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap(Btns, "Train_Btn", "Prac_Btn");
+        Assert.Null(GameObject.Find("Idols_grp/Me_Idol_AI_/0/3"));   // in the practice room meanwhile
+        Assert.True(Train_Btn.Prac_Btn_b);
+        StandInPlayer.Run(training_controll.PracTrain_time + 0.1f);
+        Assert.Equal("11", PlayerPrefs.GetString("Char_N_3_dance"));
+        Assert.Equal(39f, PlayerPrefs.GetFloat("Me_Idol_HP_3"));
+        Assert.True(GameObject.Find("Idols_grp/Me_Idol_AI_/0/3").activeSelf);
+        Assert.False(Train_Btn.Prac_Btn_b);
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Stamina_drink_costs_the_beverage_level_and_refuses_a_full_idol_or_an_empty_wallet()
+    {
+        StartWithGroup(money: 170000, beverageLv: 3);
+        PlaceOffice();
+        Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
+        const string Idol3 = Office + "/Idols_grp/Me_Idol_AI_/0/3";
+
+        StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/1/5", "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "HPBtn");
+        Assert.Equal(text_controll.data[415][setting_controll.lang_int], main.Notice_t.text);   // already full
+        Assert.Equal(170000, Money_controll.living);
+
+        StandInPlayer.Tap(Idol3, "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "HPBtn");
+        Assert.Equal(170000 - 3 * 5000, Money_controll.living);
+        Assert.Equal(40f + 2 * 3, PlayerPrefs.GetFloat("Me_Idol_HP_3"));
+
+        StandInPlayer.Tap(Idol3, "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "All_HPBtn");
+        Assert.Equal(155000 - 54 / 2 * 5000, Money_controll.living);
+        Assert.Equal(100f, PlayerPrefs.GetFloat("Me_Idol_HP_3"));
+        Assert.Equal("20000", PlayerPrefs.GetString("living_text"));
+
+        Money_controll.living = 1000;
+        StandInPlayer.Tap("Main_panel", "Main_controll", "HPBtn");
+        Assert.Equal(text_controll.data[100][setting_controll.lang_int], main.Notice_t.text);   // not enough money
+        Assert.Equal(1000, Money_controll.living);
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Shop_hires_trainers_and_upgrades_van_rooms_furniture_food_drinks_and_buffs()
+    {
+        StartWithGroup(money: 2000000000000, gems: 6000);
+        PlayerPrefs.SetInt("vocalT_lv", 100);
+        PlaceOffice();
+        shop_controll shop = OpenShop();
+        long money = Money_controll.living;
+
+        Assert.Equal(10000000, shop.job_offer_money[0]);          // company level 1
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_vocl_upgade");
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_ven_upgade");
+        Assert.Equal(101, PlayerPrefs.GetInt("vocalT_lv"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Reco_T_Lv"));
+        Assert.Equal(1.05f, PlayerPrefs.GetFloat("Reco_T_pt"), 3);
+        Assert.Equal("MAX", shop.job_offer_text_label[0].text);
+        Assert.False(shop.job_offer_up_btn[0].activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("venT_lv"));
+        money -= 2 * 10000000;
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_officeR_upgade");
+        Assert.Equal(2, PlayerPrefs.GetInt("officeS_lv"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Off_N"));
+        money -= 500000;
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_furniture_shop");
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_up_living");
+        Assert.True(2 == PlayerPrefs.GetInt("living_lv"), Errors());
+        money -= 50000000000;
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_COOL");
+        StandInPlayer.Tap(Shop + "/Idol_Parent/FoodMember/0/3", "foodshopMember", "SelectMember");
+        StandInPlayer.Tap(Shop, "FoodShop_controll", "OK_btn");
+        Assert.Equal("11", PlayerPrefs.GetString("Char_N_3_cool"));
+        money -= 10000000;
+
+        StandInPlayer.Tap(Shop, "shop_controll", "bever_upgrade");
+        Assert.Equal(2, PlayerPrefs.GetInt("beverage_lv"));
+        money -= 10000000;
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_buff_HP");
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_buy_body");
+        Assert.Equal(1, PlayerPrefs.GetInt("BUFF_HP"));
+        Assert.Equal(1000, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(money, Money_controll.living);
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_exit");
+        StandInPlayer.Frame();
+        Assert.True(GameObject.Find(Shop) == null, Errors());
+        Assert.NotNull(GameObject.Find("backgroundImg/Off_0_2(Clone)"));   // the office room rebuilt at its new level
+        Assert.Null(GameObject.Find("backgroundImg/Off_0_1(Clone)"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Shop_refuses_what_money_or_gems_do_not_cover_and_a_pill_for_full_passion()
+    {
+        StartWithGroup(money: 15000000);
+        PlaceOffice();
+        OpenShop();
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_furniture_shop");
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_up_living");
+        Assert.Equal(1, notification_controll.notifi_N);
+        Assert.Equal(1, PlayerPrefs.GetInt("living_lv", 1));
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_pill");
+        StandInPlayer.Tap(Shop + "/Idol_Parent/FoodMember/0/3", "foodshopMember", "SelectMember");
+        StandInPlayer.Tap(Shop, "FoodShop_controll", "OK_btn");
+        Assert.Equal(18, notification_controll.notifi_N);   // passion is full already
+        Assert.Equal(100f, PlayerPrefs.GetFloat("Me_Idol_Passion_3"));
+
+        notification_controll.notifi_N = 0;
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_buff_HP");
+        Assert.Equal(2, notification_controll.notifi_N);    // 5000 gems needed
+        Assert.Equal(0, PlayerPrefs.GetInt("BUFF_HP"));
+        Assert.Equal(15000000, Money_controll.living);
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Room_upgrade_that_crosses_a_building_tier_rebuilds_every_room_at_the_new_tier()
+    {
+        StartWithGroup(money: 10000000000);
+        foreach (var (key, lv) in new[] { ("Office_N", 3), ("Company_Lv", 40), ("officeS_lv", 40), ("danceS_lv", 40), ("vocalS_lv", 39),
+                                          ("enterS_lv", 30), ("actingS_lv", 20), ("lyrS_lv", 10) })
+            PlayerPrefs.SetInt(key, lv);
+        StandInPlayer.SavePrefs();
+        Game.Start(Application.persistentDataPath);
+        PlaceOffice(3, 4);
+        Assert.True(GameObject.Find("backgroundImg/write_3_1(Clone)") != null, office_controll.Office_N + Errors());
+        OpenShop();
+
+        StandInPlayer.Tap(Shop, "shop_controll", "btn_voclR_upgade");
+        StandInPlayer.Frame();
+        Assert.Equal(4, office_controll.Office_N);
+        Assert.Equal(4, PlayerPrefs.GetInt("Office_N"));
+        foreach (string room in new[] { "Off", "Prac", "Reco", "Vera", "act", "write" })
+        {
+            Assert.NotNull(GameObject.Find("backgroundImg/" + room + "_4_1(Clone)"));
+            Assert.Null(GameObject.Find("backgroundImg/" + room + "_3_1(Clone)"));
+        }
+        Assert.NotNull(GameObject.Find("backgroundImg/comp_4_1(Clone)"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+}

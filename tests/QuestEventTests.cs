@@ -1,0 +1,310 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class QuestEventTests
+{
+    // A saved game after the tutorial that already had today's daily reset, started a second time.
+    static void StartSaved(System.Action save = null)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "quests-" + System.Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetString("SavedTime", System.DateTime.Now.ToString());   // today's daily reset is done
+        save?.Invoke();
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+    }
+
+    // A group "Stars" of the given idols, placed in the office as the OFFICE prefab's setIdolsinOffice places them.
+    static void GroupInOffice(params string[] idols)
+    {
+        PlayerPrefs.SetInt("NumOfGroups", 1);
+        PlayerPrefs.SetString("GroupName_0", "Stars");
+        PlayerPrefs.SetInt("NumofIdols_0", idols.Length);
+        for (int i = 0; i < idols.Length; i++) PlayerPrefs.SetString("Idol_Member_Numbers_0_" + i, idols[i]);
+        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
+        StandInPlayer.Frame();
+    }
+
+    // The quest window as Main_controll.open_quest opens it, with the three scripts its prefab carries.
+    static QUEST OpenQuest()
+    {
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_quest");
+        StandInPlayer.Place<QUEST_ITEM>("Main_panel/QUEST(Clone)");
+        StandInPlayer.Place<QUEST_Trainee>("Main_panel/QUEST(Clone)");
+        QUEST quest = StandInPlayer.Place<QUEST>("Main_panel/QUEST(Clone)");
+        StandInPlayer.Frame();
+        return quest;
+    }
+
+    static void Tap(string path, string component, string method) => StandInPlayer.Tap(path, component, method);
+
+    [Fact]
+    public void Quest_rewards_pay_gems_raise_the_next_target_and_stay_locked_until_reached()
+    {
+        StartSaved();
+        PlayerPrefs.SetFloat("TQ_0_traineePick_pt", 12);   // 12 of 10 trainees cast
+        PlayerPrefs.SetFloat("TQ_1_schedule_pt", 3);       // 3 of 10 schedules
+        PlayerPrefs.SetFloat("TQ_0_main_pt", 9);           // one short of the main goal
+        PlayerPrefs.SetFloat("DQ_0_schedule_pt", 5);       // today's schedules done
+        foreach (string k in new[] { "DQ_1_adWatch_i", "DQ_2_luckybox_i", "DQ_3_acess_i", "DQ_4_playtime_i" })
+            PlayerPrefs.SetInt(k, 1);                      // four daily rewards already taken
+        Money_controll.alone = 100;
+        QUEST quest = OpenQuest();
+
+        Assert.True(quest.Tq_Btn[0].interactable);
+        Assert.False(quest.Tq_Btn[1].interactable);
+        Assert.False(quest.Tq_main_Btn.interactable);
+        Assert.Equal(1, PlayerPrefs.GetInt("Quest_Tq"));
+
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "Btn_Tq_0");
+        Assert.Equal(110, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(80f, PlayerPrefs.GetFloat("TQ_0_traineePick_max"));
+        Assert.Equal("12/80", quest.Tq_Bar_t[0].text);
+        Assert.False(quest.Tq_Btn[0].interactable);
+        Assert.True(quest.Tq_main_Btn.interactable);      // the claim was the tenth step of the main goal
+
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "Btn_Tq_main");
+        Assert.Equal(210, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(30f, PlayerPrefs.GetFloat("TQ_0_main_max"));
+        Assert.Equal("200", quest.Tq_main_reward_text.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("Quest_Tq"));
+
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "DailyQuest_Btn");
+        Assert.True(quest.Dq_Btn[0].interactable);
+        Assert.False(quest.Dq_main_Btn.interactable);
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "Btn_Dq_0");
+        Assert.Equal(220, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("DQ_0_schedule_i"));
+        Assert.False(quest.Dq_Btn[0].interactable);
+        Assert.True(quest.Dq_main_Btn.interactable);       // five of six daily rewards taken
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "Btn_Dq_main");
+        Assert.Equal(470, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("DQ_0_main_i"));
+        Assert.False(quest.Dq_main_Btn.interactable);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Mended_quest_targets_count_from_the_shown_goal_and_trainee_collections_pay_once()
+    {
+        StartSaved(() => { PlayerPrefs.SetInt("Company_Lv", 10); PlayerPrefs.SetFloat("TQ_8_GameAcess_pt", 4); });
+        foreach (int n in new[] { 25, 66, 78, 80 }) PlayerPrefs.SetInt("Quest_Idol_N_" + n, 1);   // the first collection is complete
+        Money_controll.alone = 0;
+        QUEST quest = OpenQuest();
+        QUEST_Trainee trainee = quest.GetComponent<QUEST_Trainee>();
+
+        Assert.True(quest.Tq_Btn[6].interactable);
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "Btn_Tq_6");
+        Assert.Equal(15f, PlayerPrefs.GetFloat("TQ_6_companyLv_max"));   // level 10 reached: next goal 15, not 8
+        Assert.False(quest.Tq_Btn[6].interactable);
+        Assert.False(quest.Tq_Btn[8].interactable);                       // 4 of 5 days
+
+        Assert.Equal(1, PlayerPrefs.GetInt("Complete_0_i"));
+        Assert.True(trainee.Quest_Btn_Lv1[0].interactable);
+        Assert.False(trainee.Quest_Btn_Lv1[1].interactable);
+        Tap("Main_panel/QUEST(Clone)", "QUEST_Trainee", "Btn_Quest_0");
+        Assert.Equal(20, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Complete_0_i"));
+        Assert.False(trainee.Quest_Btn_Lv1[0].interactable);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    // The quest window's item book; its slots carry their item's picture as the prefab sets them (slot 3 of the
+    // women's cool hair shows hair h_co_7).
+    static QUEST_ITEM OpenItemBook()
+    {
+        QUEST_ITEM book = OpenQuest().GetComponent<QUEST_ITEM>();
+        foreach (var f in typeof(QUEST_ITEM).GetFields())
+            if (f.FieldType == typeof(Image[]))
+                foreach (Image slot in (Image[])f.GetValue(book)) slot.sprite = Resources.Load<Sprite>(f.Name + "_x_b");
+        book.W_HAIR_COOL[3].sprite = Resources.Load<Sprite>("h_co_7_b");
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "TraineeBook_Btn");
+        return book;
+    }
+
+    [Fact]
+    public void The_item_book_lights_an_owned_hair_whose_gem_pays_5_once()
+    {
+        StartSaved(() => { PlayerPrefs.SetInt("NumOfHair", 1); PlayerPrefs.SetInt("MyHair_0", 7); PlayerPrefs.SetString("Hair_N_7_HairID", "h_co_7"); });
+        Money_controll.alone = 0;
+        QUEST_ITEM book = OpenItemBook();
+        Assert.Equal(Color.white, book.W_HAIR_COOL[3].color);
+        Assert.NotEqual(Color.white, book.W_HAIR_COOL[4].color);
+        GameObject gem = GameObject.Find("QUESTGEM/W_HAIR_COOL/3");
+        gem.AddComponent<QUESTGEM>();                                      // the script the QUESTGEM prefab carries
+        StandInPlayer.Tap("QUESTGEM/W_HAIR_COOL/3", "QUESTGEM", "GetGem");
+        StandInPlayer.Frame();
+        Assert.Equal(5, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("W_HAIR_COOL3"));
+        Assert.Null(GameObject.Find("QUESTGEM/W_HAIR_COOL/3"));
+
+        Tap("Main_panel/QUEST(Clone)", "QUEST", "ExitBtn");
+        StandInPlayer.Frame();
+        OpenItemBook();
+        Assert.Null(GameObject.Find("QUESTGEM/W_HAIR_COOL/3"));           // claimed: no gem the second time
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Trophy_window_lists_the_saved_trophies_and_a_deleted_one_closes_the_gap()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("NumofTrophy", 3);
+            PlayerPrefs.SetString("TrophyInfo0", "0/1/1/1/3/Stars/5");
+            PlayerPrefs.SetString("TrophyInfo1", "1/2/7/2/12/Stars");
+            PlayerPrefs.SetString("TrophyInfo2", "0/0/2/3/9/Stars/7");
+        });
+        StandInPlayer.Place<Trophy_btn>("Trophy_btn(Clone)");              // the office's trophy button
+        Tap("Trophy_btn(Clone)", "Trophy_btn", "TrophyBtn");
+        Trophy_controll window = StandInPlayer.Place<Trophy_controll>("Main_panel/Trophy_window(Clone)");
+        StandInPlayer.Frame();
+        for (int i = 0; i < 3; i++) StandInPlayer.Place<Trophy>("Trophy/" + i);
+        StandInPlayer.Frame();
+        Assert.Equal("3", window.NumofTrophy_t.text);
+        Assert.Equal("t585_5 : t594_5 1t462_5 t587_5", GameObject.Find("Trophy/0").GetComponent<Trophy>().Title_t.text);   // sports day, gold
+        Assert.Equal("2t389_5 12t390_5 : Stars", GameObject.Find("Trophy/1").GetComponent<Trophy>().Info_t.text);
+
+        Tap("Trophy/1", "Trophy", "ReallyExpulsion_notice");               // asks first
+        Assert.NotNull(GameObject.Find("Main_panel/ReallyExpulsion(Clone)"));
+        Assert.Equal(3, PlayerPrefs.GetInt("NumofTrophy"));
+
+        PlayerPrefs.SetInt("TrophyDeleteAsk_i", 1);                        // "don't ask again"
+        Tap("Trophy/1", "Trophy", "ReallyExpulsion_notice");
+        StandInPlayer.Frame();
+        Assert.Equal(2, PlayerPrefs.GetInt("NumofTrophy"));
+        Assert.Equal("0/0/2/3/9/Stars/7", PlayerPrefs.GetString("TrophyInfo1"));
+        Assert.Equal("", PlayerPrefs.GetString("TrophyInfo2"));
+        Assert.Equal("2", window.NumofTrophy_t.text);
+        Assert.Equal(2, window.Parent.transform.childCount);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    // Runs the controller's random event check until it opens the event window, then places the Event script the
+    // EVENT prefab carries.
+    static Event RollEvent(string check)
+    {
+        for (int i = 0; i < 3000 && !GameObject.Find("EVENT(Clone)"); i++) StandInPlayer.Tap("Main_panel", "Event_controller", check);
+        Event ev = StandInPlayer.Place<Event>("Money_panel/EVENT(Clone)");
+        StandInPlayer.Frame();
+        return ev;
+    }
+
+    [Fact]
+    public void Office_events_open_their_own_story_and_the_answer_pays_or_charges_the_right_wallet()
+    {
+        StartSaved(() => PlayerPrefs.SetString("IdolSpHair21", "Sh_co_1"));
+        Event_controller.NoEventFalse();
+        GroupInOffice("21");
+        Money_controll.alone = 1500;
+        Money_controll.living = 7000000000;
+
+        Event ev = RollEvent("EventFromIdol");                             // idol 21's one-time event
+        Assert.Equal(51, Event.Event_N);
+        Assert.Equal(1, PlayerPrefs.GetInt("eventFromIdol_51"));
+        Assert.StartsWith("Stage021t996_", ev.Content_t.text);
+        Assert.Equal("Sh_co_1_b", ev.SpHair_1.sprite.name);   // EventType 1 draws the special hair on its own layer
+        Assert.Null(ev.SpHair.sprite);
+        Tap("Money_panel/EVENT(Clone)", "Event", "Ok_Btn");
+        Assert.Equal(1505, PlayerPrefs.GetInt("alone"));
+        Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
+        StandInPlayer.Frame();
+
+        ev = RollEvent("EventFromAlbum");                                  // the paid article, 1000 gems
+        Assert.Equal(44, Event.Event_N);
+        Assert.Equal("1,000", ev.Price_t.text);
+        Tap("Money_panel/EVENT(Clone)", "Event", "Yes_Btn");
+        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
+        Assert.Equal("7000000000", PlayerPrefs.GetString("living_text"));
+        Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
+        StandInPlayer.Frame();
+
+        ev = RollEvent("EventFromAlbum");
+        Tap("Money_panel/EVENT(Clone)", "Event", "Yes_Btn");               // 505 gems are not enough
+        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
+        StandInPlayer.Place<NOTIFICATION_AD>("Money_panel/NOTIFICATION_AD(Clone)");   // offers to accept by watching an ad
+        StandInPlayer.Frame();
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        Tap("Money_panel/NOTIFICATION_AD(Clone)", "NOTIFICATION_AD", "AD_btn");
+        StandInPlayer.Run(1);
+        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
+        Assert.StartsWith("Starst877_", ev.Content_t.text);               // accepted: the group's fans +3%
+        Assert.Null(GameObject.Find("NOTIFICATION_AD(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void The_timed_gem_panel_pays_a_stage_when_its_countdown_ends_and_a_holiday_token_adds_a_point()
+    {
+        StartSaved(() => { PlayerPrefs.SetInt("time_first_check", 1); PlayerPrefs.SetInt("event_time", 5); PlayerPrefs.SetInt("fill_int", 3595); });
+        Money_controll.alone = 0;
+        event_time_quest panel = StandInPlayer.Place<event_time_quest>("event_time_quest");   // the main screen's timed reward panel
+        StandInPlayer.Run(2);
+        Assert.False(panel.btn_get.GetComponent<Button>().enabled);
+        Assert.Equal(0, PlayerPrefs.GetInt("alone"));
+        StandInPlayer.Run(4);
+        Assert.Equal(2, PlayerPrefs.GetInt("time_first_check"));
+        Assert.True(panel.btn_get.GetComponent<Button>().enabled);
+        Tap("event_time_quest", "event_time_quest", "btn_click");
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("_how_num"));
+        Assert.Equal("100", panel.gem.text);
+        StandInPlayer.Run(2);
+        Assert.False(panel.btn_get.GetComponent<Button>().enabled);   // the 2-hour stage runs
+        Assert.InRange(PlayerPrefs.GetInt("event_time"), 7190, 7199);
+
+        StandInPlayer.Place<cash_sell_itempakage_2>("Menu_bottom/cash_sell_itempackage_2(Clone)");   // the pack button's script, which shows the points
+        StandInPlayer.Run(10);
+        StandInPlayer.Place<event_new_year>("event_panel/event_new_year(Clone)");   // the token week_event_controll drops
+        StandInPlayer.Frame();
+        Tap("event_panel/event_new_year(Clone)", "event_new_year", "_click");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("x_mas_point"));
+        Assert.Null(GameObject.Find("event_new_year(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void The_daily_check_in_opens_on_a_new_day_and_pays_growing_gems_then_a_gacha_idol_on_day_7()
+    {
+        StartSaved(() => { PlayerPrefs.SetInt("AttendanceCheck_N", 5); PlayerPrefs.SetInt("AloneLv", 5); PlayerPrefs.SetFloat("TQ_8_GameAcess_pt", 4); });
+        Money_controll.alone = 0;
+        ATTENDANCE window = CheckInNextDay();
+        Tap("Money_panel/ATTENDANCE(Clone)", "ATTENDANCE", "GetBtn");
+        Assert.Equal(60, PlayerPrefs.GetInt("alone"));                     // sixth day: 6 x 10
+        Assert.Equal(6, PlayerPrefs.GetInt("AttendanceCheck_N"));
+        Assert.Equal(22, notification_controll.notifi_N);
+        Assert.False(window.OkBtn.interactable);
+        Assert.Equal(1, PlayerPrefs.GetInt("Quest_Tq"));                   // the 5-day access quest is reached
+        Tap("Money_panel/ATTENDANCE(Clone)", "ATTENDANCE", "ExitBtn");
+        StandInPlayer.Frame();
+        CallTime.GetNetworkTime();                                         // later the same day: no window
+        Assert.Null(GameObject.Find("ATTENDANCE(Clone)"));
+
+        Assert.Equal(0, StandInPlayer.Exceptions);
+
+        CheckInNextDay();
+        Resources.Load<GameObject>("Prefab/GACHA").AddComponent<FancyGacha_controll>();   // the script the GACHA prefab carries
+        Tap("Money_panel/ATTENDANCE(Clone)", "ATTENDANCE", "GetBtn");
+        Assert.Equal(60, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofTrainees"));              // day 7: an A-rank trainee instead
+        int idol = int.Parse(PlayerPrefs.GetString("Trainee_Numbers_0"));
+        Assert.InRange(idol, 110, 129);
+        StandInPlayer.Run(6);
+        Assert.NotNull(GameObject.Find("Money_panel/ResultCard_trainee(Clone)"));
+        // (The gacha_controll the window adds at run time has no pictures wired, so its Start fails, as in Unity.)
+    }
+
+    // The game's daily time check on the day after the last play (the device clock, offline) opens the check-in.
+    static ATTENDANCE CheckInNextDay()
+    {
+        PlayerPrefs.SetString("SavedTime", System.DateTime.Now.AddDays(-1).ToString());
+        CallTime.GetNetworkTime();
+        ATTENDANCE window = StandInPlayer.Place<ATTENDANCE>("Money_panel/ATTENDANCE(Clone)");
+        StandInPlayer.Frame();
+        return window;
+    }
+}

@@ -1,0 +1,211 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using UnityEngine.UI;
+using Xunit;
+
+public class ServiceTests
+{
+    // A saved game after the tutorial (company level 3, 100 gems, 5000 money), then its second start.
+    // With a group of idols 3 and 5 when asked.
+    static string StartSaved(bool online = true, bool group = false)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "services-" + System.Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetInt("Company_Lv", 3);
+        PlayerPrefs.SetInt("alone", 100);
+        PlayerPrefs.SetString("living_text", "5000");
+        if (group)
+        {
+            PlayerPrefs.SetInt("NumOfGroups", 1);
+            PlayerPrefs.SetInt("NumofIdols_0", 2);
+            PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
+            PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "5");
+        }
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+        if (online) StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        StandInPlayer.Place("Prefab/NOTIFICATION", "notification_controll");
+        return dir;
+    }
+
+    // The text of the newest notice open (the start's own notices load before the prefab carries its script).
+    static string Notice()
+    {
+        notification_controll[] open = Object.FindObjectsOfType<notification_controll>();
+        return open.Length == 0 ? null : open[open.Length - 1].notifi_T.text;
+    }
+
+    // The SETTING prefab carries the settings script, the sign-in/backup script and the xmlcont that one uses.
+    static setting_controll OpenSettings()
+    {
+        StandInPlayer.Place("Prefab/SETTING", "setting_controll");
+        StandInPlayer.Place("Prefab/SETTING", "GPGS_controll");
+        StandInPlayer.Place("Prefab/SETTING", "xmlcont");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_setting");
+        StandInPlayer.Frame();
+        return GameObject.Find("SETTING(Clone)").GetComponent<setting_controll>();
+    }
+
+    static cashshop_controll OpenCashShop()
+    {
+        StandInPlayer.Place("Prefab/CASH_SHOP", "cashshop_controll");
+        StandInPlayer.Place("Prefab/CASH_SHOP", "InApp_controller");
+        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_cashshop_money");
+        StandInPlayer.Frame();
+        return GameObject.Find("CASH_SHOP(Clone)").GetComponent<cashshop_controll>();
+    }
+
+    [Fact]
+    public void Cash_shop_trades_gems_for_a_coin_pack_and_pays_20_gems_per_ad_then_cools_down()
+    {
+        StartSaved();
+        cashshop_controll shop = OpenCashShop();
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "btn_money_1");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal("300005000", PlayerPrefs.GetString("living_text"));   // pack 1 at level 3
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "Gem_Ad_2_btn");
+        StandInPlayer.Frame();
+        Assert.Equal(70, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("time_first_check_Cash_2"));
+        Assert.False(shop.Gem_Ad_2.interactable);
+        StandInPlayer.Run(60f);
+        Assert.Equal("5:59", shop.Gem_Ad_2_t.text);                         // 300 + 120 s after the first claim, less 61 s
+        StandInPlayer.Run(361f);
+        Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_Cash_2"));
+        Assert.Equal("20", shop.Gem_Ad_2_t.text);
+        Assert.True(shop.Gem_Ad_2.interactable);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Cash_shop_refuses_a_pack_short_of_gems_and_free_gems_offline()
+    {
+        StartSaved(online: false);
+        cashshop_controll shop = OpenCashShop();
+        Assert.False(shop.Gem_Ad_1.interactable);
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "Gem_Ad_1_btn");
+        StandInPlayer.Frame();
+        Assert.Equal("t808_5", Notice());                                  // no connection
+        Assert.Equal(0, UnityAds_controller.VideoADs_N);
+        StandInPlayer.Run(3.5f);
+
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "btn_money_6");  // 8000 gems
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal("t101_5", Notice());                                  // not enough gems
+        Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+        Assert.Equal("5000", PlayerPrefs.GetString("living_text"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void In_app_costume_is_granted_only_when_the_store_answers_paid()
+    {
+        StartSaved();
+        StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "HAIR_CLO_PAC_2");
+        StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "InApp_controller");
+        StandInPlayer.Place("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2");   // placed by week_event_controll at the start
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
+        StandInPlayer.Place("Money_panel/HAIR_CLO_PAC_2(Clone)/Contest_list/S_1", "HAIR_CLO_PAC_2_Idol");   // contest item 286
+        StandInPlayer.Frame();
+        Assert.Equal("$0.99", GameObject.Find("HAIR_CLO_PAC_2(Clone)").GetComponent<InApp_controller>().price_text[0].text);
+        int hairs = PlayerPrefs.GetInt("NumOfHair");
+
+        StandInPlayer.Tap("S_1", "HAIR_CLO_PAC_2_Idol", "BtnBuy");            // the store answers unpaid
+        StandInPlayer.Frame();
+        Assert.Equal(hairs, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Null(Notice());
+
+        StandInStore.PayNext();
+        StandInPlayer.Tap("S_1", "HAIR_CLO_PAC_2_Idol", "BtnBuy");
+        StandInPlayer.Frame();
+        Assert.Equal(hairs + 1, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Equal(286, PlayerPrefs.GetInt("MyHair_" + hairs));
+        Assert.Equal("t1377_5", Notice());
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Event_ad_offer_plays_a_rewarded_ad_that_answers_the_event_counts_ad_quests_and_gives_the_sound_back()
+    {
+        StartSaved(group: true);
+        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
+        StandInPlayer.Place("Prefab/EVENT", "Event");
+        StandInPlayer.Place("Prefab/NOTIFICATION_AD", "NOTIFICATION_AD");
+        Event.Event_N = 0;                                                  // costs 1000 gems, sets the idol's passion to 10
+        Event_controller.InstantEvent();
+        StandInPlayer.Run(1f);
+        StandInPlayer.Tap("EVENT(Clone)", "Event", "event_Yes_Alone");     // 100 gems: the ad is offered instead
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("NOTIFICATION_AD(Clone)", "NOTIFICATION_AD", "AD_btn");
+        StandInPlayer.Frame();
+
+        Assert.Equal(10f, PlayerPrefs.GetFloat("Me_Idol_Passion_" + Event.EventIdol_Number));
+        Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+        Assert.Null(GameObject.Find("NOTIFICATION_AD(Clone)"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("TQ_9_adWatch_pt"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_1_adWatch_pt"));
+        Assert.False(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);   // muted only while the ad plays
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Ad_failures_show_a_notice_and_the_ad_free_buff_pays_without_an_ad()
+    {
+        StartSaved();
+        U8SDKCallback callback = GameObject.Find("lemonjamsdk_callback").GetComponent<U8SDKCallback>();
+        callback.OnFailedToShow("");
+        StandInPlayer.Frame();
+        Assert.Equal("广告获取失败，请稍后重试", Notice());                 // "try later"
+        StandInPlayer.Run(3.5f);
+
+        PlayerPrefs.SetInt("BUFF_VIDEO_AD", 1);
+        PlayerPrefs.SetInt("sound_int", 1);
+        GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute = true;
+        UnityAds_controller.VideoADs_N = 8;                                // free gems, as the cash shop asks
+        UnityAds_controller.ShowAds();
+        Assert.Equal(120, PlayerPrefs.GetInt("alone"));
+        Assert.True(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);    // sound left as the player set it
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Backup_file_keeps_the_game_and_restores_it_and_leaderboards_get_the_totals()
+    {
+        string dir = StartSaved(group: true);
+        PlayerPrefs.SetString("Char_N_3_fan", "7000001");
+        PlayerPrefs.SetString("Char_N_5_fan", "3000000.5");
+        PlayerPrefs.SetString("TotalProfit", "90000000000");
+        PlayerPrefs.SetInt("Complete_6_i", 2);
+        PlayerPrefs.SetInt("ImNew5", 1);
+        setting_controll settings = OpenSettings();
+        Assert.Equal(10000001L, StandInSocial.Scores["LEADERBOARD_ID_FANS"]);
+        Assert.Equal(90000000000L, StandInSocial.Scores["LEADERBOARD_ID_PROFIT"]);
+
+        StandInPlayer.Tap("SETTING(Clone)", "GPGS_controll", "icloud_save");
+        StandInPlayer.Run(0.5f);
+        Assert.Contains("<alone>100</alone>", File.ReadAllText(Path.Combine(dir, "trainee.xml")));
+        Assert.Equal("", Main_controll.GameOBJ_name);                       // the saving notice is closed
+
+        Money_controll.alone = 5;
+        Money_controll.G_controll();
+        PlayerPrefs.SetInt("Complete_6_i", 0);
+        PlayerPrefs.SetInt("ImNew5", 0);
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "ios_window_load_btn");
+        StandInPlayer.Run(2f);
+        Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(100, Money_controll.alone);                           // the main scene started again on the restored save
+        Assert.Equal(2, PlayerPrefs.GetInt("Complete_6_i"));
+        Assert.Equal(1, PlayerPrefs.GetInt("ImNew5"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+}

@@ -1,0 +1,191 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    static string NewFolder() => Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+
+    // A save whose tutorial is done and whose first group has one member (trainee 3).
+    static string SavedGame()
+    {
+        string path = NewFolder();
+        Game.Start(path);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetInt("NumofIdols_0", 1);
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
+        StandInPlayer.SavePrefs();
+        return path;
+    }
+
+    [Fact]
+    public void The_splash_opens_a_new_save_and_a_second_start_keeps_it()
+    {
+        string path = NewFolder();
+        StandInPlayer.Reset(path);
+        GameScenes.Register();
+        StandInPlayer.LoadScene(GameScenes.First);
+        StandInPlayer.Run(GameScenes.SplashSeconds);
+
+        Assert.NotNull(GameObject.Find("Main_panel"));
+        Assert.NotEmpty(PlayerPrefs.GetString("BCD_N_145_sing"));
+        Assert.True(File.Exists(Path.Combine(path, "trainee.xml")));
+        Assert.NotEmpty(PlayerPrefs.GetString("lang_int"));
+        Assert.StartsWith("0", Money_controll.living_P.text);
+        Assert.NotNull(GameObject.Find("TUTORIAL(Clone)"));
+        Assert.NotNull(GameObject.Find("Menu_bottom/cash_sell(Clone)"));
+        Assert.True(PlayerPrefs.GetInt("PetPoint_9") > 0);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetString("living_text", "12345");
+        PlayerPrefs.SetInt("NumofTrainees", 2);
+        StandInPlayer.SavePrefs();
+        Game.Start(path);
+
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
+        Assert.Equal(2, PlayerPrefs.GetInt("NumofTrainees"));
+        Assert.Equal(12345, Money_controll.living);
+        Assert.StartsWith("1万 2,345", Money_controll.living_P.text);
+        Assert.NotEmpty(PlayerPrefs.GetString("BCD_N_145_sing"));
+        Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void A_save_whose_tutorial_is_unfinished_starts_over_but_keeps_the_bought_buffs()
+    {
+        string path = NewFolder();
+        StandInPlayer.Reset(path);
+        PlayerPrefs.SetString("living_text", "999");
+        PlayerPrefs.SetInt("BUFF_AUTO", 1);
+        PlayerPrefs.SetInt("BUFF_EXP", 1);
+        StandInPlayer.SavePrefs();
+
+        Game.Start(path);
+
+        Assert.Equal(0, Money_controll.living);
+        Assert.Equal(1, PlayerPrefs.GetInt("BUFF_AUTO"));
+        Assert.Equal(1, PlayerPrefs.GetInt("BUFF_EXP"));
+        Assert.NotNull(GameObject.Find("TUTORIAL(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Offline_the_start_shows_the_no_network_notice_and_skips_the_daily_reset()
+    {
+        Game.Start();
+
+        Assert.NotNull(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
+        Assert.Equal(32, notification_controll.notifi_N);
+        Assert.False(PlayerPrefs.HasKey("SavedTime"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_3_acess_pt"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void The_config_servers_flags_reach_Main_controll_and_without_a_server_key3_stays()
+    {
+        string builtIn = Main_controll.key3;
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+        Game.Start();
+        Assert.Equal(builtIn, Main_controll.key3);
+        Assert.Contains(StandInPlayer.Log, l => l.Contains("GAME_SERVER_URL is not set"));
+
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        var server = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+        {
+            ArgumentList = { Path.Combine(AppContext.BaseDirectory, "server.dll"), port.ToString() },
+            RedirectStandardOutput = true,
+        });
+        try
+        {
+            Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port);
+            Game.Start();
+            Assert.True(Main_controll.key1);
+            Assert.Equal("STANDIN50", Main_controll.key3);
+            Assert.Equal(0, StandInPlayer.Exceptions);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    [Fact]
+    public void The_tutorial_gives_the_start_money_names_the_company_and_ends_with_Tutorial_N_1()
+    {
+        TUTORIAL.Tuto_Step_N = 0; // as on a fresh launch
+        Game.Start();
+        TUTORIAL tutorial = StandInPlayer.Place<TUTORIAL>("TUTORIAL(Clone)");
+        StandInPlayer.Frame();
+
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
+        Assert.Equal("10000000", PlayerPrefs.GetString("living_text"));
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
+        Assert.True(tutorial.TUTO_MakeCompanyName.activeSelf);
+
+        tutorial.TextField_t.text = "Star/Light";
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "MakeCompanyName_Btn");
+        Assert.Equal(29, notification_controll.notifi_N);
+        Assert.False(PlayerPrefs.HasKey("CompanyName"));
+
+        tutorial.TextField_t.text = "Star";
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "MakeCompanyName_Btn");
+        Assert.Equal("Star", PlayerPrefs.GetString("CompanyName"));
+        Assert.StartsWith("Star..", tutorial.Info_t.text);
+        Assert.EndsWith(":Star=0", PlayerPrefs.GetString("CompanyHistory_st"));
+
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "BackBtn");
+        Assert.True(tutorial.TUTO_MakeCompanyName.activeSelf);
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "TutorialQuitBtn");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
+        Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void The_back_key_closes_the_open_window_else_opens_the_quit_dialog_whose_OK_quits()
+    {
+        Game.Start(SavedGame());
+        StandInPlayer.Place<Review>("Money_panel/Review(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal("Review(Clone)", Main_controll.GameOBJ_name);
+
+        StandInPlayer.PressKey(KeyCode.Escape);
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("Review(Clone)"));
+
+        OpenQuitDialog();
+        StandInPlayer.PressKey(KeyCode.Escape);
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("GameQuit(Clone)"));
+
+        OpenQuitDialog();
+        Assert.False(StandInPlayer.QuitRequested);
+        StandInPlayer.Tap("GameQuit(Clone)", "GameQuit", "Ok_Btn");
+        Assert.True(StandInPlayer.QuitRequested);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    static void OpenQuitDialog()
+    {
+        StandInPlayer.PressKey(KeyCode.Escape);
+        StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("Money_panel/GameQuit(Clone)"));
+        StandInPlayer.Place<GameQuit>("GameQuit(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal("GameQuit(Clone)", Main_controll.GameOBJ_name);
+    }
+}
