@@ -258,6 +258,7 @@ public class CITY_controll : MonoBehaviour
             Money_controll.living -= 10000000000000000;
             Money_controll.G_controll();
             step_1();
+            up_step = 1;
             PlayerPrefs.SetInt("up_step", 1);
             talk_box_t.text = string.Format("{0}", text_controll.data[1627][setting_controll.lang_int]);
             // Shows the result for 3 s, then restarts the talk rotation.

@@ -258,8 +258,8 @@ public class FoodShop_controll : MonoBehaviour
                 // charged.
                 if (Passion >= 100) // 이미 풀 배터리 일 경우
                 {
-                    // SetFalseNotice is invoked by name, so renaming that method would silently
-                    // stop the call.
+                    // FoodShop_controll has no SetFalseNotice, so this Invoke only logs an error, as in
+                    // Unity; the notice closes itself (notification_controll, 3 s).
                     Invoke("SetFalseNotice", 2f);
                     EatPill = false;
                     notification_controll.notifi_N = 18;

@@ -107,26 +107,24 @@ public partial class IDOLHOME : MonoBehaviour
     {
         if (a_ == 2)
         {
-            // The room list is indexed by b_, which is only valid when every earlier bed in the
-            // room was filled. If bed 0 is empty and bed 1 is filled, the list holds one entry and
-            // index 1 throws.
-            IDOL_N = Interior.Room0_RM_N[b_];
+            // The idol of bed b_ is the one just added, the list's last entry (bed 0 may be empty).
+            IDOL_N = Interior.Room0_RM_N[Interior.Room0_RM_N.Count - 1];
         }
         if (a_ == 3)
         {
-            IDOL_N = Interior.Room1_RM_N[b_];
+            IDOL_N = Interior.Room1_RM_N[Interior.Room1_RM_N.Count - 1];
         }
         if (a_ == 4)
         {
-            IDOL_N = Interior.Room2_RM_N[b_];
+            IDOL_N = Interior.Room2_RM_N[Interior.Room2_RM_N.Count - 1];
         }
         if (a_ == 5)
         {
-            IDOL_N = Interior.Room3_RM_N[b_];
+            IDOL_N = Interior.Room3_RM_N[Interior.Room3_RM_N.Count - 1];
         }
         if (a_ == 6)
         {
-            IDOL_N = Interior.Room4_RM_N[b_];
+            IDOL_N = Interior.Room4_RM_N[Interior.Room4_RM_N.Count - 1];
         }
         string defaultHair = MainPlayerprefs.BCD_Basic_Hair[IDOL_N];
         string newHair = PlayerPrefs.GetString("NewHair" + IDOL_N); 

@@ -617,8 +617,8 @@ public class Main_controll : MonoBehaviour {
 
 			if (mail_state == 0) {
 				mail_text.SelectedMail_N = i;
-				mail_text.NoAwards = true;
-				MailNotice.SetActive (false);
+				mail_text.NoAwards = false;
+				MailNotice.SetActive (true);
 				break;
 			}
 

@@ -7,8 +7,9 @@ public class OfficeTests
 {
     const string Office = "Office_Parent/OFFICE(Clone)";
 
-    // A saved game after the tutorial with one group of idols 3 and 5 (idol 3 short of stamina), then its second start.
-    static void StartWithGroup(float hp3 = 40f, long money = 1000000, int beverageLv = 1, int gems = 0)
+    // A saved game after the tutorial with one group of idols 3 and 5 (idol 3 short of stamina) and the given keys,
+    // then its second start.
+    static void StartWithGroup(long money = 1000000, int gems = 0, params (string key, int value)[] ints)
     {
         string dir = Path.Combine(Path.GetTempPath(), "office-" + System.Guid.NewGuid().ToString("N"));
         Game.Start(dir);
@@ -20,10 +21,10 @@ public class OfficeTests
         PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "5");
         foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
             PlayerPrefs.SetInt(room, 1);
-        PlayerPrefs.SetFloat("Me_Idol_HP_3", hp3);
+        PlayerPrefs.SetFloat("Me_Idol_HP_3", 40f);
         PlayerPrefs.SetString("living_text", money.ToString());
-        PlayerPrefs.SetInt("beverage_lv", beverageLv);
         PlayerPrefs.SetInt("alone", gems);
+        foreach (var (key, value) in ints) PlayerPrefs.SetInt(key, value);
         StandInPlayer.SavePrefs();
         Game.Start(dir);
     }
@@ -94,12 +95,10 @@ public class OfficeTests
     [Fact]
     public void Office_life_places_teachers_refills_stamina_trains_by_itself_and_gives_sns_and_pet_gifts()
     {
-        StartWithGroup();
-        PlayerPrefs.SetInt("HavePet", 1);              // pet 0 brings 10 gems every 180 s
-        PlayerPrefs.SetInt("SNS_have_You3", 1);        // idol 3's video channel at level 100: a gem every 10 s
-        PlayerPrefs.SetInt("SNS_You_Lv3", 100);
+        // Pet 0 brings 10 gems every 180 s; idol 3's video channel at level 100 a gem every 10 s.
+        StartWithGroup(ints: new[] { ("HavePet", 1), ("SNS_have_You3", 1), ("SNS_You_Lv3", 100) });
         StandInPlayer.Place("Prefab/PET", "PET");
-        GameObject idols = PlaceOffice();
+        PlaceOffice();
         int gems = Money_controll.alone;
         long stats = Stats("3");
 
@@ -124,7 +123,7 @@ public class OfficeTests
     {
         StartWithGroup();
         PlaceOffice();
-        StandInPlayer.Part("Prefab/CAFETERIA/weather_img");
+        StandInPlayer.Part("Prefab/CAFETERIA/weather_img");   // the cafeteria prefab's own weather layer
         StandInPlayer.Tap(Office, "office_controll", "Btn_Cafeteria");
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
         StandInPlayer.Place<setIdolsinOffice>(Cafe).Idol_obj_Parent = StandInPlayer.Part(Cafe + "/CAFETERIAIdols_grp");
@@ -138,7 +137,7 @@ public class OfficeTests
         Select_IdolInOffice eater = GameObject.Find(Idol).GetComponent<Select_IdolInOffice>();
         eater.HomeTimeBar.fillAmount = 0f;   // the prefab's empty bar
         StandInPlayer.Run(14.5f + 2f);
-        Assert.True(eater.NowEating, Errors());
+        Assert.True(eater.NowEating);
         Assert.InRange(eater.HomeTimeBar.fillAmount, 0.3f, 0.6f);   // about 2 s of a 4.7 s meal, without the speed buff
         StandInPlayer.Run(3.5f);
         Assert.False(eater.NowEating);
@@ -181,7 +180,7 @@ public class OfficeTests
     [Fact]
     public void Stamina_drink_costs_the_beverage_level_and_refuses_a_full_idol_or_an_empty_wallet()
     {
-        StartWithGroup(money: 170000, beverageLv: 3);
+        StartWithGroup(money: 170000, ints: ("beverage_lv", 3));
         PlaceOffice();
         Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
         const string Idol3 = Office + "/Idols_grp/Me_Idol_AI_/0/3";
@@ -212,8 +211,7 @@ public class OfficeTests
     [Fact]
     public void Shop_hires_trainers_and_upgrades_van_rooms_furniture_food_drinks_and_buffs()
     {
-        StartWithGroup(money: 2000000000000, gems: 6000);
-        PlayerPrefs.SetInt("vocalT_lv", 100);
+        StartWithGroup(money: 2000000000000, gems: 6000, ("vocalT_lv", 100));
         PlaceOffice();
         shop_controll shop = OpenShop();
         long money = Money_controll.living;
@@ -236,7 +234,7 @@ public class OfficeTests
 
         StandInPlayer.Tap(Shop, "shop_controll", "btn_furniture_shop");
         StandInPlayer.Tap(Shop, "shop_controll", "btn_up_living");
-        Assert.True(2 == PlayerPrefs.GetInt("living_lv"), Errors());
+        Assert.Equal(2, PlayerPrefs.GetInt("living_lv"));
         money -= 50000000000;
 
         StandInPlayer.Tap(Shop, "shop_controll", "btn_COOL");
@@ -257,7 +255,7 @@ public class OfficeTests
 
         StandInPlayer.Tap(Shop, "shop_controll", "btn_exit");
         StandInPlayer.Frame();
-        Assert.True(GameObject.Find(Shop) == null, Errors());
+        Assert.Null(GameObject.Find(Shop));
         Assert.NotNull(GameObject.Find("backgroundImg/Off_0_2(Clone)"));   // the office room rebuilt at its new level
         Assert.Null(GameObject.Find("backgroundImg/Off_0_1(Clone)"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
@@ -292,26 +290,22 @@ public class OfficeTests
     [Fact]
     public void Room_upgrade_that_crosses_a_building_tier_rebuilds_every_room_at_the_new_tier()
     {
-        StartWithGroup(money: 10000000000);
-        foreach (var (key, lv) in new[] { ("Office_N", 3), ("Company_Lv", 40), ("officeS_lv", 40), ("danceS_lv", 40), ("vocalS_lv", 39),
-                                          ("enterS_lv", 30), ("actingS_lv", 20), ("lyrS_lv", 10) })
-            PlayerPrefs.SetInt(key, lv);
-        StandInPlayer.SavePrefs();
-        Game.Start(Application.persistentDataPath);
+        // Building tier 3 with every room but the recording room at its cap, and the company level the next tier needs.
+        StartWithGroup(10000000000, 0, ("Office_N", 3), ("Company_Lv", 40), ("officeS_lv", 40), ("danceS_lv", 40), ("vocalS_lv", 39),
+                       ("enterS_lv", 30), ("actingS_lv", 20), ("lyrS_lv", 10));
         PlaceOffice(3, 4);
-        Assert.True(GameObject.Find("backgroundImg/write_3_1(Clone)") != null, office_controll.Office_N + Errors());
+        Assert.NotNull(GameObject.Find("backgroundImg/write_3_1(Clone)"));
         OpenShop();
 
         StandInPlayer.Tap(Shop, "shop_controll", "btn_voclR_upgade");
         StandInPlayer.Frame();
         Assert.Equal(4, office_controll.Office_N);
         Assert.Equal(4, PlayerPrefs.GetInt("Office_N"));
-        foreach (string room in new[] { "Off", "Prac", "Reco", "Vera", "act", "write" })
-        {
+        foreach (string room in new[] { "Off", "Prac", "Vera", "act", "write", "comp" })
             Assert.NotNull(GameObject.Find("backgroundImg/" + room + "_4_1(Clone)"));
-            Assert.Null(GameObject.Find("backgroundImg/" + room + "_3_1(Clone)"));
-        }
-        Assert.NotNull(GameObject.Find("backgroundImg/comp_4_1(Clone)"));
+        Assert.NotNull(GameObject.Find("backgroundImg/Reco_4_10(Clone)"));          // the bought recording level, until the shop closes
+        foreach (Transform room in GameObject.Find("backgroundImg").transform)
+            Assert.DoesNotContain("_3_", room.name);                                // no room of the old tier is left
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 }

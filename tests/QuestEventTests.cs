@@ -196,8 +196,7 @@ public class QuestEventTests
     [Fact]
     public void Office_events_open_their_own_story_and_the_answer_pays_or_charges_the_right_wallet()
     {
-        StartSaved(() => PlayerPrefs.SetString("IdolSpHair21", "Sh_co_1"));
-        Event_controller.NoEventFalse();
+        StartSaved(() => { PlayerPrefs.SetString("IdolSpHair21", "Sh_co_1"); PlayerPrefs.SetFloat("Me_Idol_Passion_21", 50); });
         GroupInOffice("21");
         Money_controll.alone = 1500;
         Money_controll.living = 7000000000;
@@ -206,7 +205,7 @@ public class QuestEventTests
         Assert.Equal(51, Event.Event_N);
         Assert.Equal(1, PlayerPrefs.GetInt("eventFromIdol_51"));
         Assert.StartsWith("Stage021t996_", ev.Content_t.text);
-        Assert.Equal("Sh_co_1_b", ev.SpHair_1.sprite.name);   // EventType 1 draws the special hair on its own layer
+        Assert.Equal("Sh_co_1_b", ev.SpHair_1.sprite.name);              // EventType 1 draws the special hair on its own layer
         Assert.Null(ev.SpHair.sprite);
         Tap("Money_panel/EVENT(Clone)", "Event", "Ok_Btn");
         Assert.Equal(1505, PlayerPrefs.GetInt("alone"));
@@ -233,6 +232,14 @@ public class QuestEventTests
         Assert.Equal(505, PlayerPrefs.GetInt("alone"));
         Assert.StartsWith("Starst877_", ev.Content_t.text);               // accepted: the group's fans +3%
         Assert.Null(GameObject.Find("NOTIFICATION_AD(Clone)"));
+        Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
+        StandInPlayer.Frame();
+
+        RollEvent("EventFromAlbum");
+        float passion = PlayerPrefs.GetFloat("Me_Idol_Passion_21");
+        Tap("Money_panel/EVENT(Clone)", "Event", "NO_Btn");                // declined: the members lose 10 passion
+        Assert.Equal(passion - 10, PlayerPrefs.GetFloat("Me_Idol_Passion_21"));
+        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 
@@ -283,7 +290,6 @@ public class QuestEventTests
         StandInPlayer.Frame();
         CallTime.GetNetworkTime();                                         // later the same day: no window
         Assert.Null(GameObject.Find("ATTENDANCE(Clone)"));
-
         Assert.Equal(0, StandInPlayer.Exceptions);
 
         CheckInNextDay();
@@ -306,5 +312,111 @@ public class QuestEventTests
         ATTENDANCE window = StandInPlayer.Place<ATTENDANCE>("Money_panel/ATTENDANCE(Clone)");
         StandInPlayer.Frame();
         return window;
+    }
+
+    [Fact]
+    public void The_mail_pays_its_200_gems_once_and_the_notice_board_gives_each_free_special_hair_once()
+    {
+        StartSaved();
+        Money_controll.alone = 0;
+        Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
+        Assert.True(main.MailNotice.activeSelf);                           // Mail_14 not yet taken
+        mail_text mail = OpenMail();
+        StandInPlayer.Place<mails>("Mail_0");                              // the script the mail entry prefab carries
+        StandInPlayer.Frame();
+        Assert.Equal("200", mail.Gem_t.text);
+        Tap("Mail_0", "mails", "mails_Btn");
+        Tap("Main_panel/MAIL(Clone)", "mail_text", "GetAwards");
+        StandInPlayer.Frame();
+        Assert.Equal(200, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Mail_14"));
+        Assert.False(main.MailNotice.activeSelf);
+        Assert.Equal("-", mail.Gem_t.text);
+        Tap("Main_panel/MAIL(Clone)", "mail_text", "btn_exit");
+        StandInPlayer.Frame();
+        mail = OpenMail();
+        Assert.Null(GameObject.Find("Mail_0"));
+        Tap("Main_panel/MAIL(Clone)", "mail_text", "GetAwards");          // nothing left to take
+        Assert.Equal(200, PlayerPrefs.GetInt("alone"));
+
+        Main_controll.open_notice();
+        notice_controll notice = StandInPlayer.Place<notice_controll>("Money_panel/NOTICE(Clone)");
+        StandInPlayer.Frame();
+        Assert.True(notice.AppleBtn.interactable);
+        Tap("Money_panel/NOTICE(Clone)", "notice_controll", "GetAppleHair");
+        Tap("Money_panel/NOTICE(Clone)", "notice_controll", "Get10ManHairBand");
+        Assert.Equal(2, PlayerPrefs.GetInt("NumOfSHair"));
+        Assert.Equal(11, PlayerPrefs.GetInt("MySHair_0"));
+        Assert.Equal(13, PlayerPrefs.GetInt("MySHair_1"));
+        Assert.False(notice.AppleBtn.interactable);
+        Assert.False(notice.ManhairBandBtn.interactable);
+        Assert.NotNull(GameObject.Find("Money_panel/SanginResultCard(Clone)"));
+        Tap("Money_panel/NOTICE(Clone)", "notice_controll", "GetAppleHair");
+        Assert.Equal(2, PlayerPrefs.GetInt("NumOfSHair"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    static mail_text OpenMail()
+    {
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_mail2");
+        mail_text mail = StandInPlayer.Place<mail_text>("Main_panel/MAIL(Clone)");
+        StandInPlayer.Frame();
+        return mail;
+    }
+
+    // The coupon window opened from the settings window, with the code typed in.
+    static void EnterCoupon(string code)
+    {
+        if (!GameObject.Find("SETTING(Clone)"))
+        {
+            StandInPlayer.Tap("Main_panel", "Main_controll", "open_setting");
+            StandInPlayer.Place<setting_controll>("Money_panel/SETTING(Clone)");
+            StandInPlayer.Frame();
+        }
+        StandInPlayer.Tap("Money_panel/SETTING(Clone)", "setting_controll", "btn_Counpon");
+        coupon_controll coupon = StandInPlayer.Place<coupon_controll>("SETTING(Clone)/_parent/COUPON(Clone)");
+        StandInPlayer.Frame();
+        coupon.Coupon_Number.text = code;
+        StandInPlayer.Tap("SETTING(Clone)/_parent/COUPON(Clone)", "coupon_controll", "btn_okey");
+        StandInPlayer.Frame();
+    }
+
+    [Fact]
+    public void The_built_in_coupon_pays_once_and_an_unknown_code_is_refused()
+    {
+        StartSaved();
+        Money_controll.alone = 0;
+        EnterCoupon(Main_controll.key3);
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt(Main_controll.key3));
+        Assert.Equal(5, notification_controll.notifi_N);
+        Assert.Null(GameObject.Find("COUPON(Clone)"));
+
+        EnterCoupon(Main_controll.key3);                                   // used
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(3, notification_controll.notifi_N);
+        EnterCoupon("NOT-A-CODE");                                         // no coupon server answers: invalid
+        Assert.Equal(4, notification_controll.notifi_N);
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void A_code_the_coupon_server_knows_pays_once_and_its_second_use_is_refused()
+    {
+        using (new StandInServer())
+        {
+            StartSaved();
+            Money_controll.alone = 0;
+            EnterCoupon("GEMS-100-TEST");
+            Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+            Assert.Equal(5, notification_controll.notifi_N);
+            EnterCoupon("GEMS-100-TEST");                                  // used
+            Assert.Equal(3, notification_controll.notifi_N);
+            EnterCoupon("NOT-A-CODE");                                     // the server knows no such code
+            Assert.Equal(4, notification_controll.notifi_N);
+            Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+            Assert.Equal(0, StandInPlayer.Exceptions);
+        }
     }
 }

@@ -181,7 +181,7 @@ public class ServiceTests
     [Fact]
     public void Backup_file_keeps_the_game_and_restores_it_and_leaderboards_get_the_totals()
     {
-        string dir = StartSaved(group: true);
+        string dir = StartSaved(online: false, group: true);
         PlayerPrefs.SetString("Char_N_3_fan", "7000001");
         PlayerPrefs.SetString("Char_N_5_fan", "3000000.5");
         PlayerPrefs.SetString("TotalProfit", "90000000000");
@@ -206,6 +206,84 @@ public class ServiceTests
         Assert.Equal(100, Money_controll.alone);                           // the main scene started again on the restored save
         Assert.Equal(2, PlayerPrefs.GetInt("Complete_6_i"));
         Assert.Equal(1, PlayerPrefs.GetInt("ImNew5"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Settings_switch_sound_weather_and_language_and_keep_sound_and_weather_for_the_next_open()
+    {
+        StartSaved(online: false);
+        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");      // the office behind, with its weather layer
+        StandInPlayer.Place("cash_sell(Clone)", "InApp_controller");        // the package offer the start placed, as its prefab carries it
+        StandInPlayer.Place("cash_sell(Clone)", "cash_sell_controll");
+        setting_controll settings = OpenSettings();
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_Sound_off");
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "weather_on");
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_lang_Portuguese");
+        Assert.Equal(1, PlayerPrefs.GetInt("sound_int"));
+        Assert.True(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);
+        Assert.Equal(1, PlayerPrefs.GetInt("weather_on_off"));
+        Assert.Equal("t26_3", settings.setting_text1.text);                // relabelled in Portuguese
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_exit");
+        StandInPlayer.Frame();
+
+        settings = OpenSettings();
+        Assert.True(settings.obj_soundoff.activeSelf);
+        Assert.True(settings._12_off.activeSelf);
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_Sound_on");
+        Assert.Equal(0, PlayerPrefs.GetInt("sound_int"));
+        Assert.False(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Data_reset_wipes_the_save_but_keeps_every_combination_of_bought_buffs_and_quits()
+    {
+        StartSaved(online: false);
+        OpenSettings();
+        string[] buffs = { "BUFF_AUTO", "BUFF_EXP", "BUFF_PROFIT", "BUFF_SPEED", "BUFF_AD" };
+        for (int bought = 0; bought < 32; bought++)
+        {
+            for (int i = 0; i < buffs.Length; i++) PlayerPrefs.SetInt(buffs[i], (bought >> i) & 1);
+            PlayerPrefs.SetInt("alone", 100);
+            StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_real_reset");
+            Assert.False(PlayerPrefs.HasKey("alone"));
+            for (int i = 0; i < buffs.Length; i++) Assert.Equal((bought >> i) & 1, PlayerPrefs.GetInt(buffs[i]));
+        }
+        Assert.True(StandInPlayer.QuitRequested);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Screenshot_is_written_as_share_png_and_share_buttons_count_the_share_quest_online_only()
+    {
+        string dir = StartSaved(online: false);
+        StandInPlayer.Place<Init>("Main Camera");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("Main Camera", "Init", "CaptureScreenshot");
+        byte[] png = File.ReadAllBytes(Path.Combine(dir, "share.png"));
+        Assert.Equal(new byte[] { 137, 80, 78, 71 }, png[..4]);
+        Assert.Equal(Screen.width, (png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19]);
+
+        StandInPlayer.Place<UIManager>("Money_panel/SHARE");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("SHARE", "UIManager", "OnBtnTwitter");
+        StandInPlayer.Frame();
+        Assert.Equal("t808_5", Notice());                                  // no connection
+        Assert.Equal(0f, PlayerPrefs.GetFloat("DQ_5_Share_pt"));
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        StandInPlayer.Tap("SHARE", "UIManager", "OnBtnTwitter");
+        Assert.Contains(StandInPlayer.Log, l => l.StartsWith("OpenURL: http://twitter.com/intent/tweet?text=") && l.Contains("monthlyidol"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_5_Share_pt"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Quest_Dq"));
+
+        StandInPlayer.Place<Review>("Money_panel/Review(Clone)");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("TodayReview"));
+        StandInPlayer.Tap("Review(Clone)", "Review", "OkBtn");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("Review_i"));
+        Assert.Null(GameObject.Find("Review(Clone)"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 }

@@ -96,29 +96,12 @@ public class StartTests
         Assert.Equal(builtIn, Main_controll.key3);
         Assert.Contains(StandInPlayer.Log, l => l.Contains("GAME_SERVER_URL is not set"));
 
-        var free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
-        var server = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+        using (new StandInServer())
         {
-            ArgumentList = { Path.Combine(AppContext.BaseDirectory, "server.dll"), port.ToString() },
-            RedirectStandardOutput = true,
-        });
-        try
-        {
-            Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port);
             Game.Start();
             Assert.True(Main_controll.key1);
             Assert.Equal("STANDIN50", Main_controll.key3);
             Assert.Equal(0, StandInPlayer.Exceptions);
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
-            server.Kill();
-            server.WaitForExit();
         }
     }
 

@@ -1,0 +1,426 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ItemTests
+{
+    // A saved game after the tutorial: one girl group of idols 3 and 7, 5,000 gems, 100,000,000 money; then its second start.
+    static void StartSaved(Action prefs = null)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "items-" + Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetString("lang_int", "2");
+        PlayerPrefs.SetInt("NumOfGroups", 1);
+        PlayerPrefs.SetString("GroupName_0", "Stars");
+        PlayerPrefs.SetString("Group_Gender_0", "f");
+        PlayerPrefs.SetInt("NumofIdols_0", 2);
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "7");
+        PlayerPrefs.SetInt("alone", 5000);
+        PlayerPrefs.SetString("living_text", "100000000");
+        prefs?.Invoke();
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+    }
+
+    static void AssertRanClean() =>
+        Assert.True(StandInPlayer.Exceptions == 0, string.Join("\n", StandInPlayer.Log.FindAll(l => l.Contains("Exception"))));
+
+    // Main_controll.open_shop_2 with the scripts the SHOP prefab and its product cards carry.
+    static FancyShop OpenShop()
+    {
+        StandInPlayer.Place("Prefab/SHOP/Product_Hair", "Product_Hair");
+        StandInPlayer.Place("Prefab/SHOP/Product_Clo", "Product_Clo");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_shop_2");
+        StandInPlayer.Place<InApp_controller>("SHOP(Clone)");
+        FancyShop fancy = StandInPlayer.Place<FancyShop>("SHOP(Clone)/FANCY_SHOP");
+        StandInPlayer.Place<shop_text>("SHOP(Clone)");
+        StandInPlayer.Place<shop_controll>("SHOP(Clone)");
+        StandInPlayer.Run(1f);
+        return fancy;
+    }
+
+    [Fact]
+    public void Fancy_shop_ad_gacha_adds_a_new_hair_and_a_bought_duplicate_raises_its_stats()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("RanProduct_1", 1);
+            PlayerPrefs.SetInt("ProductHair_N_1_f", 150);
+            PlayerPrefs.SetInt("NumOfHair", 1);
+            PlayerPrefs.SetInt("MyHair_0", 150);
+            PlayerPrefs.SetString("IdolHair3", "hair_150"); // idol 3 wears it
+        });
+        OpenShop();
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+
+        StandInPlayer.Tap("FANCY_SHOP", "FancyShop", "Hair_0");
+        StandInPlayer.Run(1f);
+        Assert.Equal(2, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.NotEqual(150, PlayerPrefs.GetInt("MyHair_1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("time_first_check_Hair"));
+
+        StandInPlayer.Tap("SHOP(Clone)", "shop_controll", "btn_Product_1_Hair");
+        StandInPlayer.Run(1f);
+        Assert.Equal(4500, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(2, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Equal("20", PlayerPrefs.GetString("Hair_N_150_cool"));
+        Assert.Equal("20", PlayerPrefs.GetString("Char_N_3_cool"));
+        Assert.Equal("10", PlayerPrefs.GetString("Char_N_7_cool"));
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Fancy_shop_free_draw_needs_the_internet_then_waits_five_minutes_and_an_ad_refreshes_the_products()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("RanProduct_1", 1);
+            PlayerPrefs.SetInt("ProductHair_N_1_f", 150);
+        });
+        FancyShop fancy = OpenShop();
+
+        StandInPlayer.Tap("FANCY_SHOP", "FancyShop", "Hair_0");
+        StandInPlayer.Frame();
+        Assert.Equal(32, notification_controll.notifi_N);
+        Assert.NotNull(GameObject.Find("NOTIFICATION(Clone)"));
+        Assert.Equal(0, PlayerPrefs.GetInt("NumOfHair"));
+
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        StandInPlayer.Tap("FANCY_SHOP", "FancyShop", "Clo_0");
+        StandInPlayer.Run(2f);
+        Assert.Equal(1, PlayerPrefs.GetInt("NumOfClo"));
+        Assert.False(fancy.Clo_0_Btn.interactable);
+        StandInPlayer.Run(300f);
+        Assert.True(fancy.Clo_0_Btn.interactable);
+        Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_Clo"));
+
+        StandInPlayer.Tap("FANCY_SHOP", "FancyShop", "ResetProduct_1_Btn");
+        StandInPlayer.Run(0.5f);
+        Assert.Equal(1799, PlayerPrefs.GetInt("event_time_product_1"));
+        Assert.NotEqual(150, PlayerPrefs.GetInt("ProductHair_N_1_f"));
+        AssertRanClean();
+    }
+
+    // The office prefab's idol list (setIdolsinOffice), which the sponsor and the wardrobe read.
+    static GameObject PlaceOfficeIdols()
+    {
+        GameObject idols = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
+        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = idols;
+        StandInPlayer.Frame();
+        return idols;
+    }
+
+    // The merchant of months 6 and 12 (date_controll.InstantSangin) with the scripts its prefabs carry, past its greeting.
+    static void OpenMerchant()
+    {
+        StandInPlayer.Place("Prefab/RandomShop", "RandomShop");
+        StandInPlayer.Place("Prefab/Sangin/Sangin_Item_Box_Hair", "Sangin_Item_Box");
+        StandInPlayer.Place("Prefab/Sangin/Sangin_Item_Box_Clo", "Sangin_Item_Box");
+        StandInPlayer.Place("Prefab/Sangin/SanginResultCard", "SanginResultCard");
+        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
+        StandInPlayer.Place("Prefab/norveno_contract", "norveno_contect");
+        date_controll.InstantSangin();
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("RandomShop(Clone)", "RandomShop", "Btn_OK");
+        StandInPlayer.Frame();
+    }
+
+    // A stall of the merchant: the first one ("<Hair|Clo>/0/<n>") sells for pink gems, the others for gems.
+    static Sangin_Item_Box Stall(bool pinkGems)
+    {
+        Sangin_Item_Box box = null;
+        foreach (Sangin_Item_Box b in UnityEngine.Object.FindObjectsOfType<Sangin_Item_Box>())
+            if ((b.name.Split('/')[1] == "0") == pinkGems) box = b;
+        return box;
+    }
+
+    [Fact]
+    public void Merchant_sells_a_special_item_for_gems_and_the_sponsor_pays_50_gems()
+    {
+        StartSaved(() => PlayerPrefs.SetString("AllFanAverage_0", "1500"));
+        PlaceOfficeIdols();
+        OpenMerchant();
+        Sangin_Item_Box box = Stall(pinkGems: false);
+        int price = int.Parse(box.Btn_t[1].text.Replace(",", ""));
+        StandInPlayer.Tap(box.name, "Sangin_Item_Box", "Btn_buy");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Part("SanginResultCard(Clone)/top_bar_result");
+        StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("top_bar_result/Product"));
+        Assert.Equal(5000 - price, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("NumOfSHair") + PlayerPrefs.GetInt("NumOfSClo"));
+        Assert.Null(GameObject.Find("BUYORNOT(Clone)"));
+
+        StandInPlayer.Tap("RandomShop(Clone)", "RandomShop", "Btn_exit");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("SanginApear_0"));
+        foreach (string part in new[] { "content", "contract_panel", "idol_box", "idol_box_2" })
+            StandInPlayer.Part("norveno_contract(Clone)/" + part);
+        StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_skip");
+        StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_0");
+        Assert.Contains("Stars", GameObject.Find("norveno_contract(Clone)").GetComponent<norveno_contect>().contract_text.text);
+        StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_1");
+        StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_2");
+        StandInPlayer.Run(1f);
+        Assert.Equal(5000 - price + 50, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(2, PlayerPrefs.GetInt("norveno_intro_check"));
+        AssertRanClean();
+    }
+
+    // The Christmas window's button (cash_sell_itempakage_2.btn) opens HAIR_CLO_PAC_2 with the scripts its prefab and entries carry.
+    static HAIR_CLO_PAC_2 OpenPackages()
+    {
+        StandInPlayer.Place("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
+        StandInPlayer.Place<InApp_controller>("HAIR_CLO_PAC_2(Clone)");
+        HAIR_CLO_PAC_2 pac = StandInPlayer.Place<HAIR_CLO_PAC_2>("HAIR_CLO_PAC_2(Clone)");
+        StandInPlayer.Place<HAIR_CLO_PAC_2_Idol>("HAIR_CLO_PAC_2(Clone)/ItemList/3");
+        StandInPlayer.Place<HAIR_CLO_PAC_2_Idol>("HAIR_CLO_PAC_2(Clone)/Contest_list/S_1");
+        StandInPlayer.Place<Contest_Group_idol>("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1");
+        StandInPlayer.Run(0.5f);
+        return pac;
+    }
+
+    [Fact]
+    public void Packages_are_granted_only_when_the_store_answers_paid()
+    {
+        StartSaved(() => PlayerPrefs.SetInt("x_mas_point", 300));
+        HAIR_CLO_PAC_2 pac = OpenPackages();
+        Assert.Equal("300", pac.point.text);
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)", "HAIR_CLO_PAC_2", "Btn_Select_MAN");
+
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/ItemList/3", "HAIR_CLO_PAC_2_Idol", "BtnBuy");
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1", "Contest_Group_idol", "BtnBuy_Inapp");
+        StandInPlayer.Frame();
+        Assert.Equal(0, PlayerPrefs.GetInt("NumOfHair") + PlayerPrefs.GetInt("NumOfClo"));
+
+        UnityEngine.Purchasing.StandInStore.PayNext();
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/ItemList/3", "HAIR_CLO_PAC_2_Idol", "BtnBuy");
+        StandInPlayer.Frame();
+        Assert.Equal(249, PlayerPrefs.GetInt("MyHair_0"));
+        Assert.Equal(249, PlayerPrefs.GetInt("MyClo_0"));
+        Assert.Equal(37, notification_controll.notifi_N);
+
+        UnityEngine.Purchasing.StandInStore.PayNext();
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1", "Contest_Group_idol", "BtnBuy_Inapp");
+        StandInPlayer.Frame();
+        Assert.Equal(6, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Equal(6, PlayerPrefs.GetInt("NumOfClo"));
+        Assert.Equal(300, PlayerPrefs.GetInt("x_mas_point"));
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Christmas_points_buy_a_contest_group_and_a_shortfall_shows_notice_43()
+    {
+        StartSaved(() => PlayerPrefs.SetInt("x_mas_point", 280));
+        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
+        OpenPackages();
+
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1", "Contest_Group_idol", "Btn_SetBuyOrNot");
+        StandInPlayer.Frame();
+        Assert.Equal("250", GameObject.Find("BUYORNOT(Clone)").GetComponent<BuyOrNot_controll>().Amount_t.text);
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal(30, PlayerPrefs.GetInt("x_mas_point"));
+        Assert.Equal(5, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Equal(5, PlayerPrefs.GetInt("NumOfClo"));
+        Assert.Equal(37, notification_controll.notifi_N);
+        Assert.Null(GameObject.Find("BUYORNOT(Clone)"));
+
+        StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/Contest_list/S_1", "HAIR_CLO_PAC_2_Idol", "Btn_SetBuyOrNot");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal(43, notification_controll.notifi_N);
+        Assert.Equal(30, PlayerPrefs.GetInt("x_mas_point"));
+        Assert.Equal(5, PlayerPrefs.GetInt("NumOfHair"));
+        AssertRanClean();
+    }
+
+    // Main_controll.open_inventory with the scripts the INVENTORY prefab and its cards carry, over the office's idols.
+    static Inventory OpenWardrobe()
+    {
+        GameObject idols = PlaceOfficeIdols();
+        foreach (Transform idol in idols.transform)
+        {
+            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Select_IdolInOffice");
+            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Me_Idol_controll");
+        }
+        StandInPlayer.Place("Prefab/INVENTORY/Inventory_member", "Inventory_member");
+        StandInPlayer.Place("Prefab/INVENTORY/inven_idol_1", "inven_idol_controll");
+        StandInPlayer.Place("Prefab/INVENTORY/MyHair", "MyHair");
+        StandInPlayer.Place("Prefab/INVENTORY/MyClo", "MyClo");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_inventory");
+        Inventory inventory = StandInPlayer.Place<Inventory>("INVENTORY(Clone)");
+        StandInPlayer.Place<INVENTORY_Idol>("INVENTORY(Clone)");
+        StandInPlayer.Run(0.5f);
+        return inventory;
+    }
+
+    [Fact]
+    public void Dressing_an_idol_saves_the_hair_and_rebuilds_her_style_stats()
+    {
+        // Item ids in the catalogue's form: "<gender>h_<style>_<n>" for a shop hair, one word for a basic hair.
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("NumOfHair", 1);
+            PlayerPrefs.SetInt("MyHair_0", 150);
+            PlayerPrefs.SetString("Hair_N_150_HairID", "fh_co_150");
+            PlayerPrefs.SetString("Hair_N_150_cool", "30");
+            foreach (string n in new[] { "3", "7" })
+            {
+                PlayerPrefs.SetString("BCD_N_Hair_" + n, "basichair" + n);
+                PlayerPrefs.SetString("IdolHair" + n, "basichair" + n);
+            }
+            PlayerPrefs.SetString("Char_N_3_cool", "25");
+        });
+        Inventory inventory = OpenWardrobe();
+        Assert.Equal("1", inventory.NumofType[0].text);
+
+        StandInPlayer.Tap("INVENTORY(Clone)/Parent/MyHair/0/150", "MyHair", "SelectHair");
+        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
+        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
+        StandInPlayer.Frame();
+        Assert.Equal("fh_co_150", PlayerPrefs.GetString("IdolHair3"));
+        Assert.Equal("150", PlayerPrefs.GetString("IdolHair_Number3"));
+        Assert.Equal("55", PlayerPrefs.GetString("Char_N_3_cool"));
+        Assert.Equal("basichair7", PlayerPrefs.GetString("IdolHair7"));
+        Assert.Equal("10", PlayerPrefs.GetString("Char_N_7_cool"));
+
+        StandInPlayer.Tap("INVENTORY(Clone)/Parent/MyHair/0/150", "MyHair", "SelectHair");
+        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
+        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
+        StandInPlayer.Frame();
+        Assert.Equal("basichair3", PlayerPrefs.GetString("IdolHair3"));
+        Assert.Equal("25", PlayerPrefs.GetString("Char_N_3_cool"));
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Event_hair_can_be_claimed_after_two_hours_and_the_chosen_item_is_given()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("time_first_check_pickhair", 1);
+            PlayerPrefs.SetInt("event_time_pickhair", 3);
+            PlayerPrefs.SetInt("fill_int_pickhair", 7197);
+        });
+        Event_get_hair pick = StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
+        StandInPlayer.Run(1f);
+        Assert.False(pick.btn_get.GetComponent<Button>().enabled);
+        StandInPlayer.Run(2.5f);
+        Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_pickhair"));
+        Assert.True(pick.btn_get.GetComponent<Button>().enabled);
+
+        StandInPlayer.Tap("event_get_hair(Clone)", "Event_get_hair", "btn_click");
+        // The selection window's tiles (each with its Animator), named "_1/<slot>" for a hair and "_2/<slot>" for an outfit.
+        GameObject list = StandInPlayer.Part("EVENTHAIR_SELECT(Clone)/EVENTHAIR_SELECT_list");
+        foreach (string tile in new[] { "_1/3", "_2/3" })
+        {
+            var card = new GameObject(tile);
+            card.AddComponent<Animator>();
+            card.transform.SetParent(list.transform);
+            StandInPlayer.Place<HAIR_CLO_PAC_product>("EVENTHAIR_SELECT_list/" + tile);
+        }
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/3", "HAIR_CLO_PAC_product", "SelectHairBtn");
+        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/3", "HAIR_CLO_PAC_product", "OkBtn");
+        StandInPlayer.Run(0.5f);
+        Assert.Equal(1, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Equal(284, PlayerPrefs.GetInt("MyHair_0"));
+        Assert.Equal(0, PlayerPrefs.GetInt("NumOfClo"));
+        Assert.Null(GameObject.Find("EVENTHAIR_SELECT(Clone)"));
+        Assert.Equal(1, PlayerPrefs.GetInt("time_first_check_pickhair"));
+        Assert.Equal(7199, PlayerPrefs.GetInt("event_time_pickhair"));
+        Assert.False(pick.btn_get.GetComponent<Button>().enabled);
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Lucky_box_opened_with_an_ad_gives_gems_or_a_special_item()
+    {
+        StartSaved(() => PlayerPrefs.SetInt("FirstOnce", 1));
+        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/LuckyBox_parent");
+        StandInPlayer.Place("Prefab/LuckyBox", "LuckyBox");
+        StandInPlayer.Place("Prefab/SCHE_NOTIFI", "sche_notifi_controll");
+        StandInPlayer.Place("Prefab/LuckyResultCard", "ResultCard_LuckyBox");
+        Main_controll.Random_LuckyBox();
+        StandInPlayer.Run(4.5f);
+
+        StandInPlayer.Tap("LuckyBox(Clone)", "LuckyBox", "first_btn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("SCHE_NOTIFI(Clone)", "sche_notifi_controll", "Go_To_living");
+        StandInPlayer.Frame();
+        Assert.Equal(32, notification_controll.notifi_N);
+        Assert.NotNull(GameObject.Find("LuckyBox(Clone)"));
+
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        StandInPlayer.Tap("SCHE_NOTIFI(Clone)", "sche_notifi_controll", "Go_To_living");
+        StandInPlayer.Run(1f);
+        Assert.Null(GameObject.Find("LuckyBox(Clone)"));
+        Assert.Null(GameObject.Find("SCHE_NOTIFI(Clone)"));
+        int gems = PlayerPrefs.GetInt("alone") - 5000;
+        int items = PlayerPrefs.GetInt("NumOfSHair") + PlayerPrefs.GetInt("NumOfSClo");
+        if (LuckyBox.ran == 2)
+            Assert.True(gems >= 50 && gems < 500 && items == 0, gems + " gems, " + items + " items");
+        else
+            Assert.True(gems == 0 && items == 1, gems + " gems, " + items + " items");
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_2_luckybox_pt"));
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Purchase_dialog_refuses_a_gem_or_pink_gem_shortfall_with_notice_2_and_takes_nothing()
+    {
+        StartSaved(() => PlayerPrefs.SetInt("alone", 100));
+        OpenMerchant();
+        StandInPlayer.Tap(Stall(pinkGems: true).name, "Sangin_Item_Box", "Btn_buy");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal(2, notification_controll.notifi_N);
+        Assert.Null(GameObject.Find("BUYORNOT(Clone)"));
+
+        notification_controll.notifi_N = 0;
+        StandInPlayer.Tap(Stall(pinkGems: false).name, "Sangin_Item_Box", "Btn_buy");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
+        StandInPlayer.Frame();
+        Assert.Equal(2, notification_controll.notifi_N);
+        Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(0, PlayerPrefs.GetInt("idol"));
+        Assert.Equal(0, PlayerPrefs.GetInt("NumOfSHair") + PlayerPrefs.GetInt("NumOfSClo"));
+        AssertRanClean();
+    }
+
+    [Fact]
+    public void Wardrobe_lists_only_the_group_gender_and_counts_the_special_items()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("NumOfHair", 2);
+            PlayerPrefs.SetInt("MyHair_0", 150);
+            PlayerPrefs.SetString("Hair_N_150_HairID", "fh_co_150");
+            PlayerPrefs.SetInt("MyHair_1", 20);
+            PlayerPrefs.SetString("Hair_N_20_HairID", "mh_co_20");
+            PlayerPrefs.SetInt("NumOfSHair", 2);
+            PlayerPrefs.SetInt("MySHair_1", 1);
+            PlayerPrefs.SetInt("NumOfSClo", 1);
+        });
+        Inventory inventory = OpenWardrobe();
+        Assert.Equal("1", inventory.NumofType[0].text);
+        Assert.Equal(1, inventory.Parent.transform.childCount);
+        Assert.NotNull(GameObject.Find("Parent/MyHair/0/150"));
+        Assert.Equal("3", inventory.NumofSpItems.text);
+        Assert.Equal(2, Inventory.NumofSpHair);
+        Assert.Equal(1, Inventory.NumofSpClo);
+        AssertRanClean();
+    }
+}
