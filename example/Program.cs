@@ -3,6 +3,7 @@
 //   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it
 //   add <object> <Component>[,<Component>..]  what an unwritten prefab would carry, placed as in a scene
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
+//   online on|off                             the network state the game sees (these machines have none; default off)
 //   wait <seconds>                            runs the player loop
 //   pref <key>                                prints a saved value
 //   quit
@@ -31,6 +32,7 @@ public static class Program
                 {
                     case "quit": StandInPlayer.SavePrefs(); return;
                     case "wait": StandInPlayer.Run(float.Parse(w[1])); break;
+                    case "online": StandInPlayer.Reachability = w[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; break;
                     case "key": StandInPlayer.PressKey(Enum.Parse<KeyCode>(w[1])); StandInPlayer.Frame(); break;
                     case "add": foreach (string c in w[2].Split(',')) StandInPlayer.Place(w[1], c); StandInPlayer.Frame(); break;
                     case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;

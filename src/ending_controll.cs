@@ -395,8 +395,8 @@ public class ending_controll : MonoBehaviour
         if (fan_N >21)
         {
             CancelInvoke("fan_Spawn_3");
-            // Hands over to fan_Spawn_4 through Unity's string-based Invoke. The name must match a
-            // method on this component or nothing runs.
+            // This class has no fan_Spawn_4 (the schedule screens that share this crowd code have a
+            // fourth row): Unity logs an error and the crowd ends at these three rows of 22 fans.
             Invoke("fan_Spawn_4", 0.4f- 0.4f * schedule_controll.speed_buff_f);
         }
         else

@@ -314,7 +314,7 @@ public class schedule_controll : MonoBehaviour
         if (talk_box_talk_controll.award_int >= 10.1f && talk_box_talk_controll.award_int < 11f)
         {
             talk_box_talk_controll.award_int = 11;
-            GameObject.Find("talk_box_text").GetComponent<talk_box_talk_controll>().award_controll();
+            GameObject.Find("talk_parent(Clone)").GetComponent<talk_box_talk_controll>().award_controll();
         }
     }
 

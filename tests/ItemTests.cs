@@ -52,7 +52,7 @@ public class ItemTests
             PlayerPrefs.SetInt("ProductHair_N_1_f", 150);
             PlayerPrefs.SetInt("NumOfHair", 1);
             PlayerPrefs.SetInt("MyHair_0", 150);
-            PlayerPrefs.SetString("IdolHair3", "hair_150"); // idol 3 wears it
+            PlayerPrefs.SetString("IdolHair3", "fh_co_150"); // idol 3 wears it
         });
         OpenShop();
         StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;

@@ -1,7 +1,6 @@
 using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.UI;
 using Xunit;
 
 public class ServiceTests
@@ -159,22 +158,19 @@ public class ServiceTests
     }
 
     [Fact]
-    public void Ad_failures_show_a_notice_and_the_ad_free_buff_pays_without_an_ad()
+    public void Ad_failure_shows_try_later_and_a_watched_ad_leaves_a_muted_game_muted()
     {
         StartSaved();
-        U8SDKCallback callback = GameObject.Find("lemonjamsdk_callback").GetComponent<U8SDKCallback>();
-        callback.OnFailedToShow("");
+        GameObject.Find("lemonjamsdk_callback").GetComponent<U8SDKCallback>().OnFailedToShow("");
         StandInPlayer.Frame();
         Assert.Equal("广告获取失败，请稍后重试", Notice());                 // "try later"
-        StandInPlayer.Run(3.5f);
 
-        PlayerPrefs.SetInt("BUFF_VIDEO_AD", 1);
-        PlayerPrefs.SetInt("sound_int", 1);
+        PlayerPrefs.SetInt("sound_int", 1);                                // the player turned the sound off
         GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute = true;
         UnityAds_controller.VideoADs_N = 8;                                // free gems, as the cash shop asks
         UnityAds_controller.ShowAds();
         Assert.Equal(120, PlayerPrefs.GetInt("alone"));
-        Assert.True(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);    // sound left as the player set it
+        Assert.True(GameObject.Find("BGM_cont").GetComponent<AudioSource>().mute);
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 
@@ -187,14 +183,14 @@ public class ServiceTests
         PlayerPrefs.SetString("TotalProfit", "90000000000");
         PlayerPrefs.SetInt("Complete_6_i", 2);
         PlayerPrefs.SetInt("ImNew5", 1);
-        setting_controll settings = OpenSettings();
+        OpenSettings();
         Assert.Equal(10000001L, StandInSocial.Scores["LEADERBOARD_ID_FANS"]);
         Assert.Equal(90000000000L, StandInSocial.Scores["LEADERBOARD_ID_PROFIT"]);
 
         StandInPlayer.Tap("SETTING(Clone)", "GPGS_controll", "icloud_save");
         StandInPlayer.Run(0.5f);
         Assert.Contains("<alone>100</alone>", File.ReadAllText(Path.Combine(dir, "trainee.xml")));
-        Assert.Equal("", Main_controll.GameOBJ_name);                       // the saving notice is closed
+        Assert.Null(Notice());                                              // the saving notice is closed again
 
         Money_controll.alone = 5;
         Money_controll.G_controll();

@@ -103,11 +103,11 @@ namespace UnityEngine
             return StandInEngine.AddComponent(go, type, FillFields);
         }
 
-        // "Prefab/...", "Character/..." or "Office/Prefab/..." names a prefab the game loads with Resources.Load: the
+        // "Prefab/...", "Character/...", "Office/Prefab/..." or "schedule/..." names a prefab the game loads with Resources.Load: the
         // component goes on the prefab itself, so every copy the game makes of it carries the component, as the prefab
         // file would.
         static GameObject PrefabAsset(string path) =>
-            path.StartsWith("Prefab/") || path.StartsWith("Character/") || path.StartsWith("Office/Prefab/") ? Resources.Load(path) as GameObject : null;
+            path.StartsWith("Prefab/") || path.StartsWith("Character/") || path.StartsWith("Office/Prefab/") || path.StartsWith("schedule/") ? Resources.Load(path) as GameObject : null;
 
         // A named part of a scene (found or made), holding the engine components the game asks it for.
         public static GameObject Part(string objectPath) => StandInEngine.Find(objectPath, false) ?? PrefabPart(objectPath) ?? MakePath(objectPath);

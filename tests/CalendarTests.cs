@@ -1,0 +1,265 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class CalendarTests
+{
+    const string Office = "Office_Parent/OFFICE(Clone)";
+    const string Select = "AhYukDae_Select(Clone)";
+    const string Games = "AkYukDae(Clone)";
+
+    // A saved game past the tutorial (the keys GroupTests sets): group 0 "Alpha" with idols 15 (1,500 fans, passion 50)
+    // and 16 (2,700 fans) in the given month; the first start makes the save, the second loads it, with the office the
+    // start opens carrying its scripts and tier-0 rooms. more adds to the save.
+    static void StartSaved(int month, Action more = null)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "calendar-" + Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetInt("MadeFirstGroup", 2);
+        PlayerPrefs.SetInt("alone", 1000);
+        PlayerPrefs.SetString("GroupName_0", "Alpha");
+        PlayerPrefs.SetString("Group_Gender_0", "f");
+        PlayerPrefs.SetInt("NumOfGroups", 1);
+        PlayerPrefs.SetInt("month_0", month);
+        PlayerPrefs.SetInt("NumofIdols_0", 2);
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "15");
+        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "16");
+        PlayerPrefs.SetString("Char_N_15_fan", "1500");
+        PlayerPrefs.SetString("Char_N_16_fan", "2700");
+        PlayerPrefs.SetFloat("Me_Idol_Passion_15", 50);
+        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
+            PlayerPrefs.SetInt(room, 1);
+        more?.Invoke();
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+        UnityEngine.Object.Destroy(GameObject.Find("NOTIFICATION(Clone)"));   // the start's offline notice
+        StandInPlayer.Place<notification_controll>("Prefab/NOTIFICATION");
+        foreach (string part in new[] { "Prac_0_1/prac_parent", "Reco_0_1/reco_parent", "Off_0_1/trophy" })
+            StandInPlayer.Part("Office/Prefab/p_room0/" + part);
+        StandInPlayer.Part(Office + "/weather_img");
+        StandInPlayer.Place<setIdolsinOffice>(Office);
+        StandInPlayer.Place<training_controll>(Office);
+        StandInPlayer.Place<set_teacher>(Office);
+        StandInPlayer.Place<office_controll>(Office);
+        StandInPlayer.Run(1);
+    }
+
+    // The sports-day screens with the scripts their prefabs carry. The mini-game's result and reward panels start hidden,
+    // its LED board holds the cheer line and its archery target the gold ring; the select screen that the calendar
+    // opened gets its script last.
+    static AhYukDae_Select OpenSportsDay()
+    {
+        StandInPlayer.Place<Member_AhYukDae>("Prefab/AhYukDae/Member_AhYukDae");
+        StandInPlayer.Place<AkYukDae_confirm>("Prefab/AhYukDae/AhYukDae_confirm");
+        StandInPlayer.Place<Ah_Enemy_Idol>("Prefab/AhYukDae/Ah_Enemy_Idol");
+        StandInPlayer.Place<AhYukDae_MeIdol>("Prefab/AhYukDae/Ah_Me_Idol");
+        StandInPlayer.Place<Ah_CheeringMember>("Prefab/AhYukDae/Ah_CheeringMember");
+        AhYukDae game = StandInPlayer.Place<AhYukDae>("Prefab/AkYukDae");
+        game.Bar_Point.AddComponent<AhYukDaeBarPoint>();
+        game.Finish_obj.SetActive(false);
+        game.RewardPanel.SetActive(false);
+        game.LED_t.transform.SetParent(StandInPlayer.Part("Prefab/AkYukDae/LED").transform, false);
+        StandInPlayer.Part("Prefab/AkYukDae/Yellow");
+        AhYukDae_Select select = StandInPlayer.Place<AhYukDae_Select>(Select);
+        StandInPlayer.Run(0.1f);   // the screen, then its member cards
+        return select;
+    }
+
+    static void Tap(string obj, string component, string method) => StandInPlayer.Tap(obj, component, method);
+
+    // One archery round: the player's shot (the moving bar over the gold ring, as the physics contact reports it, or
+    // over nothing), then the rival's.
+    static void Shoot(bool gold)
+    {
+        AhYukDae game = GameObject.Find(Games).GetComponent<AhYukDae>();
+        if (gold) game.Bar_Point.GetComponent<AhYukDaeBarPoint>().OnTriggerEnter(GameObject.Find(Games + "/Yellow").GetComponent<BoxCollider>());
+        Tap(Games, "AhYukDae", "GameBtn");
+        StandInPlayer.Run(4.1f);
+    }
+
+    static string Text(int row) => (string)text_controll.data[row][setting_controll.lang_int];
+
+    // The notice on screen (then closed).
+    static int Notice()
+    {
+        GameObject n = GameObject.Find("NOTIFICATION(Clone)");
+        if (n == null) return 0;
+        UnityEngine.Object.Destroy(n);
+        StandInPlayer.Frame();
+        return notification_controll.notifi_N;
+    }
+
+    [Fact]
+    public void Sports_day_in_february_gold_in_archery_pays_gems_exp_fans_passion_and_a_trophy()
+    {
+        StartSaved(2, () => PlayerPrefs.SetFloat("Me_Idol_Passion_16", 80));
+        AhYukDae_Select select = OpenSportsDay();
+        Assert.Equal(2, select.Idol_parent.transform.childCount);   // a card for each member
+        Assert.True(Event_controller.NowEvent);
+
+        Tap("Idol/1/16", "Member_AhYukDae", "Btn");     // the second member takes part
+        Tap(Select, "AhYukDae_Select", "Btn_Archery");
+        Tap(Select, "AhYukDae_Select", "StartBtn");
+        StandInPlayer.Frame();
+        Assert.EndsWith(Text(594) + "\n" + Text(729), GameObject.Find("AhYukDae_confirm(Clone)").GetComponent<AkYukDae_confirm>().Content_t.text);
+        Tap("AhYukDae_confirm(Clone)", "AkYukDae_confirm", "OkBtn");
+        StandInPlayer.Run(6.1f);   // the countdown, then the rival shoots first
+        Assert.Null(GameObject.Find(Select));
+        AhYukDae game = GameObject.Find(Games).GetComponent<AhYukDae>();
+
+        for (int stage = 1; stage <= 3; stage++)
+        {
+            for (int shot = 0; shot < 5; shot++) Shoot(true);   // 50 points a stage, the rival at most 45
+            Assert.Equal("50", game.Me_Result_t.text);
+            Assert.Equal(Text(744), game.Finish_t.text);
+            Assert.Equal(stage < 3, game.Next_Btn.activeSelf);
+            if (stage < 3) { Tap(Games, "AhYukDae", "NextBtn"); StandInPlayer.Run(6.1f); }
+        }
+        Assert.Equal(1100, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(20f, PlayerPrefs.GetFloat("Company_Exp"));
+        Assert.InRange(long.Parse(PlayerPrefs.GetString("Char_N_16_fan")), 2700 + 10000, 2700 + 49999);
+        Assert.Equal(100f, PlayerPrefs.GetFloat("Me_Idol_Passion_16"));   // 80 + 30, held at 100
+        Assert.Equal("1500", PlayerPrefs.GetString("Char_N_15_fan"));
+        Assert.Equal(1, PlayerPrefs.GetInt("AkYukDaeApear_0"));
+        Assert.Equal(1, PlayerPrefs.GetInt("HowManyGold"));
+
+        Tap(Games, "AhYukDae", "GameEnd_Btn");
+        Assert.True(game.Gold_medal.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofTrophy"));
+        Assert.Equal("0/1/1/0/2/Alpha/16", PlayerPrefs.GetString("TrophyInfo0"));
+        Tap(Games, "AhYukDae", "RewardPanelExitBtn");
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find(Games));
+        Assert.False(Event_controller.NowEvent);
+        Assert.True(Main_controll.OFFICE_OBj.activeSelf);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Sports_day_needs_an_event_a_first_round_loss_is_out_of_rank_and_a_skip_ends_it_for_the_month()
+    {
+        StartSaved(9, () => PlayerPrefs.SetFloat("Me_Idol_Passion_15", 5));
+        OpenSportsDay();
+        Tap(Select, "AhYukDae_Select", "StartBtn");      // no event picked
+        Assert.Equal(17, Notice());
+        Assert.Null(GameObject.Find("AhYukDae_confirm(Clone)"));
+
+        Tap(Select, "AhYukDae_Select", "Btn_Archery");
+        Tap(Select, "AhYukDae_Select", "StartBtn");
+        StandInPlayer.Frame();
+        Tap("AhYukDae_confirm(Clone)", "AkYukDae_confirm", "OkBtn");
+        StandInPlayer.Run(6.1f);   // the countdown, then the rival shoots first
+        for (int shot = 0; shot < 5; shot++) Shoot(false);  // every arrow misses
+        AhYukDae game = GameObject.Find(Games).GetComponent<AhYukDae>();
+        Assert.Equal(Text(745), game.Finish_t.text);
+        Assert.Equal(Text(742), game.TotalRank_t.text);
+        Assert.False(game.Next_Btn.activeSelf);
+        Assert.Equal(1010, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("Company_Exp"));
+        Assert.Equal(0f, PlayerPrefs.GetFloat("Me_Idol_Passion_15"));      // 5 - 10, held at 0
+        Tap(Games, "AhYukDae", "GameEnd_Btn");
+        Assert.Equal(0, PlayerPrefs.GetInt("NumofTrophy"));
+        Tap(Games, "AhYukDae", "RewardPanelExitBtn");
+
+        // Next year's September: the player passes on it.
+        PlayerPrefs.SetInt("AkYukDaeApear_0", 0);
+        date_controll.date_update();
+        StandInPlayer.Place<AhYukDae_Select>(Select);
+        Tap(Select, "AhYukDae_Select", "ExitBtn");
+        StandInPlayer.Frame();
+        Assert.Equal(Text(728), GameObject.Find("AhYukDae_confirm(Clone)").GetComponent<AkYukDae_confirm>().Content_t.text);
+        Tap("AhYukDae_confirm(Clone)", "AkYukDae_confirm", "OkBtn");
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find(Select));
+        Assert.Null(GameObject.Find(Games));
+        Assert.Equal(1, PlayerPrefs.GetInt("AkYukDaeApear_0"));
+        date_controll.date_update();
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find(Select));
+        Assert.Equal(1010, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    static string Date() => GameObject.Find("Text_cont").GetComponent<date_controll>().date_text.text;
+
+    // The calendar's one-month step (the month results save the next month and call date_update the same way).
+    static void NextMonth()
+    {
+        Tap("Text_cont", "date_controll", "test_date_plus");
+        StandInPlayer.Frame();
+    }
+
+    [Fact]
+    public void Calendar_rolls_over_the_group_year_ages_idols_on_their_birthday_and_opens_the_month_events()
+    {
+        StartSaved(12, () =>
+        {
+            PlayerPrefs.SetInt("Operate_month", 12);
+            PlayerPrefs.SetString("Me_Idol_birthday_15", "1/3");
+            PlayerPrefs.SetInt("Me_Idol_PlusedAge_15", 1);    // aged last January
+            PlayerPrefs.SetString("Me_Idol_birthday_16", "2/14");
+            PlayerPrefs.SetInt("Me_Idol_age_16", 19);
+            PlayerPrefs.SetInt("month_1", 7);                   // another group keeps its own date
+            PlayerPrefs.SetInt("year_1", 3);
+        });
+        Assert.Equal("0" + Text(389) + ",12" + Text(390), Date());
+        Assert.Equal(255, ((Color32)GameObject.Find("award_icon").GetComponent<Image>().color).a);   // December's awards
+        Assert.NotNull(GameObject.Find("Main_panel/RandomShop(Clone)"));                               // the merchant in 6 and 12
+        Assert.NotNull(GameObject.Find("Money_panel/NewTopic(Clone)"));                                // the company's first December
+        Assert.Equal(1, PlayerPrefs.GetInt("Topic_10"));
+        UnityEngine.Object.Destroy(GameObject.Find("Money_panel/NewTopic(Clone)"));
+
+        NextMonth();
+        Assert.Equal("1" + Text(389) + ",1" + Text(390), Date());
+        Assert.Equal(new[] { 1, 1, 1 }, new[] { "year_0", "month_0", "ContractYear0" }.Select(k => PlayerPrefs.GetInt(k)));
+        Assert.Equal(new[] { 7, 3 }, new[] { "month_1", "year_1" }.Select(k => PlayerPrefs.GetInt(k)));
+        Assert.Equal(0, ((Color32)GameObject.Find("award_icon").GetComponent<Image>().color).a);
+        Assert.Equal(0, PlayerPrefs.GetInt("Me_Idol_PlusedAge_15"));
+        Assert.Null(GameObject.Find("Money_panel/NewTopic(Clone)"));                                   // topic 10 comes once
+        date_controll.HappyBirthday();
+        date_controll.HappyBirthday();
+        Assert.Equal(17, PlayerPrefs.GetInt("Me_Idol_age_15"));                                        // once a year
+        Assert.Equal(19, PlayerPrefs.GetInt("Me_Idol_age_16"));
+        Assert.Null(GameObject.Find("Money_panel/AhYukDae_Select(Clone)"));
+
+        NextMonth();
+        Assert.NotNull(GameObject.Find("Money_panel/AhYukDae_Select(Clone)"));                        // sports day in 2 and 9
+        date_controll.HappyBirthday();
+        Assert.Equal(20, PlayerPrefs.GetInt("Me_Idol_age_16"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Topic_36"));                                               // the first idol of 20
+        Assert.Equal(36, NewTopic.NewTopic_N);
+        Assert.NotNull(GameObject.Find("Money_panel/NewTopic(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Five_contract_years_open_the_ending_which_shows_the_group_by_fans_before_a_crowd()
+    {
+        StartSaved(12, () => { PlayerPrefs.SetInt("year_0", 4); PlayerPrefs.SetInt("ContractYear0", 4); PlayerPrefs.SetInt("SanginApear_0", 1); });
+        Assert.False(Event_controller.NowEvent);
+        NextMonth();                                            // the fifth contract year begins
+        Assert.Equal(5, PlayerPrefs.GetInt("ContractYear0"));
+        Assert.True(Event_controller.NowEvent);                 // no office events from now on
+        Assert.Null(GameObject.Find("ENDING(Clone)"));
+        StandInPlayer.Run(0.5f);
+        Assert.NotNull(GameObject.Find("Money_panel/ENDING(Clone)"));
+
+        // The ending scene the ending screen shows (its prefab carries ending_controll), with its idol rows and fan floor.
+        const string Scene = "Money_panel/ENDING(Clone)/ending_8(Clone)";
+        foreach (string part in new[] { "idol_box", "idol_box_2", "Down_fan" }) StandInPlayer.Part(Scene + "/" + part);
+        ending_controll ending = StandInPlayer.Place<ending_controll>(Scene);
+        StandInPlayer.Frame();
+        Assert.Equal(Text(1320), ending.ending_8_1.text);
+        Assert.Equal(new[] { "16", "15" }, ending.IDolNumberslist);                                   // most fans first
+        Transform row = GameObject.Find(Scene + "/idol_box").transform;
+        Assert.Equal(new[] { "sche_idol_1/16", "sche_idol_1/15" }, row.Cast<Transform>().Select(t => t.name));
+        Assert.Equal(new Vector3(109, 0, 0), row.localPosition);                                       // two members, centred
+        StandInPlayer.Run(15);
+        Assert.Equal(22, GameObject.Find(Scene + "/Down_fan").transform.childCount);                   // three rows of fans
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+}
