@@ -41,6 +41,12 @@ public static class GameScenes
         "bbtn_money", "bbtn_gam", "bbtn_pinkgam",
     };
 
+    // The menu buttons the tutorial finds by tag (each named after its tag here).
+    static readonly string[] TaggedParts =
+    {
+        "casting", "manage", "tuto_shop", "tuto_producing", "tuto_schedule", "tuto_concert", "tuto_concert2", "tuto_up", "tuto_exit",
+    };
+
     public static void Register()
     {
         StandInPlayer.RegisterScene(First, 0, BuildSplash);
@@ -64,6 +70,6 @@ public static class GameScenes
         canvas._text_controll = GameObject.Find("Text_cont").GetComponent<text_controll>();
         canvas._company_controll = GameObject.Find("INFO").GetComponent<Company_controll>();
         foreach (string part in MainParts) StandInPlayer.Part(part);
-        GameObject.Find("concert").tag = "tuto_concert";   // the concert button, which the concert screens find by tag
+        foreach (string tag in TaggedParts) StandInPlayer.Part("Menu_bottom/" + tag).tag = tag;
     }
 }

@@ -1,0 +1,351 @@
+// Schedules (J15-J18): planning a month with the job cards, playing its four weeks, the month's result and the
+// year-end awards. The SCHEDULE screen and its shows are prefabs: each test places their scripts and named parts
+// as the prefab carries them, on the blank clones the game instantiates.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ScheduleTests
+{
+    const string Sched = "Main_panel/SCHEDULE(Clone)/";
+    static readonly string[] Idols = { "3", "7", "12" };
+
+    // A saved game past the tutorial whose group g holds idols 3, 7 and 12 with 2000 fans each (rank D).
+    static void StartWithGroup(int g = 0)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N"));
+        Game.Start(dir);
+        PlayerPrefs.SetInt("Tutorial_N", 1);
+        PlayerPrefs.SetInt("NumOfGroups", g + 1);
+        PlayerPrefs.SetInt("NowGroup_N", g);
+        PlayerPrefs.SetInt("NumofIdols_" + g, Idols.Length);
+        PlayerPrefs.SetString("GroupName_" + g, "Stars");
+        PlayerPrefs.SetString("Group_Gender_" + g, "f");
+        for (int i = 0; i < Idols.Length; i++)
+        {
+            PlayerPrefs.SetString("Idol_Member_Numbers_" + g + "_" + i, Idols[i]);
+            PlayerPrefs.SetString("Char_N_" + Idols[i] + "_fan", "2000");
+        }
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);
+        foreach (string p in new[] { "Idols_grp", "Train_Btns", "weather_img" }) StandInPlayer.Part("Office_Parent/OFFICE(Clone)/" + p);
+        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)");
+        StandInPlayer.Run(0.5f);
+    }
+
+    // The schedule button, then the SCHEDULE prefab's script and parts; the run panel carries the week runner.
+    static schedule_controll OpenSchedule()
+    {
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_schedule2");
+        foreach (string p in new[] { "Group_list", "Solo_list", "G_1", "G_2", "G_3", "G_4", "G_5", "G_6", "G_7", "sG_1", "sG_2", "sG_3", "sG_4", "sche_mask_panel", "RESULT_folder" })
+            StandInPlayer.Part(Sched + p);
+        var s = StandInPlayer.Place<schedule_controll>(Sched.TrimEnd('/'));
+        StandInPlayer.Place<income_controll>(Sched + "panel_controll_1");
+        StandInPlayer.Place<schedule_controll_2>(Sched + "panel_controll_1");
+        StandInPlayer.Run(0.1f);   // the screen starts, then the cards it lays out
+        return s;
+    }
+
+    static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>
+    {
+        ["FcountDwon"] = "FcountDown", ["Mobile_phone CF"] = "Mobile_CF", ["Mobile_phone CF_s"] = "Mobile_phone_CF_s", ["Running_woman"] = "Running_w",
+        ["University_f_F"] = "University_F", ["University_f_S"] = "University_S",
+        ["pre_fan_meeting"] = "pre_fanmeeting", ["pre_F_count_down"] = "pre_F_countdown", ["pre_visible_radio"] = "pre_visile_radio", ["pre_WApp"] = "pre_w_app",
+        ["pre_F_count_down_MC_s"] = "pre_F_countdown_s_MC", ["pre_university"] = "pre_university_f", ["pre_photo_shoot "] = "pre_photo_shoot",
+    };
+
+    static string ScriptOf(string prefab) => Renamed.TryGetValue(prefab, out string s) ? s : prefab.Trim();
+
+    static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+
+    static readonly string[] CardPrefabs =
+    {
+        "Audiostar", "Audiostar_s", "Autograph_session", "Autograph_session_s", "AwardCeremonyMC_s", "Beverage_CF", "Beverage_CF_s", "Cinematography",
+        "Cinematography_s", "Drama_shooting", "Drama_shooting_s", "Fan_meeting", "Fan_meeting_s", "FcountDwon", "FcountDwon_s", "Festival_M", "Festival_S",
+        "Knowing_sis", "Knowing_sis_s", "Mobile_phone CF", "Mobile_phone CF_s", "Radio", "Radio_s", "Running_woman", "Running_woman_s", "University_f_F",
+        "University_f_S", "WApp", "WApp_s", "first_pitch ", "first_pitch_s", "visible_radio", "visible_radio_s",
+    };
+
+    // Each card prefab carries its script, so the cards the screen offers come with it.
+    static void CardsCarryTheirScripts()
+    {
+        foreach (string prefab in CardPrefabs) StandInPlayer.Place("Prefab/SCHEDULE/" + prefab, ScriptOf(prefab));
+    }
+
+    // The cards the screen offers: (path, card script), group slots first.
+    static List<(string path, string card)> OfferedCards()
+    {
+        var cards = new List<(string, string)>();
+        foreach (string slot in new[] { "G_1", "G_2", "G_3", "G_4", "G_5", "G_6", "G_7", "sG_1", "sG_2", "sG_3", "sG_4" })
+            foreach (Transform c in GameObject.Find(slot).transform) cards.Add((PathOf(c), ScriptOf(c.name.Replace("(Clone)", ""))));
+        return cards;
+    }
+
+    static void Clean() => Assert.True(StandInPlayer.Exceptions == 0, string.Join("\n", StandInPlayer.Log.FindAll(l => l.Contains("Exception"))));
+
+    static int[] Weeks() => (int[])schedule_controll.choice_N.Clone();
+    static int SavedPay(int week, int g = 0) => PlayerPrefs.GetInt("save_week_money[" + week + "]_" + g);
+
+    [Fact]
+    public void Planning_a_month_books_each_pick_into_the_first_free_week_and_refuses_a_fifth()
+    {
+        StartWithGroup();   // rank D: three group offers and two solo offers
+        CardsCarryTheirScripts();
+        var s = OpenSchedule();
+        var cards = OfferedCards();
+        Assert.Equal("D", schedule_controll.GroupRank_str);
+        Assert.Equal(5, cards.Count);
+        Assert.Equal(1, PlayerPrefs.GetInt("Sche_Made_0"));
+
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");   // nothing planned yet
+        Assert.NotNull(GameObject.Find("NOTIFICATION(Clone)"));
+        Assert.False(s.panel_controll[1].activeSelf);
+
+        for (int k = 0; k < 4; k++)
+        {
+            StandInPlayer.Tap(cards[k].path, cards[k].card, "btn_choice");
+            Assert.NotEqual(0, schedule_controll.choice_N[k]);
+            Assert.True(SavedPay(k) > 0);
+            Assert.Equal(schedule_controll.save_week_money[k], SavedPay(k));
+            Assert.False(GameObject.Find(cards[k].path + "/btn").GetComponent<Button>().enabled);
+        }
+        int[] planned = Weeks();
+        StandInPlayer.Tap(cards[4].path, cards[4].card, "btn_choice");   // all four weeks are full
+        Assert.Equal(planned, Weeks());
+        Assert.Equal(new[] { 0, 0, 0, int.Parse(Idols[0]) }, schedule_controll.choice_N_Idol_N);   // rank D: the solo job goes to the top member
+        Assert.True(GameObject.Find(cards[4].path + "/btn").GetComponent<Button>().enabled);
+
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");
+        StandInPlayer.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("what_week_int"));
+        Assert.True(s.panel_controll[1].activeSelf);
+        Assert.Equal(1, GameObject.Find("sche_mask_panel").transform.childCount);   // week 1's show
+        Clean();
+    }
+
+    static readonly string[] AllCards =
+    {
+        "Radio", "Radio_s", "Knowing_sis", "Knowing_sis_s", "Running_w", "Running_woman_s", "Mobile_CF", "Mobile_phone_CF_s", "University_F", "University_S",
+        "WApp", "WApp_s", "visible_radio", "visible_radio_s", "first_pitch", "first_pitch_s", "Festival_S", "Festival_M", "Festival_L", "Fan_meeting",
+        "Fan_meeting_s", "Autograph_session", "Autograph_session_s", "FcountDown", "FcountDwon_s", "Beverage_CF", "Beverage_CF_s", "Drama_shooting",
+        "Drama_shooting_s", "Audiostar", "Audiostar_s", "Cinematography", "Cinematography_s", "AwardCeremonyMC_s",
+    };
+
+    [Fact]
+    public void Every_card_books_its_job_and_pay_into_the_first_free_week()
+    {
+        StartWithGroup();
+        OpenSchedule();
+        for (int i = 0; i < AllCards.Length; i++)
+        {
+            int k = i % 4;   // four cards fill a month, then the plan is undone
+            if (k == 0) StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "undo");
+            StandInPlayer.Place("Cards/" + AllCards[i], AllCards[i]);
+            StandInPlayer.Frame();
+            StandInPlayer.Tap("Cards/" + AllCards[i], AllCards[i], "btn_choice");
+            Assert.True(schedule_controll.choice_N[k] != 0, AllCards[i] + " left week " + k + " free");
+            for (int later = k + 1; later < 4; later++) Assert.True(schedule_controll.choice_N[later] == 0, AllCards[i] + " booked week " + later);
+            Assert.True(SavedPay(k) > 0 && SavedPay(k) == schedule_controll.save_week_money[k], AllCards[i]);
+        }
+        Clean();
+    }
+
+    static readonly string[] ShowParts = { "Down_fan", "Up_fan", "Idol_folder", "Idol_folder_1", "Idol_folder_2", "bodygaurd", "chat_folder", "camera_folder", "table", "table_folder" };
+
+    static void RunUntil(Func<bool> done, float seconds = 300)
+    {
+        for (float t = 0; t < seconds && !done(); t += 0.5f) StandInPlayer.Run(0.5f);
+    }
+
+    // Plans the month with the first four offered cards and presses GO.
+    static schedule_controll PlanMonth()
+    {
+        CardsCarryTheirScripts();
+        var s = OpenSchedule();
+        var cards = OfferedCards();
+        for (int k = 0; k < 4; k++) StandInPlayer.Tap(cards[k].path, cards[k].card, "btn_choice");
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");
+        StandInPlayer.Frame();
+        return s;
+    }
+
+    // Plays the open week's show (its prefab script and parts placed) to its result, then the week notice
+    // after it, which banks the earning and opens the next week. Returns (outcome, week's pay, earning).
+    static (int outcome, long pay, long earned) PlayWeek()
+    {
+        int week = schedule_controll.what_week_int;
+        Transform show = null;
+        foreach (Transform c in GameObject.Find("sche_mask_panel").transform) show = c;
+        foreach (string p in ShowParts) StandInPlayer.Part(PathOf(show) + "/" + p);
+        StandInPlayer.Place(PathOf(show), ScriptOf(show.name.Replace("(Clone)", "")));
+        RunUntil(() => GameObject.Find("SCHE_NOTIFI(Clone)") != null);
+        var result = (sche_notifi_controll.suc_fail_N, (long)schedule_controll.save_week_money[week - 1], income_controll.in_sche_earn);
+        StandInPlayer.Place<sche_notifi_controll>("Main_panel/SCHE_NOTIFI(Clone)");
+        RunUntil(() => GameObject.Find("SCHE_NOTIFI(Clone)") == null);
+        return result;
+    }
+
+    [Fact]
+    public void Playing_the_month_runs_each_weeks_show_and_banks_its_earning()
+    {
+        StartWithGroup();
+        PlanMonth();
+        long banked = 0;
+        for (int week = 1; week <= 4; week++)
+        {
+            Assert.Equal(week, PlayerPrefs.GetInt("what_week_int"));
+            var (outcome, pay, earned) = PlayWeek();
+            Assert.InRange(outcome, 1, 3);   // 1 great success, 2 success, 3 fail
+            if (outcome == 1) Assert.True(earned > pay);
+            if (outcome == 2) Assert.Equal(pay, earned);
+            if (outcome == 3) Assert.True(earned < pay && earned > 0);
+            banked += earned;
+            Assert.Equal(banked, income_controll.income_long);
+        }
+        Assert.Equal(5, PlayerPrefs.GetInt("what_week_int"));
+        Assert.NotNull(GameObject.Find("SCHE_RESULT(Clone)"));
+        Assert.True(bad_controll.fan_N > 0);
+        Clean();
+    }
+
+    [Fact]
+    public void Stamina_decides_whether_the_month_opens_and_an_exhausted_show_fails()
+    {
+        StartWithGroup();
+        foreach (string n in Idols) { PlayerPrefs.SetFloat("Me_Idol_HPmax_" + n, 10); PlayerPrefs.SetFloat("Me_Idol_HP_" + n, 2); }
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_schedule2");   // 20% of max: too tired
+        Assert.NotNull(GameObject.Find("No_HP"));
+        Assert.Null(GameObject.Find("SCHEDULE(Clone)"));
+
+        foreach (string n in Idols) PlayerPrefs.SetFloat("Me_Idol_HP_" + n, 3.5f);   // enough to start, not to finish
+        PlanMonth();
+        var (outcome, pay, earned) = PlayWeek();
+        Assert.Equal(3, outcome);
+        Assert.True(earned < pay);
+        Assert.True(schedule_controll.AllMemberHP <= 0);
+        Clean();
+    }
+
+    static void PlayMonth()
+    {
+        PlanMonth();
+        for (int week = 1; week <= 4; week++) PlayWeek();
+    }
+
+    [Fact]
+    public void Month_result_books_the_profit_fans_and_experience_and_turns_the_month()
+    {
+        StartWithGroup();
+        PlayMonth();
+        long money = Money_controll.living, income = income_controll.income_long;
+        float exp = Company_controll.Company_Exp;
+        StandInPlayer.SetSeed(14);   // a month whose fans send a gift
+        StandInPlayer.Part("Main_panel/SCHE_RESULT(Clone)/gitf_window");
+        var r = StandInPlayer.Place<sche_result_controll>("Main_panel/SCHE_RESULT(Clone)");
+        StandInPlayer.Frame();
+        foreach (Transform gift in GameObject.Find("gitf_window").transform) StandInPlayer.Place(PathOf(gift), "gift_pref");
+        StandInPlayer.Frame();
+        Assert.Equal(income.ToString("n0"), r.incomeT_text.text.Substring(0, income.ToString("n0").Length));
+        int fans = int.Parse(r.plus_fanT_text.text.Replace(",", ""));
+        float monthExp = float.Parse(r.total_exp_text.text);
+
+        StandInPlayer.Tap("Main_panel/SCHE_RESULT(Clone)", "sche_result_controll", "btn_exit");
+        StandInPlayer.Frame();
+        Assert.Equal(money + income - r.spending_long, Money_controll.living);
+        Assert.Equal(Money_controll.living.ToString(), PlayerPrefs.GetString("living_text"));
+        Assert.Equal(2, PlayerPrefs.GetInt("month_0"));
+        Assert.Equal(exp + monthExp, PlayerPrefs.GetFloat("Company_Exp"));
+        foreach (string n in Idols) Assert.Equal((2000 + fans).ToString(), PlayerPrefs.GetString("Char_N_" + n + "_fan"));
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofSupport"));   // the fans' gift
+        Assert.Equal(0, PlayerPrefs.GetInt("Sche_Made_0"));
+        Assert.Null(GameObject.Find("SCHEDULE(Clone)"));
+        Clean();
+    }
+
+    static readonly string[] AwardParts = { "idol_folder_0_0", "idol_folder_0_0_0", "idol_folder_0_1", "idol_folder_0_1_0", "idol_folder_0_3", "idol_folder_0_4",
+        "candidate", "candidate_2", "sche_panel", "Idol_folder", "bodygaurd", "Down_fan", "fan_back", "fan_front", "effect_fodler", "TTTrophy" };
+
+    // The award notice the game opens next, with its prefab script; then the player's tap on it.
+    static void AwardNotice(string tap)
+    {
+        RunUntil(() => GameObject.Find("AWARD_NOTIFI(Clone)") != null, 200);
+        StandInPlayer.Place("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll", tap);
+        StandInPlayer.Frame();
+    }
+
+    // A December whose last week ends in the awards, played up to the ceremony (in year, with the album rank).
+    static void PlayDecemberToTheCeremony(int year, int albumRank)
+    {
+        StartWithGroup();
+        PlayerPrefs.SetInt("month_0", 12);
+        PlayerPrefs.SetInt("year_0", year);
+        PlayerPrefs.SetInt("rank_award_int", albumRank);
+        date_controll.month = 12;
+        date_controll.year = year;
+        StandInPlayer.Place("schedule/prefab/talk_parent", "talk_box_talk_controll");   // each line the shows and the ceremony say
+        PlanMonth();
+        for (int week = 1; week <= 3; week++) PlayWeek();
+        foreach (string idol in new[] { "prefab/sche_idol_1", "prefab/sche_idol_2", "sche_idol_5" }) StandInPlayer.Place("schedule/" + idol, "idol_controll");
+        PlayWeek();   // week 4 of December ends in the invitation to the awards
+        AwardNotice("btn_go");
+        Transform stage = GameObject.Find("pre_award(Clone)").transform;
+        foreach (string p in AwardParts) StandInPlayer.Part(PathOf(stage) + "/" + p);
+        StandInPlayer.Place(PathOf(stage), "pre_award");
+        AwardNotice("btn_go2");
+    }
+
+    // After the ceremony: the closing notice, the month's result and its exit, which files the prizes as trophies.
+    static void LeaveTheAwards()
+    {
+        AwardNotice("BTN_go_btn2_5");
+        StandInPlayer.Tap("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll", "btn_go3");
+        StandInPlayer.Frame();
+        StandInPlayer.Place<sche_result_controll>("Main_panel/SCHE_RESULT(Clone)");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("Main_panel/SCHE_RESULT(Clone)", "sche_result_controll", "btn_exit");
+        StandInPlayer.Frame();
+    }
+
+    [Fact]
+    public void Year_end_award_pays_the_won_prize_in_gems_and_adds_a_trophy()
+    {
+        PlayDecemberToTheCeremony(2, 15);   // album rank 15 in year 2: the second prize of the night
+        RunUntil(() => GameObject.Find("AWARD_NOTIFI(Clone)") != null, 200);
+        Assert.Equal(50, Money_controll.alone);   // the save held no gems
+        Assert.Equal(50, PlayerPrefs.GetInt("alone"));
+        LeaveTheAwards();
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofTrophy"));
+        Assert.StartsWith("1/4/", PlayerPrefs.GetString("TrophyInfo0"));   // prize 4, the second round
+        Assert.EndsWith("/2/12/Stars", PlayerPrefs.GetString("TrophyInfo0"));
+        Clean();
+    }
+
+    [Fact]
+    public void The_rookie_prize_gives_a_trophy_without_gems_and_its_celebration_can_be_skipped()
+    {
+        PlayDecemberToTheCeremony(1, 15);   // the first year's rookie prize
+        RunUntil(() => talk_box_talk_controll.award_int > 10 && talk_box_talk_controll.award_int < 11, 100);
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "award_skip");   // the live ceremony line says the next step
+        Assert.Equal(12, talk_box_talk_controll.award_int);
+        LeaveTheAwards();
+        Assert.Equal(0, Money_controll.alone);
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofTrophy"));
+        Assert.StartsWith("1/0/", PlayerPrefs.GetString("TrophyInfo0"));
+        Clean();
+    }
+
+    [Fact]
+    public void A_fourth_groups_planned_pay_is_reloaded_when_its_schedule_reopens()
+    {
+        StartWithGroup(3);
+        for (int k = 0; k < 4; k++) PlayerPrefs.SetInt("save_week_money[" + k + "]_3", 10000 * (k + 1));
+        OpenSchedule();
+        Assert.Equal(new[] { 10000, 20000, 30000, 40000 }, schedule_controll.save_week_money);
+        Clean();
+    }
+}
