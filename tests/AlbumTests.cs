@@ -1,9 +1,8 @@
 using System;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class AlbumTests
 {
@@ -13,36 +12,18 @@ public class AlbumTests
     // with the office the scene opens (and the scripts its prefab carries). more adds to the save.
     static void StartSaved(long money, Action more = null)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "albums-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetString("lang_int", "2");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetString("GroupName_0", "Stars");
-        PlayerPrefs.SetString("Group_Gender_0", "f");
-        PlayerPrefs.SetInt("NumofIdols_0", 3);
-        string[] idols = { "3", "7", "12" };
-        for (int i = 0; i < idols.Length; i++) PlayerPrefs.SetString("Idol_Member_Numbers_0_" + i, idols[i]);
-        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
-            PlayerPrefs.SetInt(room, 1);
-        PlayerPrefs.SetString("living_text", money.ToString());
-        more?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-        const string Office = "Office_Parent/OFFICE(Clone)";
-        StandInPlayer.Place<setIdolsinOffice>(Office);
-        StandInPlayer.Place<training_controll>(Office);
-        StandInPlayer.Place<set_teacher>(Office);
-        StandInPlayer.Place<office_controll>(Office);
-        StandInPlayer.Frame();
-        foreach (string room in new[] { "Prac", "Reco" })
-            StandInPlayer.Part(Office + "/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
+        Game.StartSaved(() =>
+        {
+            PlayerPrefs.SetString("lang_int", "2");
+            Game.Group(0, "Stars", "3", "7", "12");
+            Game.RoomLevels();
+            PlayerPrefs.SetString("living_text", money.ToString());
+            more?.Invoke();
+        });
+        Game.OfficeScripts();
+        Game.TeacherParents();
         StandInPlayer.Run(1);
     }
-
-    static object Tap(string obj, string component, string method, string arg = null) => StandInPlayer.Tap(obj, component, method, arg);
-
-    static string Errors() => string.Join("\n", StandInPlayer.Log.Where(l => l.Contains("Exception") || l.StartsWith("Error")).Take(4));
 
     // The PRODUCING screen with the scripts its prefab carries (its dressing room is proINVENTORY), and the
     // scripts of the member cards it lays out.
@@ -133,7 +114,7 @@ public class AlbumTests
         Producing_controll producing = OpenProducing();
         Tap(P + "/Idol_Parent/IdolMember/0/3", "produce_member", "CheckIdol");
         Tap(P, "Producing_controll", "btn_next1_controll");
-        Assert.Equal((string)text_controll.data[220][setting_controll.lang_int], Notice().text);
+        Assert.Equal(Text(220), Notice().text);
         Assert.True(producing.panel_step1.activeSelf);
         StandInPlayer.Run(4);
 
@@ -141,7 +122,7 @@ public class AlbumTests
         Tap(P, "Producing_controll", "btn_next1_controll");
         PickIdolTeachers("VocalT_p/Idol_T/0", "DanceT_p/Idol_T/1");     // 100,000 of budget for 50,000 of money
         Tap(P, "Producing_controll", "btn_next2_controll");
-        Assert.Equal((string)text_controll.data[100][setting_controll.lang_int], Notice().text);
+        Assert.Equal(Text(100), Notice().text);
         Assert.True(producing.panel_step2.activeSelf);
         Assert.False(PlayerPrefs.HasKey("ProducingNow"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());

@@ -1,50 +1,37 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class CalendarTests
 {
-    const string Office = "Office_Parent/OFFICE(Clone)";
     const string Select = "AhYukDae_Select(Clone)";
     const string Games = "AkYukDae(Clone)";
 
     // A saved game past the tutorial (the keys GroupTests sets): group 0 "Alpha" with idols 15 (1,500 fans, passion 50)
-    // and 16 (2,700 fans) in the given month; the first start makes the save, the second loads it, with the office the
-    // start opens carrying its scripts and tier-0 rooms. more adds to the save.
+    // and 16 (2,700 fans) in the given month, with the office the start opens carrying its scripts and tier-0 rooms.
+    // more adds to the save.
     static void StartSaved(int month, Action more = null)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "calendar-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("MadeFirstGroup", 2);
-        PlayerPrefs.SetInt("alone", 1000);
-        PlayerPrefs.SetString("GroupName_0", "Alpha");
-        PlayerPrefs.SetString("Group_Gender_0", "f");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetInt("month_0", month);
-        PlayerPrefs.SetInt("NumofIdols_0", 2);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "15");
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "16");
-        PlayerPrefs.SetString("Char_N_15_fan", "1500");
-        PlayerPrefs.SetString("Char_N_16_fan", "2700");
-        PlayerPrefs.SetFloat("Me_Idol_Passion_15", 50);
-        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
-            PlayerPrefs.SetInt(room, 1);
-        more?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-        UnityEngine.Object.Destroy(GameObject.Find("NOTIFICATION(Clone)"));   // the start's offline notice
-        StandInPlayer.Place<notification_controll>("Prefab/NOTIFICATION");
+        Game.StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("MadeFirstGroup", 2);
+            PlayerPrefs.SetInt("alone", 1000);
+            Game.Group(0, "Alpha", "15", "16");
+            PlayerPrefs.SetInt("month_0", month);
+            PlayerPrefs.SetString("Char_N_15_fan", "1500");
+            PlayerPrefs.SetString("Char_N_16_fan", "2700");
+            PlayerPrefs.SetFloat("Me_Idol_Passion_15", 50);
+            Game.RoomLevels();
+            more?.Invoke();
+        });
+        Game.CloseOfflineNotice();
         foreach (string part in new[] { "Prac_0_1/prac_parent", "Reco_0_1/reco_parent", "Off_0_1/trophy" })
             StandInPlayer.Part("Office/Prefab/p_room0/" + part);
-        StandInPlayer.Part(Office + "/weather_img");
-        StandInPlayer.Place<setIdolsinOffice>(Office);
-        StandInPlayer.Place<training_controll>(Office);
-        StandInPlayer.Place<set_teacher>(Office);
-        StandInPlayer.Place<office_controll>(Office);
+        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");
+        Game.OfficeScripts();
         StandInPlayer.Run(1);
     }
 
@@ -69,8 +56,6 @@ public class CalendarTests
         return select;
     }
 
-    static void Tap(string obj, string component, string method) => StandInPlayer.Tap(obj, component, method);
-
     // One archery round: the player's shot (the moving bar over the gold ring, as the physics contact reports it, or
     // over nothing), then the rival's.
     static void Shoot(bool gold)
@@ -79,18 +64,6 @@ public class CalendarTests
         if (gold) game.Bar_Point.GetComponent<AhYukDaeBarPoint>().OnTriggerEnter(GameObject.Find(Games + "/Yellow").GetComponent<BoxCollider>());
         Tap(Games, "AhYukDae", "GameBtn");
         StandInPlayer.Run(4.1f);
-    }
-
-    static string Text(int row) => (string)text_controll.data[row][setting_controll.lang_int];
-
-    // The notice on screen (then closed).
-    static int Notice()
-    {
-        GameObject n = GameObject.Find("NOTIFICATION(Clone)");
-        if (n == null) return 0;
-        UnityEngine.Object.Destroy(n);
-        StandInPlayer.Frame();
-        return notification_controll.notifi_N;
     }
 
     [Fact]

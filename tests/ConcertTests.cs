@@ -1,9 +1,7 @@
-using System;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class ConcertTests
 {
@@ -15,44 +13,24 @@ public class ConcertTests
     // button the main screen opens (and the scripts their prefabs carry).
     static void StartSaved()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "concerts-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetString("lang_int", "2");
-        PlayerPrefs.SetInt("BUFF_AD", 1);
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetString("GroupName_0", "Stars");
-        PlayerPrefs.SetString("Group_Gender_0", "f");
-        PlayerPrefs.SetInt("NumofIdols_0", 3);
-        string[] idols = { "3", "7", "12" }, fans = { "3000", "5000", "12000" };
-        for (int i = 0; i < idols.Length; i++)
+        Game.StartSaved(() =>
         {
-            PlayerPrefs.SetString("Idol_Member_Numbers_0_" + i, idols[i]);
-            PlayerPrefs.SetString("Char_N_" + idols[i] + "_fan", fans[i]);
-        }
-        PlayerPrefs.SetFloat("Me_Idol_Passion_3", 50f);
-        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
-            PlayerPrefs.SetInt(room, 1);
-        PlayerPrefs.SetString("living_text", "100000000");
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-        const string Office = "Office_Parent/OFFICE(Clone)";
+            PlayerPrefs.SetString("lang_int", "2");
+            PlayerPrefs.SetInt("BUFF_AD", 1);
+            string[] idols = { "3", "7", "12" }, fans = { "3000", "5000", "12000" };
+            Game.Group(0, "Stars", idols);
+            for (int i = 0; i < idols.Length; i++) PlayerPrefs.SetString("Char_N_" + idols[i] + "_fan", fans[i]);
+            PlayerPrefs.SetFloat("Me_Idol_Passion_3", 50f);
+            Game.RoomLevels();
+            PlayerPrefs.SetString("living_text", "100000000");
+        });
         StandInPlayer.Part("Office/Prefab/p_room0/Off_0_1/trophy");
-        StandInPlayer.Place<setIdolsinOffice>(Office);
-        StandInPlayer.Place<training_controll>(Office);
-        StandInPlayer.Place<set_teacher>(Office);
-        StandInPlayer.Place<office_controll>(Office);
-        StandInPlayer.Part(Office + "/Office_List");
+        Game.OfficeScripts();
+        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Office_List");
         StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
-        StandInPlayer.Frame();
-        foreach (string room in new[] { "Prac", "Reco" })
-            StandInPlayer.Part(Office + "/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
+        Game.TeacherParents();
         StandInPlayer.Run(1);
     }
-
-    static object Tap(string obj, string component, string method, string arg = null) => StandInPlayer.Tap(obj, component, method, arg);
-
-    static string Errors() => string.Join("\n", StandInPlayer.Log.Where(l => l.Contains("Exception") || l.StartsWith("Error")).Take(4));
 
     // The CONCERT screen with the scripts its prefab carries, and its member cards'.
     static concert_controll OpenConcert()
@@ -158,7 +136,7 @@ public class ConcertTests
         Tap(C, "concert_controll", "GoConcert");
         notification_controll notice = StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
         StandInPlayer.Frame();
-        Assert.Equal((string)text_controll.data[220][setting_controll.lang_int], notice.notifi_T.text);
+        Assert.Equal(Text(220), notice.notifi_T.text);
         Assert.Null(GameObject.Find("concert_notifi(Clone)"));
 
         Tap(C, "Concert", "AllBtn");
@@ -166,7 +144,7 @@ public class ConcertTests
         Tap(C, "concert_controll", "GoConcert");
         concert_notifi_2 warning = StandInPlayer.Place<concert_notifi_2>("Main_panel/concert_notifi_2(Clone)");
         StandInPlayer.Frame();
-        Assert.Equal((string)text_controll.data[1422][setting_controll.lang_int], warning.content_texxt.text);
+        Assert.Equal(Text(1422), warning.content_texxt.text);
         Assert.Null(GameObject.Find("concert_notifi(Clone)"));
         Tap("concert_notifi_2(Clone)", "concert_notifi_2", "_go");
         StandInPlayer.Place<concert_notifi>("Main_panel/concert_notifi(Clone)");

@@ -1,26 +1,22 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class GroupTests
 {
     const string Manage = "MANAGE(Clone)";
 
     // A saved game past the tutorial: group 0 "Alpha" (girls 15 and 16), trainees 17, 18, 19 (girls)
-    // and 3 (a boy), room for two groups; the first start makes the save, the second loads it. more adds to it.
-    static void StartSaved(int gems, Action more = null)
+    // and 3 (a boy), room for two groups. more adds to it.
+    static void StartSaved(int gems, Action more = null) => Game.StartSaved(() =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "groups-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
         PlayerPrefs.SetInt("MadeFirstGroup", 2);
         PlayerPrefs.SetInt("Group_N_limit", 2);
         PlayerPrefs.SetInt("alone", gems);
         Group(0, "Alpha", "15", "16");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
         string[] roster = { "17", "18", "19", "3" };
         PlayerPrefs.SetInt("NumofTrainees", roster.Length);
         for (int i = 0; i < roster.Length; i++)
@@ -29,25 +25,18 @@ public class GroupTests
             PlayerPrefs.SetString("Trainee_Sex_" + i, roster[i] == "3" ? "m" : "f");
         }
         more?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-    }
+    });
 
     // A girl group as the game founds it.
     static void Group(int g, string name, params string[] members)
     {
-        PlayerPrefs.SetString("GroupName_" + g, name);
-        PlayerPrefs.SetString("Group_Gender_" + g, "f");
+        Game.Group(g, name, members);
         PlayerPrefs.SetString("FanClubName_" + g, name + " fans");
         PlayerPrefs.SetInt("month_" + g, 1);
         PlayerPrefs.SetString("Group_TotalProfit_" + g, "0");
         PlayerPrefs.SetString("all_RS_" + g, "0");
         PlayerPrefs.SetInt("Memeber_N_limit_" + g, 5);
-        PlayerPrefs.SetInt("NumofIdols_" + g, members.Length);
-        for (int i = 0; i < members.Length; i++) PlayerPrefs.SetString("Idol_Member_Numbers_" + g + "_" + i, members[i]);
     }
-
-    static object Tap(string obj, string component, string method) => StandInPlayer.Tap(obj, component, method);
 
     // The MANAGE screen that Main_controll.open_manage opens, with the scripts its prefab carries (the light
     // stick picker's confirm marks are its slot marks); the office it reads carries setIdolsinOffice.
@@ -105,15 +94,6 @@ public class GroupTests
         StandInPlayer.Frame();
     }
 
-    // Confirms the purchase dialog the game opened.
-    static void Buy()
-    {
-        StandInPlayer.Place<BuyOrNot_controll>("BUYORNOT(Clone)");
-        StandInPlayer.Frame();
-        Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
-        StandInPlayer.Frame();
-    }
-
     // Confirms the "really?" dialog the game opened, with the buttons its prefab carries.
     static void ReallyYes()
     {
@@ -123,18 +103,6 @@ public class GroupTests
         Tap("ReallyExpulsion(Clone)", "ReallyExpulsion", "OK_Btn");
         StandInPlayer.Run(3.5f);
     }
-
-    // The notice the game opened last (then closed).
-    static int Notice()
-    {
-        GameObject n = GameObject.Find("NOTIFICATION(Clone)");
-        if (n == null) return 0;
-        UnityEngine.Object.Destroy(n);
-        StandInPlayer.Frame();
-        return notification_controll.notifi_N;
-    }
-
-    static string Text(int row) => (string)text_controll.data[row][setting_controll.lang_int];
 
     static void Rename(string panel, string name)
     {
@@ -203,7 +171,7 @@ public class GroupTests
     [Fact]
     public void Switching_groups_and_buying_group_and_member_slots()
     {
-        StartSaved(1600, () => { Group(1, "Gamma", "20", "21", "22"); PlayerPrefs.SetInt("NumOfGroups", 2); });
+        StartSaved(1600, () => Group(1, "Gamma", "20", "21", "22"));
         OpenManage();
         OpenGroupTab();
 
@@ -286,7 +254,6 @@ public class GroupTests
         StartSaved(600, () =>
         {
             Group(1, "Gamma", "20", "21", "22");
-            PlayerPrefs.SetInt("NumOfGroups", 2);
             PlayerPrefs.SetString("CompanyHistory_st", ".\n0,1:Alpha=1\n0,5:Gamma=1");
         });
         OpenManage();
@@ -342,7 +309,6 @@ public class GroupTests
             Group(3, "Delta", "24", "25");
             PlayerPrefs.SetInt("year_1", 2);
             PlayerPrefs.SetInt("year_3", 1);
-            PlayerPrefs.SetInt("NumOfGroups", 4);
             PlayerPrefs.SetInt("Group_N_limit", 4);
         });
         OpenManage();

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class HomeTests
 {
@@ -12,34 +12,21 @@ public class HomeTests
     const string Idols = Home + "/HOMEIdols_grp/Me_Idol_AI_/";
 
     // A saved game past the tutorial (the keys GroupTests sets): group 0 "Alpha" with idols 15 and 16, company
-    // level 10 (the home is open); the first start makes the save, the second loads it. more adds to it.
-    static void StartSaved(Action more = null)
+    // level 10 (the home is open). more adds to it.
+    static void StartSaved(Action more = null) => Game.StartSaved(() =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "home-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
         PlayerPrefs.SetInt("MadeFirstGroup", 2);
         PlayerPrefs.SetInt("Group_N_limit", 2);
         PlayerPrefs.SetInt("Company_Lv", 10);
         Group(0, "Alpha", "15", "16");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
         more?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-    }
+    });
 
     static void Group(int g, string name, params string[] members)
     {
-        PlayerPrefs.SetString("GroupName_" + g, name);
-        PlayerPrefs.SetString("Group_Gender_" + g, "f");
+        Game.Group(g, name, members);
         PlayerPrefs.SetInt("Memeber_N_limit_" + g, 5);
-        PlayerPrefs.SetInt("NumofIdols_" + g, members.Length);
-        for (int i = 0; i < members.Length; i++) PlayerPrefs.SetString("Idol_Member_Numbers_" + g + "_" + i, members[i]);
     }
-
-    static object Tap(string obj, string component, string method) => StandInPlayer.Tap(obj, component, method);
-
-    static string Errors() => string.Join("\n", StandInPlayer.Log.Where(l => l.Contains("Exception") || l.StartsWith("Error")).Take(4));
 
     // The travel notice that Main_controll.move_btn opens, with its script.
     static void Travel(string method)
@@ -112,7 +99,7 @@ public class HomeTests
         Tap(Idols + "1/16", "Select_IdolInOffice", "SelectBtn");
         Tap(Home, "IDOLHOME", "btn_Room0");
         Assert.True(main.Notice.activeSelf);
-        Assert.Equal(text_controll.data[490][setting_controll.lang_int], main.Notice_t.text);
+        Assert.Equal(Text(490), main.Notice_t.text);
         StandInPlayer.Run(IDOLHOME.ActTime + 0.2f);
         Assert.Equal("14", PlayerPrefs.GetString("Char_N_16_sexy"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
@@ -164,7 +151,7 @@ public class HomeTests
         gift = GiftScreen();
         Assert.Equal(1, play_gift.RoomMateType);
         Assert.True(gift.Feedback[0].activeSelf);
-        Assert.Equal(text_controll.data[1606][setting_controll.lang_int], gift.content_text.text.Split('\n')[1]);
+        Assert.Equal(Text(1606), gift.content_text.text.Split('\n')[1]);
         StandInPlayer.Run(IDOLHOME.ActTime + 0.2f);
         Assert.Equal("10", PlayerPrefs.GetString("Char_N_15_sexy"));
         Tap("Play_gift(Clone)", "play_gift", "btn_exit");
@@ -188,25 +175,6 @@ public class HomeTests
         Tap("Main_panel", "Main_controll", "open_interior");
         StandInPlayer.Run(0.2f);
         return GameObject.Find(Furni).GetComponent<Interior>();
-    }
-
-    // Confirms the purchase dialog the game opened.
-    static void Buy()
-    {
-        StandInPlayer.Place<BuyOrNot_controll>("BUYORNOT(Clone)");
-        StandInPlayer.Frame();
-        Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
-        StandInPlayer.Frame();
-    }
-
-    // The notice the game opened last (then closed).
-    static int Notice()
-    {
-        GameObject n = GameObject.Find("NOTIFICATION(Clone)");
-        if (n == null) return 0;
-        UnityEngine.Object.Destroy(n);
-        StandInPlayer.Frame();
-        return notification_controll.notifi_N;
     }
 
     [Fact]
@@ -353,13 +321,13 @@ public class HomeTests
         StandInPlayer.Place<CITY_controll>("Prefab/CITY");
         Travel("btn_city");
         CITY_controll city = GameObject.Find("Main_panel/CITY(Clone)").GetComponent<CITY_controll>();
-        Assert.Equal(text_controll.data[1620][setting_controll.lang_int], city.window_office_lv_text.text);   // for sale
+        Assert.Equal(Text(1620), city.window_office_lv_text.text);   // for sale
 
         Money_controll.living = 5 * Q;
         Tap("CITY(Clone)", "CITY_controll", "btn_land_buy");
         Assert.True(city.yes_or_no.activeSelf);
         Tap("CITY(Clone)", "CITY_controll", "btn_land_buy_yes");
-        Assert.Equal(text_controll.data[100][setting_controll.lang_int], city.talk_box_t.text);   // not enough money
+        Assert.Equal(Text(100), city.talk_box_t.text);   // not enough money
         Assert.Equal(0, PlayerPrefs.GetInt("up_step"));
         Assert.Equal(5 * Q, Money_controll.living);
 
@@ -385,16 +353,13 @@ public class HomeTests
     // The scripts the OFFICE prefab carries, for the trips back to it.
     static void PlaceOffice()
     {
-        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
-            PlayerPrefs.SetInt(room, 1);   // the rooms' levels a saved game holds
+        Game.RoomLevels();
         StandInPlayer.Place<setIdolsinOffice>(Office).Idol_obj_Parent = StandInPlayer.Part(Office + "/Idols_grp");
         StandInPlayer.Place<training_controll>(Office);
         set_teacher teachers = StandInPlayer.Place<set_teacher>(Office);
         teachers.PracT_obj = teachers.ReoT_obj = teachers.VeraT_obj = teachers.ActT_obj = teachers.WriteT_obj = teachers.CompT_obj = null;
         StandInPlayer.Place<office_controll>(Office);
-        StandInPlayer.Frame();
-        foreach (string room in new[] { "Prac", "Reco" })   // the first two rooms and the teachers in them
-            StandInPlayer.Part(Office + "/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
+        Game.TeacherParents();
         StandInPlayer.Run(0.6f);
         foreach (string t in new[] { "Prac_teacher", "Reco_teacher" }) StandInPlayer.Place<TeacherImage>(t);
         StandInPlayer.Frame();
@@ -403,7 +368,7 @@ public class HomeTests
     [Fact]
     public void Cafeteria_seats_members_of_the_other_groups_who_leave_their_seats_free_again()
     {
-        StartSaved(() => { Group(1, "Beta", "20", "21", "22"); PlayerPrefs.SetInt("NumOfGroups", 2); });
+        StartSaved(() => Group(1, "Beta", "20", "21", "22"));
         PlaceOffice();
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
         CAFETERIA prefab = StandInPlayer.Place<CAFETERIA>("Prefab/CAFETERIA");

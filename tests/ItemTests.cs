@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -7,27 +6,16 @@ using Xunit;
 public class ItemTests
 {
     // A saved game after the tutorial: one girl group of idols 3 and 7, 5,000 gems, 100,000,000 money; then its second start.
-    static void StartSaved(Action prefs = null)
+    static void StartSaved(Action prefs = null) => Game.StartSaved(() =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "items-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
         PlayerPrefs.SetString("lang_int", "2");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetString("GroupName_0", "Stars");
-        PlayerPrefs.SetString("Group_Gender_0", "f");
-        PlayerPrefs.SetInt("NumofIdols_0", 2);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "7");
+        Game.Group(0, "Stars", "3", "7");
         PlayerPrefs.SetInt("alone", 5000);
         PlayerPrefs.SetString("living_text", "100000000");
         prefs?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-    }
+    });
 
-    static void AssertRanClean() =>
-        Assert.True(StandInPlayer.Exceptions == 0, string.Join("\n", StandInPlayer.Log.FindAll(l => l.Contains("Exception"))));
+    static void AssertRanClean() => Assert.True(StandInPlayer.Exceptions == 0, Game.Errors());
 
     // Main_controll.open_shop_2 with the scripts the SHOP prefab and its product cards carry.
     static FancyShop OpenShop()

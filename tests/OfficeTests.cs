@@ -1,7 +1,7 @@
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class OfficeTests
 {
@@ -9,25 +9,16 @@ public class OfficeTests
 
     // A saved game after the tutorial with one group of idols 3 and 5 (idol 3 short of stamina) and the given keys,
     // then its second start.
-    static void StartWithGroup(long money = 1000000, int gems = 0, params (string key, int value)[] ints)
+    static void StartWithGroup(long money = 1000000, int gems = 0, params (string key, int value)[] ints) => Game.StartSaved(() =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "office-" + System.Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("NumOfGroups", 1);
         PlayerPrefs.SetString("GroupName_0", "Stars");
-        PlayerPrefs.SetInt("NumofIdols_0", 2);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "5");
-        foreach (string room in new[] { "Off_N", "Prac_N", "Reco_N", "Vera_N", "Act_N", "Write_N", "Comp_N", "Ven_N" })
-            PlayerPrefs.SetInt(room, 1);
+        Game.Members(0, "3", "5");
+        Game.RoomLevels();
         PlayerPrefs.SetFloat("Me_Idol_HP_3", 40f);
         PlayerPrefs.SetString("living_text", money.ToString());
         PlayerPrefs.SetInt("alone", gems);
         foreach (var (key, value) in ints) PlayerPrefs.SetInt(key, value);
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-    }
+    });
 
     // What the game's prefabs carry: the scripts of the idol, teacher, lesson figure and lesson-button prefabs, and the
     // parents inside the room prefabs of the office tiers that the teachers and lesson figures go to.
@@ -63,8 +54,6 @@ public class OfficeTests
         StandInPlayer.Run(0.6f);
         return idols;
     }
-
-    static string Errors() => string.Join("\n", System.Linq.Enumerable.Take(StandInPlayer.Log.FindAll(l => l.Contains("Exception") || l.StartsWith("Error")), 4));
 
     static long Stats(string n)
     {
@@ -159,7 +148,7 @@ public class OfficeTests
         StandInPlayer.Frame();
         StandInPlayer.Tap(Btns, "Train_Btn", "Prac_Btn");
         Assert.True(main.Notice.activeSelf);
-        Assert.Equal(text_controll.data[490][setting_controll.lang_int], main.Notice_t.text);
+        Assert.Equal(Text(490), main.Notice_t.text);
         Assert.False(GameObject.Find(Btns + "/Prac_Btn_0").GetComponent<Button>().interactable);
         Assert.Equal("10", PlayerPrefs.GetString("Char_N_5_dance"));
 
@@ -187,7 +176,7 @@ public class OfficeTests
 
         StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/1/5", "Select_IdolInOffice", "SelectBtn");
         StandInPlayer.Tap("Main_panel", "Main_controll", "HPBtn");
-        Assert.Equal(text_controll.data[415][setting_controll.lang_int], main.Notice_t.text);   // already full
+        Assert.Equal(Text(415), main.Notice_t.text);   // already full
         Assert.Equal(170000, Money_controll.living);
 
         StandInPlayer.Tap(Idol3, "Select_IdolInOffice", "SelectBtn");
@@ -203,7 +192,7 @@ public class OfficeTests
 
         Money_controll.living = 1000;
         StandInPlayer.Tap("Main_panel", "Main_controll", "HPBtn");
-        Assert.Equal(text_controll.data[100][setting_controll.lang_int], main.Notice_t.text);   // not enough money
+        Assert.Equal(Text(100), main.Notice_t.text);   // not enough money
         Assert.Equal(1000, Money_controll.living);
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }

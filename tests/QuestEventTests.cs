@@ -1,29 +1,22 @@
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class QuestEventTests
 {
     // A saved game after the tutorial that already had today's daily reset, started a second time.
-    static void StartSaved(System.Action save = null)
+    static void StartSaved(System.Action save = null) => Game.StartSaved(() =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "quests-" + System.Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
         PlayerPrefs.SetString("SavedTime", System.DateTime.Now.ToString());   // today's daily reset is done
         save?.Invoke();
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-    }
+    });
 
     // A group "Stars" of the given idols, placed in the office as the OFFICE prefab's setIdolsinOffice places them.
     static void GroupInOffice(params string[] idols)
     {
-        PlayerPrefs.SetInt("NumOfGroups", 1);
         PlayerPrefs.SetString("GroupName_0", "Stars");
-        PlayerPrefs.SetInt("NumofIdols_0", idols.Length);
-        for (int i = 0; i < idols.Length; i++) PlayerPrefs.SetString("Idol_Member_Numbers_0_" + i, idols[i]);
+        Game.Members(0, idols);
         StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
         StandInPlayer.Frame();
     }
@@ -38,8 +31,6 @@ public class QuestEventTests
         StandInPlayer.Frame();
         return quest;
     }
-
-    static void Tap(string path, string component, string method) => StandInPlayer.Tap(path, component, method);
 
     [Fact]
     public void Quest_rewards_pay_gems_raise_the_next_target_and_stay_locked_until_reached()

@@ -9,21 +9,13 @@ public class ServiceTests
     // With a group of idols 3 and 5 when asked.
     static string StartSaved(bool online = true, bool group = false)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "services-" + System.Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("Company_Lv", 3);
-        PlayerPrefs.SetInt("alone", 100);
-        PlayerPrefs.SetString("living_text", "5000");
-        if (group)
+        string dir = Game.StartSaved(() =>
         {
-            PlayerPrefs.SetInt("NumOfGroups", 1);
-            PlayerPrefs.SetInt("NumofIdols_0", 2);
-            PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
-            PlayerPrefs.SetString("Idol_Member_Numbers_0_1", "5");
-        }
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
+            PlayerPrefs.SetInt("Company_Lv", 3);
+            PlayerPrefs.SetInt("alone", 100);
+            PlayerPrefs.SetString("living_text", "5000");
+            if (group) Game.Members(0, "3", "5");
+        });
         if (online) StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         StandInPlayer.Place("Prefab/NOTIFICATION", "notification_controll");
         return dir;

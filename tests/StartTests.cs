@@ -1,26 +1,11 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
 public class StartTests
 {
     static string NewFolder() => Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-
-    // A save whose tutorial is done and whose first group has one member (trainee 3).
-    static string SavedGame()
-    {
-        string path = NewFolder();
-        Game.Start(path);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("NumofIdols_0", 1);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
-        StandInPlayer.SavePrefs();
-        return path;
-    }
 
     [Fact]
     public void The_splash_opens_a_new_save_and_a_second_start_keeps_it()
@@ -141,7 +126,11 @@ public class StartTests
     [Fact]
     public void The_back_key_closes_the_open_window_else_opens_the_quit_dialog_whose_OK_quits()
     {
-        Game.Start(SavedGame());
+        Game.StartSaved(() =>   // a save whose first group has one member (trainee 3)
+        {
+            PlayerPrefs.SetInt("NumofIdols_0", 1);
+            PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
+        });
         StandInPlayer.Place<Review>("Money_panel/Review(Clone)");
         StandInPlayer.Frame();
         Assert.Equal("Review(Clone)", Main_controll.GameOBJ_name);

@@ -1,33 +1,27 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Game;
 
 public class TraineeTests
 {
-    // A saved game past the tutorial: the first start makes the save, the second loads it with the
-    // player's state written into it (roster = trainee numbers, all with the base stats the new save holds).
+    // A saved game past the tutorial with the player's state written into it (roster = trainee numbers, all with
+    // the base stats the new save holds).
     static void StartSaved(int gems, long money, params string[] roster)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "trainees-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("alone", gems);
-        PlayerPrefs.SetString("living_text", money.ToString());
-        PlayerPrefs.SetInt("NumofTrainees", roster.Length);
-        for (int i = 0; i < roster.Length; i++)
+        Game.StartSaved(() =>
         {
-            PlayerPrefs.SetString("Trainee_Numbers_" + i, roster[i]);
-            PlayerPrefs.SetString("Trainee_Sex_" + i, "m");
-        }
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
-        UnityEngine.Object.Destroy(GameObject.Find("NOTIFICATION(Clone)"));   // the start's offline notice
-        StandInPlayer.Place<notification_controll>("Prefab/NOTIFICATION");
+            PlayerPrefs.SetInt("alone", gems);
+            PlayerPrefs.SetString("living_text", money.ToString());
+            PlayerPrefs.SetInt("NumofTrainees", roster.Length);
+            for (int i = 0; i < roster.Length; i++)
+            {
+                PlayerPrefs.SetString("Trainee_Numbers_" + i, roster[i]);
+                PlayerPrefs.SetString("Trainee_Sex_" + i, "m");
+            }
+        });
+        Game.CloseOfflineNotice();
     }
-
-    static string Text(int row) => (string)text_controll.data[row][setting_controll.lang_int];
 
     // The notice on screen (then closed, so the next one is read alone).
     static string Notice()
@@ -183,9 +177,7 @@ public class TraineeTests
     public void The_list_shows_each_trainee_once_and_its_window_dismisses_or_hands_on_abilities()
     {
         StartSaved(0, 0, "27", "29", "38", "18");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetInt("NumofIdols_0", 1);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "140");
+        Game.Members(0, "140");
         PlayerPrefs.SetInt("Array_fan_i", 1);      // sorted by fans, ties kept in roster order
         PlayerPrefs.SetString("Char_N_38_fan", "50");
         PlayerPrefs.SetString("Char_N_18_fan", "50");
@@ -223,9 +215,7 @@ public class TraineeTests
     public void Selected_trainees_are_dismissed_or_fed_together_and_the_hundredth_transfer_opens_topic_26()
     {
         StartSaved(0, 0, "27", "29", "38", "18", "55");
-        PlayerPrefs.SetInt("NumOfGroups", 1);
-        PlayerPrefs.SetInt("NumofIdols_0", 1);
-        PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "140");
+        Game.Members(0, "140");
         PlayerPrefs.SetInt("PlusAbility_i", 98);
         manage_Trainee m = OpenManage();
 
