@@ -487,8 +487,8 @@ public class HAIR_CLO_PAC_product : MonoBehaviour
 		}
 	}
 
-	// OK of the event selection (EVENTHAIR_SELECT has no script of its own, so its button calls a tile): the
-	// chosen item is given as a bought package item is, the window closes and the two-hour wait starts again.
+	// OK of the event selection window: the chosen item is given as a bought package item is, the window
+	// closes and the two-hour wait starts again. With nothing chosen it does nothing.
 	public void OkBtn()
 	{
 		if (Select_ItemType == 0) return;

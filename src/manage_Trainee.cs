@@ -777,7 +777,10 @@ public class manage_Trainee : MonoBehaviour
     }
 
     // Opens the new-topic window of NewTopic.NewTopic_N, as date_controll does (PlusAbility invokes it by name).
-    public void InstantNewTopic() => date_controll.InstantNewTopic();
+    public void InstantNewTopic()
+    {
+        date_controll.InstantNewTopic();
+    }
 
     public void Btn_Trainee_Plus()
     {     
