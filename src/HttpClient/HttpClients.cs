@@ -25,7 +25,7 @@ namespace HttpClient
             if (string.IsNullOrEmpty(server))
             {
                 Debug.Log("HttpClients: GAME_SERVER_URL is not set, not sent: " + url);
-                return new ResultResponse(0, Encoding.UTF8.GetBytes(Failed));
+                return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
             }
             Uri serverUri = new Uri(server);
             UriBuilder target = new UriBuilder(url);
@@ -52,18 +52,18 @@ namespace HttpClient
                         if (!response.IsSuccessStatusCode)
                         {
                             Debug.Log("HttpClients: " + target.Uri + " answered " + (int)response.StatusCode);
-                            return new ResultResponse((int)response.StatusCode, Encoding.UTF8.GetBytes(Failed));
+                            return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
                         }
                         MemoryStream body = new MemoryStream();
                         response.Content.ReadAsStream().CopyTo(body);
-                        return new ResultResponse((int)response.StatusCode, body.ToArray());
+                        return new ResultResponse(body.ToArray());
                     }
                 }
             }
             catch (Exception e) when (e is Http.HttpRequestException || e is OperationCanceledException)
             {
                 Debug.Log("HttpClients: " + target.Uri + " failed: " + e.Message);
-                return new ResultResponse(0, Encoding.UTF8.GetBytes(Failed));
+                return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
             }
         }
 

@@ -3,16 +3,14 @@ using System.Text;
 namespace HttpClient
 {
     /// <summary>
-    /// Answer of HttpClients.OpenPostUrl: the HTTP status and the body as it came.
+    /// Answer of HttpClients.OpenPostUrl: the body as it came.
     /// </summary>
     public class ResultResponse
     {
-        public int StatusCode;
         byte[] content;
 
-        public ResultResponse(int statusCode, byte[] content)
+        public ResultResponse(byte[] content)
         {
-            StatusCode = statusCode;
             this.content = content;
         }
 
