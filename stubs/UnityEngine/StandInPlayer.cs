@@ -110,7 +110,7 @@ namespace UnityEngine
             path.StartsWith("Prefab/") || path.StartsWith("Character/") || path.StartsWith("Office/Prefab/") || path.StartsWith("schedule/") ? Resources.Load(path) as GameObject : null;
 
         // A named part of a scene (found or made), holding the engine components the game asks it for.
-        public static GameObject Part(string objectPath) => StandInEngine.Find(objectPath, false) ?? PrefabPart(objectPath) ?? MakePath(objectPath);
+        public static GameObject Part(string objectPath) => HostFind(objectPath) ?? PrefabPart(objectPath) ?? MakePath(objectPath);
 
         // "<prefab path>/<part>": a part inside a prefab the game loads, so every copy the game makes of it carries it.
         static GameObject PrefabPart(string path)
