@@ -3,7 +3,7 @@
 // by the tests, so both start the game the same way.
 using UnityEngine;
 
-public static class GameScenes
+public static partial class GameScenes
 {
     public const string First = "Splash";
     public const string Main = "HomeScene";

@@ -116,12 +116,33 @@ namespace UnityEngine
         static GameObject PrefabPart(string path)
         {
             int cut = path.LastIndexOf('/');
-            GameObject prefab = cut > 0 ? PrefabAsset(path.Substring(0, cut)) : null;
-            if (prefab == null) return null;
-            var part = new GameObject(path.Substring(cut + 1), true) { m_SceneBlank = true };
-            part.transform.SetParent(prefab.transform, false);
-            return part;
+            return cut > 0 && PrefabAsset(path.Substring(0, cut)) != null ? InPrefab(path.Substring(0, cut), path.Substring(cut + 1)) : null;
         }
+
+        // A part inside the prefab that the game loads from prefabPath (found or made), one name a level (a name may hold
+        // '/'), so every copy the game makes of the prefab carries it.
+        public static GameObject InPrefab(string prefabPath, params string[] levels)
+        {
+            GameObject cur = (GameObject)Resources.Load(prefabPath, typeof(GameObject));
+            foreach (string name in levels)
+            {
+                GameObject next = null;
+                foreach (Transform c in cur.transform.m_Children)
+                    if (!c.m_Destroyed && c.m_GameObject.name == name) { next = c.m_GameObject; break; }
+                if (next == null)
+                {
+                    next = new GameObject(name, true) { m_SceneBlank = true };
+                    next.transform.SetParent(cur.transform, false);
+                }
+                cur = next;
+            }
+            return cur;
+        }
+
+        // A component on an object the host holds (a scene part, or a part inside a prefab), placed as in a scene.
+        public static Component Place(GameObject go, string componentTypeName) => StandInEngine.AddComponent(go, FindType(componentTypeName), FillFields);
+
+        public static T Place<T>(GameObject go) where T : Component => (T)StandInEngine.AddComponent(go, typeof(T), FillFields);
 
         // An object by path; one whose own name holds '/' (a card named "IdolMember/0/3") is found by the end of its full path.
         static GameObject HostFind(string path)
