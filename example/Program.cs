@@ -18,6 +18,8 @@ public static class Program
     {
         StandInPlayer.EchoToConsole = true;
         StandInPlayer.Reset(Path.GetFullPath(args.Length > 0 ? args[0] : "save"));
+        // With the game's servers set (GAME_SERVER_URL) the start is online from its first frame.
+        if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") != null) StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         GameScenes.Register();
         // The office that the main screen opens at once carries its idol list script (setIdolsinOffice), as its
         // prefab does; every other prefab screen gets its scripts through `add`.

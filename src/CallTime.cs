@@ -216,13 +216,16 @@ public class CallTime : MonoBehaviour
 
     /// <summary>
     /// This is a blocking download on the calling thread. With XmlResolver set to null, external
-    /// DTDs and entities are not fetched while parsing.
+    /// DTDs and entities are not fetched while parsing. The feed comes from the server in GAME_SERVER_URL
+    /// (see HttpClients.ServerUri); without it nothing is downloaded.
     /// </summary>
     public static void SetXmlLoadHtml()
     {
+        Uri feed = HttpClient.HttpClients.ServerUri("http://blog.rss.naver.com/sample_blogger.xml");
+        if (feed == null) return;
         wc = new WebClient();
         wc.Encoding = System.Text.Encoding.UTF8;
-        buffer = wc.DownloadString("http://blog.rss.naver.com/sample_blogger.xml");
+        buffer = wc.DownloadString(feed);
         wc.Dispose();
 
         sr = new StringReader(buffer);

@@ -160,4 +160,27 @@ public class StartTests
         StandInPlayer.Frame();
         Assert.Equal("GameQuit(Clone)", Main_controll.GameOBJ_name);
     }
+
+    [Fact]
+    public void Online_with_the_stand_in_server_the_start_reads_the_feed_and_does_the_daily_reset_before_the_access_quest()
+    {
+        string path = NewFolder();
+        StandInPlayer.Reset(path);
+        PlayerPrefs.SetFloat("DQ_3_acess_pt", 2);   // yesterday's access points; offline they would reach 3
+        StandInPlayer.SavePrefs();
+        using (new StandInServer())
+        {
+            StandInPlayer.Reset(path);
+            StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            GameScenes.Register();
+            StandInPlayer.LoadScene(GameScenes.Main);
+            StandInPlayer.Run(1f);
+        }
+
+        Assert.Equal("Notice1_k", CallTime.forecastNodes[0]["title"].InnerText);
+        Assert.True(PlayerPrefs.HasKey("SavedTime"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_3_acess_pt"));
+        Assert.Null(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
 }

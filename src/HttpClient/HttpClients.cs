@@ -21,24 +21,19 @@ namespace HttpClient
 
         public ResultResponse OpenPostUrl(string url, Dictionary<string, string> headers, Dictionary<string, string> form)
         {
-            string server = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-            if (string.IsNullOrEmpty(server))
+            Uri target = ServerUri(url);
+            if (target == null)
             {
                 Debug.Log("HttpClients: GAME_SERVER_URL is not set, not sent: " + url);
                 return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
             }
-            Uri serverUri = new Uri(server);
-            UriBuilder target = new UriBuilder(url);
-            target.Scheme = serverUri.Scheme;
-            target.Host = serverUri.Host;
-            target.Port = serverUri.Port;
 
             try
             {
                 using (Http.HttpClient client = new Http.HttpClient())
                 {
                     client.Timeout = TimeSpan.FromSeconds(10);
-                    Http.HttpRequestMessage request = new Http.HttpRequestMessage(Http.HttpMethod.Post, target.Uri);
+                    Http.HttpRequestMessage request = new Http.HttpRequestMessage(Http.HttpMethod.Post, target);
                     request.Content = new Http.FormUrlEncodedContent(form);
                     if (headers != null)
                     {
@@ -51,7 +46,7 @@ namespace HttpClient
                     {
                         if (!response.IsSuccessStatusCode)
                         {
-                            Debug.Log("HttpClients: " + target.Uri + " answered " + (int)response.StatusCode);
+                            Debug.Log("HttpClients: " + target + " answered " + (int)response.StatusCode);
                             return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
                         }
                         MemoryStream body = new MemoryStream();
@@ -62,9 +57,28 @@ namespace HttpClient
             }
             catch (Exception e) when (e is Http.HttpRequestException || e is OperationCanceledException)
             {
-                Debug.Log("HttpClients: " + target.Uri + " failed: " + e.Message);
+                Debug.Log("HttpClients: " + target + " failed: " + e.Message);
                 return new ResultResponse(Encoding.UTF8.GetBytes(Failed));
             }
+        }
+
+        /// <summary>
+        /// The given address on the server named in GAME_SERVER_URL (its scheme, host and port; the path is kept),
+        /// or null when that is not set.
+        /// </summary>
+        public static Uri ServerUri(string url)
+        {
+            string server = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
+            if (string.IsNullOrEmpty(server))
+            {
+                return null;
+            }
+            Uri serverUri = new Uri(server);
+            UriBuilder target = new UriBuilder(url);
+            target.Scheme = serverUri.Scheme;
+            target.Host = serverUri.Host;
+            target.Port = serverUri.Port;
+            return target.Uri;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
-// Stand-in for the game's two HTTP servers: the remote config (POST .../zalrelix/cross) and the coupon check
-// (POST .../coupon/verify), on 127.0.0.1. Port: first argument, else env PORT, else 8080.
+// Stand-in for the game's HTTP servers: the remote config (POST .../zalrelix/cross), the coupon check
+// (POST .../coupon/verify) and the notice feed (GET .../sample_blogger.xml), on 127.0.0.1. Port: first argument,
+// else env PORT, else 8080. The feed answer is feed.xml (RSS 2.0: rss/channel/item, each with title and description).
 // The config answer is config.json (JSON of strings). A coupon code from coupons.json answers
 // {"resultCode":0,"type":"<coupon type>"} once; a second use answers resultCode 2, an unknown code resultCode 1.
 using System;
@@ -14,6 +15,7 @@ string port = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("PO
 string Setting(string file) => File.ReadAllText(Path.Combine(AppContext.BaseDirectory, file));
 var config = JsonSerializer.Deserialize<Dictionary<string, string>>(Setting("config.json"));
 var coupons = JsonSerializer.Deserialize<Dictionary<string, string>>(Setting("coupons.json"));
+string feed = Setting("feed.xml");
 var used = new HashSet<string>();
 
 var listener = new HttpListener();
@@ -40,10 +42,15 @@ while (true)
         else if (!used.Add(code)) reply = new { resultCode = 2 };
         else reply = new { resultCode = 0, type };
     }
-    Console.WriteLine(request.HttpMethod + " " + path + " " + body + " -> " + (reply == null ? "404" : JsonSerializer.Serialize(reply)));
+    else if (request.HttpMethod == "GET" && path.EndsWith("/sample_blogger.xml"))
+    {
+        reply = feed;
+    }
+    string text = reply == null ? "{}" : reply as string ?? JsonSerializer.Serialize(reply);
+    Console.WriteLine(request.HttpMethod + " " + path + " " + body + " -> " + (reply == null ? "404" : reply is string ? "feed.xml" : text));
     context.Response.StatusCode = reply == null ? 404 : 200;
-    context.Response.ContentType = "application/json; charset=utf-8";
-    byte[] bytes = Encoding.UTF8.GetBytes(reply == null ? "{}" : JsonSerializer.Serialize(reply));
+    context.Response.ContentType = (reply is string ? "application/rss+xml" : "application/json") + "; charset=utf-8";
+    byte[] bytes = Encoding.UTF8.GetBytes(text);
     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
     context.Response.Close();
 }
