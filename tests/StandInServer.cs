@@ -1,5 +1,5 @@
-// Runs stubs/server (the stand-in for the game's config and coupon servers, built beside the tests) on a free port
-// of 127.0.0.1 and points the game's HttpClient at it through GAME_SERVER_URL until disposed.
+// Runs stubs/server (the stand-in for the game's config, coupon and notice feed servers, built beside the tests) on a
+// free port of 127.0.0.1 and points the game's HttpClient and CallTime's feed at it through GAME_SERVER_URL until disposed.
 using System;
 using System.Diagnostics;
 using System.IO;
