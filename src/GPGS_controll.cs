@@ -273,10 +273,15 @@ public class GPGS_controll : MonoBehaviour {
 	private int GroupInt;
 	public string cloud_check;
 	/// <summary>
-	/// The backup file name, resolved under Application.persistentDataPath by icloud_save and
-	/// icloud_Load.
+	/// xmlcont's working file under Application.persistentDataPath, which icloud_save loads. Every
+	/// start rewrites it from the bundled template.
 	/// </summary>
 	private string filename = "trainee.xml";
+	/// <summary>
+	/// The backup under Application.persistentDataPath: Save_GD_ios writes it and icloud_Load reads
+	/// it. No start rewrites it.
+	/// </summary>
+	private string backupname = "backup.xml";
 	/// <summary>
 	/// Restores the whole save from xmlDoc into PlayerPrefs and then reloads the scene.
 	/// Preconditions: xmlDoc must already be loaded (see icloud_save or icloud_Load), and Noti must
@@ -1592,10 +1597,10 @@ public class GPGS_controll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Prepares a save by loading the local backup file into xmlDoc, requesting network time, and
+	/// Prepares a save by loading the working file into xmlDoc, requesting network time, and
 	/// then calling Save_GD_ios 0.1 seconds later. The short delay gives GetNetworkTime a frame or
-	/// so before the save step runs. Save_GD_ios writes the game into the backup file through the
-	/// xmlcont on this object, behind the saving notice (30).
+	/// so before the save step runs. Save_GD_ios writes the game into the working file through the
+	/// xmlcont on this object, behind the saving notice (30), and keeps a copy as the backup.
 	/// </summary>
 	public void icloud_save(){
 		xmlDoc = new XmlDocument ();
@@ -1612,12 +1617,15 @@ public class GPGS_controll : MonoBehaviour {
 
 	/// <summary>
 	/// Restores from the local backup: loads xmlDoc, runs Load_GD_ios (SetXmlGameData behind the
-	/// loading notice, 31), then reloads the active scene one second later.
+	/// loading notice, 31), then reloads the active scene one second later. With no backup saved
+	/// yet it does nothing.
 	/// </summary>
 	public void icloud_Load(){
+		if (!System.IO.File.Exists (Application.persistentDataPath + "/" + backupname))
+			return;
 		xmlDoc = new XmlDocument ();
 		xmlDoc.XmlResolver = null;
-		xmlDoc.Load (Application.persistentDataPath + "/" + filename);
+		xmlDoc.Load (Application.persistentDataPath + "/" + backupname);
 		Load_GD_ios ();
 		// Invoke takes a method name as a string, so renaming reload without updating this literal
 		// silently stops the reload from happening.
@@ -1635,6 +1643,7 @@ public class GPGS_controll : MonoBehaviour {
 		notification_controll.notifi_N = 30;
 		Notification ();
 		_xmlcont.SaveFile ();
+		xmlcont.xmlDoc.Save (Application.persistentDataPath + "/" + backupname);
 		Noti.GetComponent<notification_controll> ().notifi_exit ();
 	}
 

@@ -26,9 +26,9 @@ public class UIManager : MonoBehaviour
 	public void Start()
 	{
 		linkParameter = "https://www.taptap.com/app/157211";
-		nameParameter = string.Format("0", "월간아이돌");
-		captionParameter = string.Format("0", "월간아이돌서브");
-		descriptionParameter = string.Format("0", "월간아이돌설명");
+		nameParameter = string.Format("{0}", "월간아이돌");
+		captionParameter = string.Format("{0}", "월간아이돌서브");
+		descriptionParameter = string.Format("{0}", "월간아이돌설명");
 		pictureParameter = "https://lh3.googleusercontent.com/Kdq_Q-Qe4h9HEIyN5aVEJGi0QAYRpZrPJMXZKOpUzGWVst7GWXnAAWyN_5IAmbBjujQ=s180-rw";
 	}
 

@@ -752,7 +752,7 @@ public class xmlcont : MonoBehaviour
         }
 
         ChangeTitle = xmlDoc.CreateElement("CompanyTotalRS");
-        ChangeTitle.InnerText = PlayerPrefs.GetString("CompanyTotalRS");
+        ChangeTitle.InnerText = PlayerPrefs.GetString("CompanyTotalRS", "0");
         Create.AppendChild(ChangeTitle);
 
         int supp = PlayerPrefs.GetInt("NumofSupport", 0);
@@ -898,12 +898,12 @@ public class xmlcont : MonoBehaviour
         {
             XmlElement B0 = (XmlElement)xmlDoc.DocumentElement.SelectSingleNode("GameDataControll/GameData");
             MakeTitle = xmlDoc.CreateElement("CompanyTotalRS");
-            MakeTitle.InnerText = PlayerPrefs.GetString("CompanyTotalRS");
+            MakeTitle.InnerText = PlayerPrefs.GetString("CompanyTotalRS", "0");
             B0.AppendChild(MakeTitle);
         }
         else
         {
-            character_GD.SelectSingleNode("CompanyTotalRS").InnerText = PlayerPrefs.GetString("CompanyTotalRS").ToString();
+            character_GD.SelectSingleNode("CompanyTotalRS").InnerText = PlayerPrefs.GetString("CompanyTotalRS", "0").ToString();
         }
 
         XmlNodeList C1 = xmlDoc.DocumentElement.SelectNodes("GameDataControll/GameData/DontEncry");

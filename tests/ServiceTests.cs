@@ -167,7 +167,7 @@ public class ServiceTests
     }
 
     [Fact]
-    public void Backup_file_keeps_the_game_and_restores_it_and_leaderboards_get_the_totals()
+    public void Backup_keeps_the_game_through_a_restart_and_restores_it_and_leaderboards_get_the_totals()
     {
         string dir = StartSaved(online: false, group: true);
         PlayerPrefs.SetString("Char_N_3_fan", "7000001");
@@ -179,21 +179,31 @@ public class ServiceTests
         Assert.Equal(10000001L, StandInSocial.Scores["LEADERBOARD_ID_FANS"]);
         Assert.Equal(90000000000L, StandInSocial.Scores["LEADERBOARD_ID_PROFIT"]);
 
+        StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "ios_window_load_btn");   // no backup yet: nothing changes
+        StandInPlayer.Run(2f);
+        Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
+
         StandInPlayer.Tap("SETTING(Clone)", "GPGS_controll", "icloud_save");
         StandInPlayer.Run(0.5f);
-        Assert.Contains("<alone>100</alone>", File.ReadAllText(Path.Combine(dir, "trainee.xml")));
         Assert.Null(Notice());                                              // the saving notice is closed again
 
         Money_controll.alone = 5;
         Money_controll.G_controll();
         PlayerPrefs.SetInt("Complete_6_i", 0);
         PlayerPrefs.SetInt("ImNew5", 0);
+        StandInPlayer.SavePrefs();
+        Game.Start(dir);                                                    // the start rewrites trainee.xml
+        StandInPlayer.Place("Prefab/NOTIFICATION", "notification_controll");
+        OpenSettings();
         StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "ios_window_load_btn");
         StandInPlayer.Run(2f);
         Assert.Equal(100, PlayerPrefs.GetInt("alone"));
         Assert.Equal(100, Money_controll.alone);                           // the main scene started again on the restored save
         Assert.Equal(2, PlayerPrefs.GetInt("Complete_6_i"));
         Assert.Equal(1, PlayerPrefs.GetInt("ImNew5"));
+        Assert.Equal("0", PlayerPrefs.GetString("CompanyTotalRS"));         // no album yet
+        OpenSettings();                                                     // reports the scores again
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 
@@ -253,15 +263,17 @@ public class ServiceTests
         Assert.Equal(new byte[] { 137, 80, 78, 71 }, png[..4]);
         Assert.Equal(Screen.width, (png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19]);
 
-        StandInPlayer.Place<UIManager>("Money_panel/SHARE");
+        StandInPlayer.Place<UIManager>("Main Camera");
         StandInPlayer.Frame();
-        StandInPlayer.Tap("SHARE", "UIManager", "OnBtnTwitter");
+        StandInPlayer.Tap("Main Camera", "UIManager", "OnBtnTwitter");
         StandInPlayer.Frame();
         Assert.Equal("t808_5", Notice());                                  // no connection
         Assert.Equal(0f, PlayerPrefs.GetFloat("DQ_5_Share_pt"));
         StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        StandInPlayer.Tap("SHARE", "UIManager", "OnBtnTwitter");
+        StandInPlayer.Tap("Main Camera", "UIManager", "OnBtnTwitter");
         Assert.Contains(StandInPlayer.Log, l => l.StartsWith("OpenURL: http://twitter.com/intent/tweet?text=") && l.Contains("monthlyidol"));
+        StandInPlayer.Tap("Main Camera", "UIManager", "OnBtnFaceBook");
+        Assert.Contains(StandInPlayer.Log, l => System.Uri.UnescapeDataString(l).Contains("&name=월간아이돌&caption=월간아이돌서브&description=월간아이돌설명&"));
         Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_5_Share_pt"));
         Assert.Equal(1, PlayerPrefs.GetInt("Quest_Dq"));
 
