@@ -19,9 +19,6 @@ public static class Program
         StandInPlayer.EchoToConsole = true;
         StandInPlayer.Reset(Path.GetFullPath(args.Length > 0 ? args[0] : "save"));
         GameScenes.Register();
-        // The office that the main screen opens at once carries its idol list script (setIdolsinOffice), as its
-        // prefab does; every other prefab screen gets its scripts through `add`.
-        StandInPlayer.Place("Prefab/OFFICE", "setIdolsinOffice");
         StandInPlayer.LoadScene(GameScenes.First);
         StandInPlayer.Run(GameScenes.SplashSeconds);
         string line;

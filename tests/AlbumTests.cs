@@ -20,8 +20,6 @@ public class AlbumTests
             PlayerPrefs.SetString("living_text", money.ToString());
             more?.Invoke();
         });
-        Game.OfficeScripts();
-        Game.TeacherParents();
         StandInPlayer.Run(1);
     }
 

@@ -27,11 +27,6 @@ public class CalendarTests
             Game.RoomLevels();
             more?.Invoke();
         });
-        Game.CloseOfflineNotice();
-        foreach (string part in new[] { "Prac_0_1/prac_parent", "Reco_0_1/reco_parent", "Off_0_1/trophy" })
-            StandInPlayer.Part("Office/Prefab/p_room0/" + part);
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");
-        Game.OfficeScripts();
         StandInPlayer.Run(1);
     }
 

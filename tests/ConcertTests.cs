@@ -24,11 +24,6 @@ public class ConcertTests
             Game.RoomLevels();
             PlayerPrefs.SetString("living_text", "100000000");
         });
-        StandInPlayer.Part("Office/Prefab/p_room0/Off_0_1/trophy");
-        Game.OfficeScripts();
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Office_List");
-        StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
-        Game.TeacherParents();
         StandInPlayer.Run(1);
     }
 

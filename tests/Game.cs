@@ -1,6 +1,6 @@
 // Starts the game in the engine stand-in the way example/ starts it: a fresh (or given) save, the
-// scenes registered, the main scene loaded and its first frames run. Below it, what the test files share:
-// a saved game past the tutorial, the keys of a group, the office the main scene opens, and small helpers.
+// scenes registered, the splash run into the main scene, then the player's tap on the title and its first frames.
+// Below it, what the test files share: a saved game past the tutorial, the keys of a group, and small helpers.
 using System;
 using System.IO;
 using System.Linq;
@@ -15,7 +15,9 @@ static class Game
     {
         StandInPlayer.Reset(dataPath);
         GameScenes.Register();
-        StandInPlayer.LoadScene(GameScenes.Main);
+        StandInPlayer.LoadScene(GameScenes.First);
+        StandInPlayer.Run(GameScenes.SplashSeconds);
+        StandInPlayer.Tap("MAIN", "logo_controll", "btn_tap_to_the_start");
         StandInPlayer.Run(seconds);
     }
 
@@ -55,30 +57,13 @@ static class Game
             PlayerPrefs.SetInt(room, 1);
     }
 
-    const string Office = "Office_Parent/OFFICE(Clone)";
-
-    // The scripts the OFFICE prefab carries, on the office the main scene opened.
-    public static void OfficeScripts()
-    {
-        StandInPlayer.Place<setIdolsinOffice>(Office);
-        StandInPlayer.Place<training_controll>(Office);
-        StandInPlayer.Place<set_teacher>(Office);
-        StandInPlayer.Place<office_controll>(Office);
-    }
-
-    // The office's first two rooms laid out, and the parents in them that their teachers go to.
+    // The office's first two rooms laid out, and the parents in them that their teachers go to. Only HomeTests
+    // (another helper's file) still calls it; the rooms' parents are in GameScenes now.
     public static void TeacherParents()
     {
         StandInPlayer.Frame();
         foreach (string room in new[] { "Prac", "Reco" })
-            StandInPlayer.Part(Office + "/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
-    }
-
-    // Closes the start's offline notice; the notices from now on carry the script the NOTIFICATION prefab carries.
-    public static void CloseOfflineNotice()
-    {
-        UnityEngine.Object.Destroy(GameObject.Find("NOTIFICATION(Clone)"));
-        StandInPlayer.Place<notification_controll>("Prefab/NOTIFICATION");
+            StandInPlayer.Part("Office_Parent/OFFICE(Clone)/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
     }
 
     public static object Tap(string obj, string component, string method, string arg = null) => StandInPlayer.Tap(obj, component, method, arg);

@@ -42,8 +42,6 @@ public class GroupTests
     // stick picker's confirm marks are its slot marks); the office it reads carries setIdolsinOffice.
     static void OpenManage()
     {
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)");
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");
         StandInPlayer.Place<Idol_Title>("Prefab/MANAGE/Idol_Title");
         Tap("Main_panel", "Main_controll", "open_manage");
         LightStick_controll stick = StandInPlayer.Place<LightStick_controll>(Manage + "/SelectLightStickObj");

@@ -96,10 +96,7 @@ public class ItemTests
     // The office prefab's idol list (setIdolsinOffice), which the sponsor and the wardrobe read.
     static GameObject PlaceOfficeIdols()
     {
-        GameObject idols = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = idols;
-        StandInPlayer.Frame();
-        return idols;
+        return GameObject.Find("Office_Parent/OFFICE(Clone)/Idols_grp");
     }
 
     // The merchant of months 6 and 12 (date_controll.InstantSangin) with the scripts its prefabs carry, past its greeting.
@@ -236,11 +233,6 @@ public class ItemTests
     static Inventory OpenWardrobe()
     {
         GameObject idols = PlaceOfficeIdols();
-        foreach (Transform idol in idols.transform)
-        {
-            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Select_IdolInOffice");
-            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Me_Idol_controll");
-        }
         StandInPlayer.Place("Prefab/INVENTORY/Inventory_member", "Inventory_member");
         StandInPlayer.Place("Prefab/INVENTORY/inven_idol_1", "inven_idol_controll");
         StandInPlayer.Place("Prefab/INVENTORY/MyHair", "MyHair");
@@ -335,7 +327,6 @@ public class ItemTests
     public void Lucky_box_opened_with_an_ad_gives_gems_or_a_special_item()
     {
         StartSaved(() => PlayerPrefs.SetInt("FirstOnce", 1));
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/LuckyBox_parent");
         StandInPlayer.Place("Prefab/LuckyBox", "LuckyBox");
         StandInPlayer.Place("Prefab/SCHE_NOTIFI", "sche_notifi_controll");
         StandInPlayer.Place("Prefab/LuckyResultCard", "ResultCard_LuckyBox");

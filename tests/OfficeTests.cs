@@ -20,41 +20,6 @@ public class OfficeTests
         foreach (var (key, value) in ints) PlayerPrefs.SetInt(key, value);
     });
 
-    // What the game's prefabs carry: the scripts of the idol, teacher, lesson figure and lesson-button prefabs, and the
-    // parents inside the room prefabs of the office tiers that the teachers and lesson figures go to.
-    static void Prefabs(int[] tiers)
-    {
-        StandInPlayer.Place("Character/Idols/Me_Idol_AI", "Select_IdolInOffice");
-        StandInPlayer.Place("Character/Idols/Me_Idol_AI", "Me_Idol_controll");
-        StandInPlayer.Place("Character/Teachers/Teacher_AI", "TeacherImage");
-        StandInPlayer.Place("Character/Teachers/Me_Class_AI", "TrainMeImage");
-        StandInPlayer.Place("Office/Prefab/Train_Btns/Train_Btn_0", "Train_Btn");
-        StandInPlayer.Part("Office/Prefab/Train_Btns/Train_Btn_0/Prac_Btn_0");
-        foreach (int tier in tiers)
-            foreach (string room in new[] { "Prac", "Reco", "Vera", "act", "write", "comp" })
-            {
-                string r = "Office/Prefab/p_room" + tier + "/" + room + "_" + tier + "_1/";
-                StandInPlayer.Part(r + room.ToLower() + "_parent");
-                StandInPlayer.Part(r + "me_" + room.ToLower() + "_parent");
-            }
-    }
-
-    // The OFFICE prefab that Main_controll.open_Office instantiates, with the scripts and parts it carries.
-    static GameObject PlaceOffice(params int[] tiers)
-    {
-        Prefabs(tiers.Length > 0 ? tiers : new[] { 0 });
-        GameObject idols = StandInPlayer.Part(Office + "/Idols_grp");
-        StandInPlayer.Place<setIdolsinOffice>(Office).Idol_obj_Parent = idols;
-        StandInPlayer.Place<training_controll>(Office).Idol_Parent = idols;
-        set_teacher teachers = StandInPlayer.Place<set_teacher>(Office);
-        teachers.PracT_obj = teachers.ReoT_obj = teachers.VeraT_obj = teachers.ActT_obj = teachers.WriteT_obj = teachers.CompT_obj = null;   // found at run time
-        StandInPlayer.Place<office_controll>(Office);
-        StandInPlayer.Part(Office + "/Train_Btns");
-        StandInPlayer.Part(Office + "/PointText_p");
-        StandInPlayer.Run(0.6f);
-        return idols;
-    }
-
     static long Stats(string n)
     {
         long sum = 0;
@@ -86,8 +51,6 @@ public class OfficeTests
     {
         // Pet 0 brings 10 gems every 180 s; idol 3's video channel at level 100 a gem every 10 s.
         StartWithGroup(ints: new[] { ("HavePet", 1), ("SNS_have_You3", 1), ("SNS_You_Lv3", 100) });
-        StandInPlayer.Place("Prefab/PET", "PET");
-        PlaceOffice();
         int gems = Money_controll.alone;
         long stats = Stats("3");
 
@@ -111,7 +74,6 @@ public class OfficeTests
     public void Cafeteria_meal_fills_its_bar_over_the_meal_and_adds_one_max_stamina()
     {
         StartWithGroup();
-        PlaceOffice();
         StandInPlayer.Part("Prefab/CAFETERIA/weather_img");   // the cafeteria prefab's own weather layer
         StandInPlayer.Tap(Office, "office_controll", "Btn_Cafeteria");
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
@@ -139,7 +101,6 @@ public class OfficeTests
     {
         StartWithGroup();
         PlayerPrefs.SetFloat("Me_Idol_HP_5", 0f);
-        PlaceOffice();
         Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
 
         // Idol 5 has no stamina: the lesson is refused with the notice.
@@ -170,7 +131,6 @@ public class OfficeTests
     public void Stamina_drink_costs_the_beverage_level_and_refuses_a_full_idol_or_an_empty_wallet()
     {
         StartWithGroup(money: 170000, ints: ("beverage_lv", 3));
-        PlaceOffice();
         Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
         const string Idol3 = Office + "/Idols_grp/Me_Idol_AI_/0/3";
 
@@ -201,7 +161,6 @@ public class OfficeTests
     public void Shop_hires_trainers_and_upgrades_van_rooms_furniture_food_drinks_and_buffs()
     {
         StartWithGroup(money: 2000000000000, gems: 6000, ("vocalT_lv", 100));
-        PlaceOffice();
         shop_controll shop = OpenShop();
         long money = Money_controll.living;
 
@@ -254,7 +213,6 @@ public class OfficeTests
     public void Shop_refuses_what_money_or_gems_do_not_cover_and_a_pill_for_full_passion()
     {
         StartWithGroup(money: 15000000);
-        PlaceOffice();
         OpenShop();
 
         StandInPlayer.Tap(Shop, "shop_controll", "btn_furniture_shop");
@@ -282,7 +240,6 @@ public class OfficeTests
         // Building tier 3 with every room but the recording room at its cap, and the company level the next tier needs.
         StartWithGroup(10000000000, 0, ("Office_N", 3), ("Company_Lv", 40), ("officeS_lv", 40), ("danceS_lv", 40), ("vocalS_lv", 39),
                        ("enterS_lv", 30), ("actingS_lv", 20), ("lyrS_lv", 10));
-        PlaceOffice(3, 4);
         Assert.NotNull(GameObject.Find("backgroundImg/write_3_1(Clone)"));
         OpenShop();
 

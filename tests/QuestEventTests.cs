@@ -17,7 +17,6 @@ public class QuestEventTests
     {
         PlayerPrefs.SetString("GroupName_0", "Stars");
         Game.Members(0, idols);
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
         StandInPlayer.Frame();
     }
 

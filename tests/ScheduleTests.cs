@@ -31,8 +31,6 @@ public class ScheduleTests
         }
         StandInPlayer.SavePrefs();
         Game.Start(dir);
-        foreach (string p in new[] { "Idols_grp", "Train_Btns", "weather_img" }) StandInPlayer.Part("Office_Parent/OFFICE(Clone)/" + p);
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)");
         StandInPlayer.Run(0.5f);
     }
 

@@ -129,7 +129,6 @@ public class ServiceTests
     public void Event_ad_offer_plays_a_rewarded_ad_that_answers_the_event_counts_ad_quests_and_gives_the_sound_back()
     {
         StartSaved(group: true);
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
         StandInPlayer.Place("Prefab/EVENT", "Event");
         StandInPlayer.Place("Prefab/NOTIFICATION_AD", "NOTIFICATION_AD");
         Event.Event_N = 0;                                                  // costs 1000 gems, sets the idol's passion to 10
@@ -201,9 +200,6 @@ public class ServiceTests
     public void Settings_switch_sound_weather_and_language_and_keep_sound_and_weather_for_the_next_open()
     {
         StartSaved(online: false);
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");      // the office behind, with its weather layer
-        StandInPlayer.Place("cash_sell(Clone)", "InApp_controller");        // the package offer the start placed, as its prefab carries it
-        StandInPlayer.Place("cash_sell(Clone)", "cash_sell_controll");
         setting_controll settings = OpenSettings();
         StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "btn_Sound_off");
         StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "weather_on");

@@ -20,7 +20,6 @@ public class TraineeTests
                 PlayerPrefs.SetString("Trainee_Sex_" + i, "m");
             }
         });
-        Game.CloseOfflineNotice();
     }
 
     // The notice on screen (then closed, so the next one is read alone).
@@ -149,7 +148,6 @@ public class TraineeTests
         StandInPlayer.Place<AbilityIdol_member>("Prefab/MANAGE/AbilityIdol_member");
         StandInPlayer.Place<Trainee_window>("Prefab/MANAGE/Trainee_window");
         StandInPlayer.Place<ReallyExpulsion>("Prefab/ReallyExpulsion");
-        StandInPlayer.Place<setIdolsinOffice>("OFFICE(Clone)");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_manage");
         StandInPlayer.Part("MANAGE(Clone)/MAIN_PANEL_2");
         StandInPlayer.Part("MANAGE(Clone)/btn_Trainee");
