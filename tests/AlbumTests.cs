@@ -64,7 +64,7 @@ public class AlbumTests
 
     static Text Notice()
     {
-        notification_controll notice = StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
+        notification_controll notice = GameObject.Find("Main_panel/NOTIFICATION(Clone)").GetComponent<notification_controll>();
         StandInPlayer.Frame();
         return notice.notifi_T;
     }
@@ -162,7 +162,6 @@ public class AlbumTests
         Assert.Equal("360", PlayerPrefs.GetString("journal_string"));
 
         Tap(Done, "album_completion_controll", "btn_exit");    // topic 29 sung CUTE finds topic 22
-        StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
         StandInPlayer.Place<NewTopic>("Money_panel/NewTopic(Clone)");
         StandInPlayer.Frame();
         Assert.Equal(2, PlayerPrefs.GetInt("album_N0"));

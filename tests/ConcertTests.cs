@@ -129,7 +129,7 @@ public class ConcertTests
         StartSaved();
         OpenConcert();
         Tap(C, "concert_controll", "GoConcert");
-        notification_controll notice = StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
+        notification_controll notice = GameObject.Find("Main_panel/NOTIFICATION(Clone)").GetComponent<notification_controll>();
         StandInPlayer.Frame();
         Assert.Equal(Text(220), notice.notifi_T.text);
         Assert.Null(GameObject.Find("concert_notifi(Clone)"));

@@ -160,8 +160,6 @@ public class ItemTests
     // The Christmas window's button (cash_sell_itempakage_2.btn) opens HAIR_CLO_PAC_2 with the scripts its prefab and entries carry.
     static HAIR_CLO_PAC_2 OpenPackages()
     {
-        StandInPlayer.Place("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2");
-        StandInPlayer.Frame();
         StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
         StandInPlayer.Place<InApp_controller>("HAIR_CLO_PAC_2(Clone)");
         HAIR_CLO_PAC_2 pac = StandInPlayer.Place<HAIR_CLO_PAC_2>("HAIR_CLO_PAC_2(Clone)");
@@ -289,13 +287,12 @@ public class ItemTests
         StartSaved(() =>
         {
             PlayerPrefs.SetInt("time_first_check_pickhair", 1);
-            PlayerPrefs.SetInt("event_time_pickhair", 3);
-            PlayerPrefs.SetInt("fill_int_pickhair", 7197);
+            PlayerPrefs.SetInt("event_time_pickhair", 60);
+            PlayerPrefs.SetInt("fill_int_pickhair", 7140);
         });
-        Event_get_hair pick = StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
-        StandInPlayer.Run(1f);
+        Event_get_hair pick = GameObject.Find("event_get_hair(Clone)").GetComponent<Event_get_hair>();   // the promo button the start placed
         Assert.False(pick.btn_get.GetComponent<Button>().enabled);
-        StandInPlayer.Run(2.5f);
+        StandInPlayer.Run(PlayerPrefs.GetInt("event_time_pickhair") + 0.5f);
         Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_pickhair"));
         Assert.True(pick.btn_get.GetComponent<Button>().enabled);
 

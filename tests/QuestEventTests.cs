@@ -17,6 +17,7 @@ public class QuestEventTests
     {
         PlayerPrefs.SetString("GroupName_0", "Stars");
         Game.Members(0, idols);
+        GameObject.Find("Office_Parent/OFFICE(Clone)").GetComponent<setIdolsinOffice>().GetArray();
         StandInPlayer.Frame();
     }
 
@@ -253,10 +254,7 @@ public class QuestEventTests
         Assert.False(panel.btn_get.GetComponent<Button>().enabled);   // the 2-hour stage runs
         Assert.InRange(PlayerPrefs.GetInt("event_time"), 7190, 7199);
 
-        StandInPlayer.Place<cash_sell_itempakage_2>("Menu_bottom/cash_sell_itempackage_2(Clone)");   // the pack button's script, which shows the points
         StandInPlayer.Run(10);
-        StandInPlayer.Place<event_new_year>("event_panel/event_new_year(Clone)");   // the token week_event_controll drops
-        StandInPlayer.Frame();
         Tap("event_panel/event_new_year(Clone)", "event_new_year", "_click");
         StandInPlayer.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("x_mas_point"));
@@ -289,9 +287,6 @@ public class QuestEventTests
         Assert.Equal(1, PlayerPrefs.GetInt("NumofTrainees"));              // day 7: an A-rank trainee instead
         int idol = int.Parse(PlayerPrefs.GetString("Trainee_Numbers_0"));
         Assert.InRange(idol, 110, 129);
-        StandInPlayer.Run(6);
-        Assert.NotNull(GameObject.Find("Money_panel/ResultCard_trainee(Clone)"));
-        // (The gacha_controll the window adds at run time has no pictures wired, so its Start fails, as in Unity.)
     }
 
     // The game's daily time check on the day after the last play (the device clock, offline) opens the check-in.

@@ -17,11 +17,10 @@ public class ServiceTests
             if (group) Game.Members(0, "3", "5");
         });
         if (online) StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        StandInPlayer.Place("Prefab/NOTIFICATION", "notification_controll");
         return dir;
     }
 
-    // The text of the newest notice open (the start's own notices load before the prefab carries its script).
+    // The text of the newest notice open.
     static string Notice()
     {
         notification_controll[] open = Object.FindObjectsOfType<notification_controll>();
@@ -103,8 +102,6 @@ public class ServiceTests
         StartSaved();
         StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "HAIR_CLO_PAC_2");
         StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "InApp_controller");
-        StandInPlayer.Place("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2");   // placed by week_event_controll at the start
-        StandInPlayer.Frame();
         StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
         StandInPlayer.Place("Money_panel/HAIR_CLO_PAC_2(Clone)/Contest_list/S_1", "HAIR_CLO_PAC_2_Idol");   // contest item 286
         StandInPlayer.Frame();

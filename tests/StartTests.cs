@@ -61,12 +61,36 @@ public class StartTests
     }
 
     [Fact]
+    public void The_logo_locks_the_events_then_shows_the_title_whose_tap_enters_the_game()
+    {
+        StandInPlayer.Reset();
+        GameScenes.Register();
+        StandInPlayer.LoadScene(GameScenes.First);
+        while (!GameObject.Find("COMPANY_LOGO")) StandInPlayer.Frame();   // the splash loads the main scene
+        StandInPlayer.Frame();
+        Assert.True(Event_controller.NowEvent);
+        Assert.Null(GameObject.Find("MAIN"));                                // hidden under the logo
+        Assert.NotNull(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));   // offline: the no-network notice
+        Assert.Equal(32, notification_controll.notifi_N);
+
+        StandInPlayer.Run(2f);
+        Assert.Null(GameObject.Find("COMPANY_LOGO"));
+        Assert.NotNull(GameObject.Find("MAIN/Down_fan"));
+
+        StandInPlayer.Run(6f);
+        Assert.Null(GameObject.Find("NOTIFICATION(Clone)"));                 // it closed itself
+        StandInPlayer.Tap("MAIN", "logo_controll", "btn_tap_to_the_start");
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("MAIN"));
+        Assert.False(Event_controller.NowEvent);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
     public void Offline_the_start_shows_the_no_network_notice_and_skips_the_daily_reset()
     {
         Game.Start();
 
-        Assert.NotNull(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
-        Assert.Equal(32, notification_controll.notifi_N);
         Assert.False(PlayerPrefs.HasKey("SavedTime"));
         Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_3_acess_pt"));
         Assert.Equal(0, StandInPlayer.Exceptions);

@@ -148,6 +148,7 @@ public class TraineeTests
         StandInPlayer.Place<AbilityIdol_member>("Prefab/MANAGE/AbilityIdol_member");
         StandInPlayer.Place<Trainee_window>("Prefab/MANAGE/Trainee_window");
         StandInPlayer.Place<ReallyExpulsion>("Prefab/ReallyExpulsion");
+        GameObject.Find("OFFICE(Clone)").GetComponent<setIdolsinOffice>().GetArray();   // the office shows the group set above
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_manage");
         StandInPlayer.Part("MANAGE(Clone)/MAIN_PANEL_2");
         StandInPlayer.Part("MANAGE(Clone)/btn_Trainee");
