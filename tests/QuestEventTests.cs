@@ -254,7 +254,7 @@ public class QuestEventTests
         Assert.False(panel.btn_get.GetComponent<Button>().enabled);   // the 2-hour stage runs
         Assert.InRange(PlayerPrefs.GetInt("event_time"), 7190, 7199);
 
-        StandInPlayer.Run(10);
+        while (!GameObject.Find("event_new_year(Clone)")) StandInPlayer.Frame();   // the token week_event_controll drops every 35 s, for 5 s
         Tap("event_panel/event_new_year(Clone)", "event_new_year", "_click");
         StandInPlayer.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("x_mas_point"));
