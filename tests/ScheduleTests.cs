@@ -151,7 +151,7 @@ public class ScheduleTests
         Clean();
     }
 
-    static readonly string[] ShowParts = { "Down_fan", "Up_fan", "Idol_folder", "Idol_folder_1", "Idol_folder_2", "bodygaurd", "chat_folder", "camera_folder", "table", "table_folder" };
+    static readonly string[] ShowParts = { "Down_fan", "Down_fan2", "Down_fan3", "Down_fan4", "Down_fan5", "Down_fan6", "Down_fan7", "Up_fan", "Idol_folder", "Idol_folder_1", "Idol_folder_2", "bodygaurd", "chat_folder", "camera_folder", "table", "table_folder" };
 
     static void RunUntil(Func<bool> done, float seconds = 300)
     {
