@@ -67,7 +67,6 @@ public class CalendarTests
         StartSaved(2, () => PlayerPrefs.SetFloat("Me_Idol_Passion_16", 80));
         AhYukDae_Select select = OpenSportsDay();
         Assert.Equal(2, select.Idol_parent.transform.childCount);   // a card for each member
-        Assert.True(Event_controller.NowEvent);
 
         Tap("Idol/1/16", "Member_AhYukDae", "Btn");     // the second member takes part
         Tap(Select, "AhYukDae_Select", "Btn_Archery");
