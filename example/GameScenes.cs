@@ -95,12 +95,13 @@ public static partial class GameScenes
         new[] { "Prefab/NOTIFICATION", "notification_controll" },
     };
 
-    // Named parts inside those prefabs that their code finds: prefab path, then the part's name.
+    // Named parts inside those prefabs that their code finds (and the weather layer of the cafeteria that the office
+    // opens): prefab path, then the part's name.
     static readonly string[][] PrefabParts =
     {
         new[] { "Prefab/OFFICE", "Idols_grp" }, new[] { "Prefab/OFFICE", "Train_Btns" }, new[] { "Prefab/OFFICE", "weather_img" },
         new[] { "Prefab/OFFICE", "LuckyBox_parent" }, new[] { "Prefab/OFFICE", "Office_List" }, new[] { "Prefab/OFFICE", "PointText_p" },
-        new[] { "Prefab/click_goast", "goast_text" },
+        new[] { "Prefab/click_goast", "goast_text" }, new[] { "Prefab/CAFETERIA", "weather_img" },
     };
 
     // The office's rooms (tier 0-5, level 1-10) hold the parents their teacher and lesson figure go to, and the
