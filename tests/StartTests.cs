@@ -66,7 +66,7 @@ public class StartTests
         StandInPlayer.Reset();
         GameScenes.Register();
         StandInPlayer.LoadScene(GameScenes.First);
-        while (!GameObject.Find("COMPANY_LOGO")) StandInPlayer.Frame();   // the splash loads the main scene
+        for (int i = 0; i < 200 && !GameObject.Find("COMPANY_LOGO"); i++) StandInPlayer.Frame();   // the splash loads the main scene
         StandInPlayer.Frame();
         Assert.True(Event_controller.NowEvent);
         Assert.Null(GameObject.Find("MAIN"));                                // hidden under the logo
