@@ -21,9 +21,6 @@ public static class Program
         // With the game's servers set (GAME_SERVER_URL) the start is online from its first frame.
         if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") != null) StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         GameScenes.Register();
-        // The office that the main screen opens at once carries its idol list script (setIdolsinOffice), as its
-        // prefab does; every other prefab screen gets its scripts through `add`.
-        StandInPlayer.Place("Prefab/OFFICE", "setIdolsinOffice");
         StandInPlayer.LoadScene(GameScenes.First);
         StandInPlayer.Run(GameScenes.SplashSeconds);
         string line;

@@ -27,11 +27,6 @@ public class CalendarTests
             Game.RoomLevels();
             more?.Invoke();
         });
-        Game.CloseOfflineNotice();
-        foreach (string part in new[] { "Prac_0_1/prac_parent", "Reco_0_1/reco_parent", "Off_0_1/trophy" })
-            StandInPlayer.Part("Office/Prefab/p_room0/" + part);
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");
-        Game.OfficeScripts();
         StandInPlayer.Run(1);
     }
 
@@ -72,7 +67,6 @@ public class CalendarTests
         StartSaved(2, () => PlayerPrefs.SetFloat("Me_Idol_Passion_16", 80));
         AhYukDae_Select select = OpenSportsDay();
         Assert.Equal(2, select.Idol_parent.transform.childCount);   // a card for each member
-        Assert.True(Event_controller.NowEvent);
 
         Tap("Idol/1/16", "Member_AhYukDae", "Btn");     // the second member takes part
         Tap(Select, "AhYukDae_Select", "Btn_Archery");

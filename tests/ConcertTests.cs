@@ -24,11 +24,6 @@ public class ConcertTests
             Game.RoomLevels();
             PlayerPrefs.SetString("living_text", "100000000");
         });
-        StandInPlayer.Part("Office/Prefab/p_room0/Off_0_1/trophy");
-        Game.OfficeScripts();
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Office_List");
-        StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
-        Game.TeacherParents();
         StandInPlayer.Run(1);
     }
 
@@ -134,7 +129,7 @@ public class ConcertTests
         StartSaved();
         OpenConcert();
         Tap(C, "concert_controll", "GoConcert");
-        notification_controll notice = StandInPlayer.Place<notification_controll>("Main_panel/NOTIFICATION(Clone)");
+        notification_controll notice = GameObject.Find("Main_panel/NOTIFICATION(Clone)").GetComponent<notification_controll>();
         StandInPlayer.Frame();
         Assert.Equal(Text(220), notice.notifi_T.text);
         Assert.Null(GameObject.Find("concert_notifi(Clone)"));

@@ -96,10 +96,7 @@ public class ItemTests
     // The office prefab's idol list (setIdolsinOffice), which the sponsor and the wardrobe read.
     static GameObject PlaceOfficeIdols()
     {
-        GameObject idols = StandInPlayer.Part("Office_Parent/OFFICE(Clone)/Idols_grp");
-        StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)").Idol_obj_Parent = idols;
-        StandInPlayer.Frame();
-        return idols;
+        return GameObject.Find("Office_Parent/OFFICE(Clone)/Idols_grp");
     }
 
     // The merchant of months 6 and 12 (date_controll.InstantSangin) with the scripts its prefabs carry, past its greeting.
@@ -163,8 +160,6 @@ public class ItemTests
     // The Christmas window's button (cash_sell_itempakage_2.btn) opens HAIR_CLO_PAC_2 with the scripts its prefab and entries carry.
     static HAIR_CLO_PAC_2 OpenPackages()
     {
-        StandInPlayer.Place("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2");
-        StandInPlayer.Frame();
         StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
         StandInPlayer.Place<InApp_controller>("HAIR_CLO_PAC_2(Clone)");
         HAIR_CLO_PAC_2 pac = StandInPlayer.Place<HAIR_CLO_PAC_2>("HAIR_CLO_PAC_2(Clone)");
@@ -236,11 +231,6 @@ public class ItemTests
     static Inventory OpenWardrobe()
     {
         GameObject idols = PlaceOfficeIdols();
-        foreach (Transform idol in idols.transform)
-        {
-            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Select_IdolInOffice");
-            StandInPlayer.Place("Office_Parent/OFFICE(Clone)/Idols_grp/" + idol.name, "Me_Idol_controll");
-        }
         StandInPlayer.Place("Prefab/INVENTORY/Inventory_member", "Inventory_member");
         StandInPlayer.Place("Prefab/INVENTORY/inven_idol_1", "inven_idol_controll");
         StandInPlayer.Place("Prefab/INVENTORY/MyHair", "MyHair");
@@ -297,13 +287,12 @@ public class ItemTests
         StartSaved(() =>
         {
             PlayerPrefs.SetInt("time_first_check_pickhair", 1);
-            PlayerPrefs.SetInt("event_time_pickhair", 3);
-            PlayerPrefs.SetInt("fill_int_pickhair", 7197);
+            PlayerPrefs.SetInt("event_time_pickhair", 60);
+            PlayerPrefs.SetInt("fill_int_pickhair", 7140);
         });
-        Event_get_hair pick = StandInPlayer.Place<Event_get_hair>("event_get_hair(Clone)");
-        StandInPlayer.Run(1f);
+        Event_get_hair pick = GameObject.Find("event_get_hair(Clone)").GetComponent<Event_get_hair>();   // the promo button the start placed
         Assert.False(pick.btn_get.GetComponent<Button>().enabled);
-        StandInPlayer.Run(2.5f);
+        StandInPlayer.Run(PlayerPrefs.GetInt("event_time_pickhair") + 0.5f);
         Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_pickhair"));
         Assert.True(pick.btn_get.GetComponent<Button>().enabled);
 
@@ -335,7 +324,6 @@ public class ItemTests
     public void Lucky_box_opened_with_an_ad_gives_gems_or_a_special_item()
     {
         StartSaved(() => PlayerPrefs.SetInt("FirstOnce", 1));
-        StandInPlayer.Part("Office_Parent/OFFICE(Clone)/LuckyBox_parent");
         StandInPlayer.Place("Prefab/LuckyBox", "LuckyBox");
         StandInPlayer.Place("Prefab/SCHE_NOTIFI", "sche_notifi_controll");
         StandInPlayer.Place("Prefab/LuckyResultCard", "ResultCard_LuckyBox");
