@@ -275,7 +275,7 @@ public class QuestEventTests
         Assert.False(window.OkBtn.interactable);
         Assert.Equal(1, PlayerPrefs.GetInt("Quest_Tq"));                   // the 5-day access quest is reached
         Tap("Money_panel/ATTENDANCE(Clone)", "ATTENDANCE", "ExitBtn");
-        StandInPlayer.Frame();
+        StandInPlayer.Run(4);                                              // the notice closes
         CallTime.GetNetworkTime();                                         // later the same day: no window
         Assert.Null(GameObject.Find("ATTENDANCE(Clone)"));
         Assert.Equal(0, StandInPlayer.Exceptions);
@@ -287,6 +287,8 @@ public class QuestEventTests
         Assert.Equal(1, PlayerPrefs.GetInt("NumofTrainees"));              // day 7: an A-rank trainee instead
         int idol = int.Parse(PlayerPrefs.GetString("Trainee_Numbers_0"));
         Assert.InRange(idol, 110, 129);
+        StandInPlayer.Run(6);
+        Assert.NotNull(GameObject.Find("Money_panel/ResultCard_trainee(Clone)"));
     }
 
     // The game's daily time check on the day after the last play (the device clock, offline) opens the check-in.
