@@ -38,18 +38,16 @@ public class GroupTests
         PlayerPrefs.SetInt("Memeber_N_limit_" + g, 5);
     }
 
-    // The MANAGE screen that Main_controll.open_manage opens, with the scripts its prefab carries (the light
-    // stick picker's confirm marks are its slot marks); the office it reads carries setIdolsinOffice.
+    // The MANAGE screen that Main_controll.open_manage opens, with the scripts its prefab carries (its light
+    // stick picker GameScenes gives); the office it reads carries setIdolsinOffice.
     static void OpenManage()
     {
         StandInPlayer.Place<setIdolsinOffice>("Office_Parent/OFFICE(Clone)");
         StandInPlayer.Part("Office_Parent/OFFICE(Clone)/weather_img");
         StandInPlayer.Place<Idol_Title>("Prefab/MANAGE/Idol_Title");
         Tap("Main_panel", "Main_controll", "open_manage");
-        LightStick_controll stick = StandInPlayer.Place<LightStick_controll>(Manage + "/SelectLightStickObj");
         foreach (string s in new[] { "manage_Trainee", "manage_company", "manage_Group", "manage_controll" })
             StandInPlayer.Place(Manage, s);
-        stick.CheckBox = stick.check;
         StandInPlayer.Run(1);
     }
 
@@ -160,6 +158,7 @@ public class GroupTests
         manage_controll manage = GameObject.Find(Manage).GetComponent<manage_controll>();
         manage.NewText.text = "Bees";
         Tap(Manage, "manage_controll", "OK_ChangeName");
+        StandInPlayer.Frame();                         // the light stick picker opens
         Assert.Equal("Bees", PlayerPrefs.GetString("FanClubName_1"));
         Tap(Manage + "/SelectLightStickObj", "LightStick_controll", "Btn_Select_4");
         Tap(Manage + "/SelectLightStickObj", "LightStick_controll", "OKbtn");
@@ -234,6 +233,7 @@ public class GroupTests
 
         string picker = Manage + "/SelectLightStickObj";
         Tap(Manage, "manage_controll", "LightStickBtn");
+        StandInPlayer.Frame();                         // the picker starts
         Tap(picker, "LightStick_controll", "Bnt_6_blue");
         Tap(picker, "LightStick_controll", "Btn_Select_2");
         Tap(picker, "LightStick_controll", "OKbtn");

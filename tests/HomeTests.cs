@@ -38,19 +38,10 @@ public class HomeTests
         StandInPlayer.Frame();
     }
 
-    // The home prefab with what it carries: the home script (its use flags sized for the seats of each room, the
-    // table's food hidden) and the idol placer over its HOMEIdols_grp; then the trip there and, on each idol the game
-    // placed, the idol prefab's scripts.
+    // The trip home (the home prefab carries what GameScenes gives it), then, on each idol the game placed,
+    // the idol prefab's scripts.
     static IDOLHOME GoHome()
     {
-        GameObject grp = StandInPlayer.Part("Prefab/IDOLHOME/HOMEIdols_grp");
-        IDOLHOME home = StandInPlayer.Place<IDOLHOME>("Prefab/IDOLHOME");
-        home.Table_Food_Img.gameObject.SetActive(false);
-        foreach (var (list, seats) in new[] { (home.Kitchen_Use, 1), (home.Table_Use, 2), (home.TV_Use, 3), (home.Wash_Use, 1),
-                     (home.Toilet_Use, 1), (home.Bath_Use, 1), (home.Room0_Use, 2), (home.Room1_Use, 2), (home.Room2_Use, 2),
-                     (home.Room3_Use, 2), (home.Room4_Use, 2) })
-            list.AddRange(Enumerable.Repeat(false, seats));
-        StandInPlayer.Place<setIdolsinOffice>("Prefab/IDOLHOME").Idol_obj_Parent = grp;
         Travel("GotoIdolHome");
         foreach (Transform idol in GameObject.Find(Home + "/HOMEIdols_grp").transform)
             if (idol.name != "PET")
@@ -161,17 +152,9 @@ public class HomeTests
 
     const string Furni = "Main_panel/INVENTORY_FURNI(Clone)";
 
-    // The interior screen Main_controll.open_interior opens; its prefab carries the interior, support and pet
-    // scripts (eight room buttons: living room, bathroom, five rooms, the house), the support cards and roommate
-    // cards their prefabs' scripts.
+    // The interior screen Main_controll.open_interior opens (its prefab and cards carry what GameScenes gives them).
     static Interior OpenInterior()
     {
-        Interior interior = StandInPlayer.Place<Interior>("Prefab/INVENTORY_FURNI");
-        interior.room_btn = interior.room_btn.Concat(new[] { 6, 7 }.Select(i => StandInPlayer.Part("Prefab/INVENTORY_FURNI/room_btn_" + i))).ToArray();
-        StandInPlayer.Place<Interior_Support>("Prefab/INVENTORY_FURNI");
-        StandInPlayer.Place<Interior_pet>("Prefab/INVENTORY_FURNI");
-        StandInPlayer.Place<Support>("Prefab/Support");
-        StandInPlayer.Place<RoomMate_member>("Prefab/IDOLHOME/RoomMate_member");
         Tap("Main_panel", "Main_controll", "open_interior");
         StandInPlayer.Run(0.2f);
         return GameObject.Find(Furni).GetComponent<Interior>();
@@ -371,13 +354,6 @@ public class HomeTests
         StartSaved(() => Group(1, "Beta", "20", "21", "22"));
         PlaceOffice();
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
-        CAFETERIA prefab = StandInPlayer.Place<CAFETERIA>("Prefab/CAFETERIA");
-        foreach (var (seats, places) in new[] { (prefab.Table0, prefab.Table0_P), (prefab.Table1, prefab.Table1_P), (prefab.Table2, prefab.Table2_P),
-                     (prefab.Table3, prefab.Table3_P), (prefab.Table4, prefab.Table4_P), (prefab.Table5, prefab.Table5_P) })
-            for (int i = 0; i < 6; i++) { seats.Add(false); places.Add(new Vector3(100 * i, 0, 0)); }   // the seats the prefab lays out
-        StandInPlayer.Place<setIdolsinOffice>("Prefab/CAFETERIA").Idol_obj_Parent = StandInPlayer.Part("Prefab/CAFETERIA/CAFETERIAIdols_grp");
-        StandInPlayer.Part("Prefab/CAFETERIA/weather_img");
-        StandInPlayer.Place<CAFE_eat_idol>("Prefab/CAFE_eat_idol");
         Tap(Office, "office_controll", "Btn_Cafeteria");
         StandInPlayer.Run(0.2f);
         Assert.False(Main_controll.OFFICE_OBj.activeSelf);
