@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static partial class GameScenes
 {
-    static void BuildPrefabs()
+    static void WirePrefabs()
     {
         // MANAGE: the light stick picker, a window the manage screen opens; its slot marks (check) are the
         // marks its OK reads (CheckBox).

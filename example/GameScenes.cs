@@ -51,7 +51,7 @@ public static partial class GameScenes
     {
         StandInPlayer.RegisterScene(First, 0, BuildSplash);
         StandInPlayer.RegisterScene(Main, 1, BuildMain);
-        BuildPrefabs();
+        WirePrefabs();
     }
 
     static void BuildSplash()
