@@ -57,15 +57,6 @@ static class Game
             PlayerPrefs.SetInt(room, 1);
     }
 
-    // The office's first two rooms laid out, and the parents in them that their teachers go to. Only HomeTests
-    // (another helper's file) still calls it; the rooms' parents are in GameScenes now.
-    public static void TeacherParents()
-    {
-        StandInPlayer.Frame();
-        foreach (string room in new[] { "Prac", "Reco" })
-            StandInPlayer.Part("Office_Parent/OFFICE(Clone)/backgroundImg/" + room + "_0_1(Clone)/" + room.ToLower() + "_parent");
-    }
-
     public static object Tap(string obj, string component, string method, string arg = null) => StandInPlayer.Tap(obj, component, method, arg);
 
     public static string Text(int row) => (string)text_controll.data[row][setting_controll.lang_int];

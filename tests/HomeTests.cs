@@ -38,17 +38,10 @@ public class HomeTests
         StandInPlayer.Frame();
     }
 
-    // The trip home (the home prefab carries what GameScenes gives it), then, on each idol the game placed,
-    // the idol prefab's scripts.
+    // The trip home (the home prefab and its idols carry what GameScenes gives them).
     static IDOLHOME GoHome()
     {
         Travel("GotoIdolHome");
-        foreach (Transform idol in GameObject.Find(Home + "/HOMEIdols_grp").transform)
-            if (idol.name != "PET")
-            {
-                StandInPlayer.Place(Home + "/HOMEIdols_grp/" + idol.name, "Select_IdolInOffice");
-                StandInPlayer.Place(Home + "/HOMEIdols_grp/" + idol.name, "Me_Idol_controll");
-            }
         StandInPlayer.Run(0.5f);
         return GameObject.Find(Home).GetComponent<IDOLHOME>();
     }
@@ -76,16 +69,7 @@ public class HomeTests
         Assert.Equal(97f, PlayerPrefs.GetFloat("Me_Idol_HP_15"));
         Assert.Equal("14", PlayerPrefs.GetString("Char_N_16_sexy"));
         Assert.Equal(0f, PlayerPrefs.GetFloat("Me_Idol_HP_16"));   // 2 - 4, held at 0
-        Assert.Equal(2, PlayerPrefs.GetInt("PetPoint_5"));   // one a finished activity
-        Assert.True(home.Table_Food_Img.gameObject.activeSelf);     // the meal waits on the table
-        Tap(Idols + "0/15", "Select_IdolInOffice", "SelectBtn");
-        Tap(Home, "IDOLHOME", "btn_Table");                   // and idol 15 eats it
-        StandInPlayer.Run(IDOLHOME.ActTime + 0.2f);
-        Assert.Equal("16", PlayerPrefs.GetString("Char_N_15_cute"));
-        Assert.Equal(94f, PlayerPrefs.GetFloat("Me_Idol_HP_15"));
-        Assert.False(home.Table_Food_Img.gameObject.activeSelf);
-
-        // Without stamina an idol is refused with the notice.
+        // Without stamina (before the hidden office refills a point) an idol is refused with the notice.
         Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
         Tap(Idols + "1/16", "Select_IdolInOffice", "SelectBtn");
         Tap(Home, "IDOLHOME", "btn_Room0");
@@ -93,6 +77,15 @@ public class HomeTests
         Assert.Equal(Text(490), main.Notice_t.text);
         StandInPlayer.Run(IDOLHOME.ActTime + 0.2f);
         Assert.Equal("14", PlayerPrefs.GetString("Char_N_16_sexy"));
+        Assert.Equal(2, PlayerPrefs.GetInt("PetPoint_5"));   // one a finished activity
+        Assert.True(home.Table_Food_Img.gameObject.activeSelf);     // the meal waits on the table
+        Tap(Idols + "0/15", "Select_IdolInOffice", "SelectBtn");
+        Tap(Home, "IDOLHOME", "btn_Table");                   // and idol 15 eats it
+        StandInPlayer.Run(IDOLHOME.ActTime + 0.2f);
+        Assert.Equal("16", PlayerPrefs.GetString("Char_N_15_cute"));
+        Assert.Equal(95f, PlayerPrefs.GetFloat("Me_Idol_HP_15"));   // 97 - 3, and +1 from the hidden office's refill (Invoke goes on)
+        Assert.False(home.Table_Food_Img.gameObject.activeSelf);
+
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 
@@ -333,26 +326,10 @@ public class HomeTests
 
     const string Office = "Office_Parent/OFFICE(Clone)";
 
-    // The scripts the OFFICE prefab carries, for the trips back to it.
-    static void PlaceOffice()
-    {
-        Game.RoomLevels();
-        StandInPlayer.Place<setIdolsinOffice>(Office).Idol_obj_Parent = StandInPlayer.Part(Office + "/Idols_grp");
-        StandInPlayer.Place<training_controll>(Office);
-        set_teacher teachers = StandInPlayer.Place<set_teacher>(Office);
-        teachers.PracT_obj = teachers.ReoT_obj = teachers.VeraT_obj = teachers.ActT_obj = teachers.WriteT_obj = teachers.CompT_obj = null;
-        StandInPlayer.Place<office_controll>(Office);
-        Game.TeacherParents();
-        StandInPlayer.Run(0.6f);
-        foreach (string t in new[] { "Prac_teacher", "Reco_teacher" }) StandInPlayer.Place<TeacherImage>(t);
-        StandInPlayer.Frame();
-    }
-
     [Fact]
     public void Cafeteria_seats_members_of_the_other_groups_who_leave_their_seats_free_again()
     {
-        StartSaved(() => Group(1, "Beta", "20", "21", "22"));
-        PlaceOffice();
+        StartSaved(() => { Group(1, "Beta", "20", "21", "22"); Game.RoomLevels(); });
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
         Tap(Office, "office_controll", "Btn_Cafeteria");
         StandInPlayer.Run(0.2f);
@@ -386,8 +363,7 @@ public class HomeTests
     [Fact]
     public void Travel_notice_offers_the_other_two_places_and_keeps_the_home_locked_below_company_level_10()
     {
-        StartSaved(() => PlayerPrefs.SetInt("Company_Lv", 9));
-        PlaceOffice();
+        StartSaved(() => { PlayerPrefs.SetInt("Company_Lv", 9); Game.RoomLevels(); });
         Tap("Main_panel", "Main_controll", "move_btn");
         Move_notifi notice = StandInPlayer.Place<Move_notifi>("MOVE_NOTIFI(Clone)");
         StandInPlayer.Frame();
