@@ -263,16 +263,24 @@ namespace UnityEngine
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
             GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            // The object clicked (a button, or the object holding the script); the script is on it or on a parent.
             Component target = null;
-            foreach (Component c in go.m_Components)
-                for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)
-                    if (t.Name == componentTypeName || t.FullName == componentTypeName) target = c;
+            for (Transform p = go.transform; target == null && !ReferenceEquals(p, null); p = p.m_Parent)
+                foreach (Component c in p.m_GameObject.m_Components)
+                    for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)
+                        if (t.Name == componentTypeName || t.FullName == componentTypeName) target = c;
             if (target == null) throw new ArgumentException("No component " + componentTypeName + " on " + objectPath);
             int argc = arg == null ? 0 : 1;
             MethodInfo m = null;
             foreach (MethodInfo mi in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public))
                 if (mi.Name == method && mi.GetParameters().Length == argc) { m = mi; break; }
             if (m == null) throw new ArgumentException("No public method " + method + " with " + argc + " argument(s) on " + componentTypeName);
+            // As a click in Unity: an inactive object or a button that is not interactable takes no click.
+            if (!go.activeInHierarchy || go.GetComponent<UI.Selectable>() is UI.Selectable s && !s.interactable)
+            {
+                AddLog("Tap refused: " + objectPath + (go.activeInHierarchy ? " is not interactable" : " is inactive"));
+                return null;
+            }
             object[] args = null;
             if (argc == 1)
             {
