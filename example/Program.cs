@@ -1,7 +1,12 @@
 // The start: does the engine's part of starting the game and no more. It registers the first scene
 // (the splash) and the main scene, runs the frames, then reads typed commands, one a line:
 //   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it
-//   add <object> <Component>[,<Component>..]  what an unwritten prefab would carry, placed as in a scene
+//   add <object> [<Component>[,<Component>..]] what an unwritten prefab would carry, placed as in a scene (no component:
+//                                             only the part); "Prefab/X|a|b" names part b of part a inside prefab X
+//                                             (one name a level, a name may hold '/')
+//   touch|hit <object> <object>               a contact as the physics engine reports it: OnTriggerEnter (touch) or
+//                                             OnCollisionEnter (hit) on the scripts of both, each given the other's collider
+// A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
 //   online on|off                             the network state the game sees (these machines have none; default off)
 //   wait <seconds>                            runs the player loop
@@ -10,6 +15,8 @@
 // The save lives in the folder given as the first argument (default ./save), so a second start keeps it.
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Program
@@ -27,7 +34,7 @@ public static class Program
         string line;
         while ((line = Console.ReadLine()) != null && !StandInPlayer.QuitRequested)
         {
-            string[] w = line.Trim().Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
+            string[] w = Regex.Matches(line, "\"([^\"]*)\"|\\S+").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
             if (w.Length == 0) continue;
             try
             {
@@ -37,11 +44,16 @@ public static class Program
                     case "wait": StandInPlayer.Run(float.Parse(w[1])); break;
                     case "online": StandInPlayer.Reachability = w[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; break;
                     case "key": StandInPlayer.PressKey(Enum.Parse<KeyCode>(w[1])); StandInPlayer.Frame(); break;
-                    case "add": foreach (string c in w[2].Split(',')) StandInPlayer.Place(w[1], c); StandInPlayer.Frame(); break;
+                    case "add":
+                        GameObject part = StandInPlayer.Holder(w[1]);
+                        if (w.Length > 2) foreach (string c in w[2].Split(',')) StandInPlayer.Place(part, c);
+                        StandInPlayer.Frame();
+                        break;
+                    case "touch": case "hit": StandInPlayer.Contact(w[1], w[2], w[0] == "touch"); StandInPlayer.Frame(); break;
                     case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
                     case "tap":
                         string[] cm = w[2].Split('.');
-                        object r = StandInPlayer.Tap(w[1], cm[0], cm[1], w.Length > 3 ? w[3] : null);
+                        object r = StandInPlayer.Tap(w[1], cm[0], cm[1], w.Length > 3 ? string.Join(" ", w[3..]) : null);
                         if (r != null) Console.WriteLine("-> " + r);
                         StandInPlayer.Frame();
                         break;

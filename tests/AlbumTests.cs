@@ -176,9 +176,11 @@ public class AlbumTests
         StandInPlayer.Run(5);                                   // the notice closes and the sale opens
         Assert.Equal(3, PlayerPrefs.GetInt("ProducingNow"));
         const string Sell = "_Album_sell/Album_sell(Clone)";
-        foreach (string part in new[] { "Down_fan_f", "aBG", "sell_man" }) StandInPlayer.Part(Sell + "/" + part);
+        foreach (string part in new[] { "Down_fan_f", "Up_fan_f", "aBG", "sell_man", "fire_sell" }) StandInPlayer.Part(Sell + "/" + part);
+        StandInPlayer.Part(Sell + "/Down_fan_f").transform.localScale = new Vector3(-1, 1, 1);
+        StandInPlayer.Place<sell_motion_controll_2>("Prefab/sell_motion_2");
+        StandInPlayer.Place<sell_motion_controll>("Prefab/sell_motion");
         album_sell_controll sale = StandInPlayer.Place<album_sell_controll>(Sell);
-        StandInPlayer.Place<sell_motion_controll>(Sell + "/Up_fan_f/sell_motion(Clone)").transform.localPosition = new Vector3(1797, 0, 0);   // a buyer at the counter
         StandInPlayer.Run(61);
         Assert.True(sale.btn_sale_GO.activeSelf);
         Assert.True(long.Parse(PlayerPrefs.GetString("pre_record_sales_text_string")) > 0);

@@ -99,8 +99,7 @@ namespace UnityEngine
 
         static Component Place(string objectPath, Type type)
         {
-            GameObject go = HostFind(objectPath) ?? PrefabAsset(objectPath) ?? MakePath(objectPath);
-            return StandInEngine.AddComponent(go, type, FillFields);
+            return StandInEngine.AddComponent(Holder(objectPath), type, FillFields);
         }
 
         // "Prefab/...", "Character/...", "Office/Prefab/..." or "schedule/..." names a prefab the game loads with Resources.Load: the
@@ -137,6 +136,37 @@ namespace UnityEngine
                 cur = next;
             }
             return cur;
+        }
+
+        // What Place puts a component on: "<prefab path>|<part>|<part>.." a part at any depth inside a prefab (InPrefab), a
+        // prefab path the prefab itself, any other path a scene object (found or made).
+        public static GameObject Holder(string path)
+        {
+            string[] levels = path.Split('|');
+            return levels.Length > 1 ? InPrefab(levels[0], levels[1..]) : HostFind(path) ?? PrefabAsset(path) ?? MakePath(path);
+        }
+
+        // A contact between two objects as the physics engine reports it: the scripts of each get OnTriggerEnter with the
+        // other's Collider (trigger) or OnCollisionEnter with a Collision naming the other. Both need a collider; a
+        // disabled collider or an inactive object takes no contact.
+        public static void Contact(string a, string b, bool trigger)
+        {
+            GameObject ga = HostFind(a) ?? throw new ArgumentException("No object " + a), gb = HostFind(b) ?? throw new ArgumentException("No object " + b);
+            Collider ca = ga.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + a), cb = gb.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + b);
+            if (!ca.enabled || !cb.enabled || !ga.activeInHierarchy || !gb.activeInHierarchy)
+            {
+                AddLog("No contact: a collider is disabled or an object inactive");
+                return;
+            }
+            Deliver(ga, trigger ? cb : new Collision(gb));
+            Deliver(gb, trigger ? ca : new Collision(ga));
+        }
+
+        static void Deliver(GameObject to, object other)
+        {
+            foreach (Component c in to.m_Components.ToArray())
+                if (c is MonoBehaviour && c.GetType().GetMethod(other is Collider ? "OnTriggerEnter" : "OnCollisionEnter", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { other is Collider ? typeof(Collider) : typeof(Collision) }, null) is MethodInfo m)
+                    StandInEngine.Call(c, m, new[] { other });
         }
 
         // A component on an object the host holds (a scene part, or a part inside a prefab), placed as in a scene.

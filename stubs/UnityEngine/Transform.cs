@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine (Unity engine): Transform, the parent/children links of the object tree and the
-// object's position values. Positions are plain values: the world position is the parent's world position
-// plus the local position (rotation and scale of parents are not applied).
+// object's position values. Every object here is UI inside the camera canvas (Canvas.WorldPerUnit): a root's local
+// position is in canvas units, and a child's world position is its parent's plus the local position times the
+// scale of its parents and of the canvas (rotations are not applied).
 using System.Collections;
 using System.Collections.Generic;
 
@@ -31,9 +32,18 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get => m_Parent == null ? m_LocalPosition : m_Parent.position + m_LocalPosition;
-            set => m_LocalPosition = m_Parent == null ? value : value - m_Parent.position;
+            get => m_Parent == null ? m_LocalPosition * Canvas.WorldPerUnit : m_Parent.position + Times(m_Parent.WorldScale, m_LocalPosition);
+            set
+            {
+                Vector3 d = m_Parent == null ? value : value - m_Parent.position, s = m_Parent == null ? Vector3.one * Canvas.WorldPerUnit : m_Parent.WorldScale;
+                m_LocalPosition = new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
+            }
         }
+
+        // The world size of one unit of this transform's children.
+        Vector3 WorldScale => m_Parent == null ? m_LocalScale * Canvas.WorldPerUnit : Times(m_Parent.WorldScale, m_LocalScale);
+
+        static Vector3 Times(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 
         public Quaternion localRotation
         {
