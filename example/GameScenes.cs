@@ -51,6 +51,7 @@ public static partial class GameScenes
     {
         StandInPlayer.RegisterScene(First, 0, BuildSplash);
         StandInPlayer.RegisterScene(Main, 1, BuildMain);
+        SportsDayAndSale();
     }
 
     static void BuildSplash()

@@ -176,8 +176,6 @@ public class AlbumTests
         StandInPlayer.Run(5);                                   // the notice closes and the sale opens
         Assert.Equal(3, PlayerPrefs.GetInt("ProducingNow"));
         const string Sell = "_Album_sell/Album_sell(Clone)";
-        foreach (string part in new[] { "Down_fan_f", "Up_fan_f", "aBG", "sell_man", "fire_sell" }) StandInPlayer.Part(Sell + "/" + part);
-        StandInPlayer.Part(Sell + "/Down_fan_f").transform.localScale = new Vector3(-1, 1, 1);
         StandInPlayer.Place<sell_motion_controll_2>("Prefab/sell_motion_2");
         StandInPlayer.Place<sell_motion_controll>("Prefab/sell_motion");
         album_sell_controll sale = StandInPlayer.Place<album_sell_controll>(Sell);

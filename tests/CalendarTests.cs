@@ -35,33 +35,18 @@ public class CalendarTests
         StandInPlayer.Run(1);
     }
 
-    // The sports-day screens with the scripts their prefabs carry. The mini-game's result and reward panels start hidden,
-    // its LED board holds the cheer line and its archery target the gold ring; the select screen that the calendar
-    // opened gets its script last.
+    // The sports-day screen that the calendar opened gets its script (the prefabs carry theirs, as GameScenes wires them).
     static AhYukDae_Select OpenSportsDay()
     {
-        StandInPlayer.Place<Member_AhYukDae>("Prefab/AhYukDae/Member_AhYukDae");
-        StandInPlayer.Place<AkYukDae_confirm>("Prefab/AhYukDae/AhYukDae_confirm");
-        StandInPlayer.Place<Ah_Enemy_Idol>("Prefab/AhYukDae/Ah_Enemy_Idol");
-        StandInPlayer.Place<AhYukDae_MeIdol>("Prefab/AhYukDae/Ah_Me_Idol");
-        StandInPlayer.Place<Ah_CheeringMember>("Prefab/AhYukDae/Ah_CheeringMember");
-        AhYukDae game = StandInPlayer.Place<AhYukDae>("Prefab/AkYukDae");
-        game.Bar_Point.AddComponent<AhYukDaeBarPoint>();
-        game.Finish_obj.SetActive(false);
-        game.RewardPanel.SetActive(false);
-        game.LED_t.transform.SetParent(StandInPlayer.Part("Prefab/AkYukDae/LED").transform, false);
-        StandInPlayer.Part("Prefab/AkYukDae/Yellow");
         AhYukDae_Select select = StandInPlayer.Place<AhYukDae_Select>(Select);
         StandInPlayer.Run(0.1f);   // the screen, then its member cards
         return select;
     }
 
-    // One archery round: the player's shot (the moving bar over the gold ring, as the physics contact reports it, or
-    // over nothing), then the rival's.
+    // One archery round: the player's shot (the moving bar touching the gold ring, or nothing), then the rival's.
     static void Shoot(bool gold)
     {
-        AhYukDae game = GameObject.Find(Games).GetComponent<AhYukDae>();
-        if (gold) game.Bar_Point.GetComponent<AhYukDaeBarPoint>().OnTriggerEnter(GameObject.Find(Games + "/Yellow").GetComponent<BoxCollider>());
+        if (gold) StandInPlayer.Contact(Games + "/Bar_Point", Games + "/archery_obj/Yellow", true);
         Tap(Games, "AhYukDae", "GameBtn");
         StandInPlayer.Run(4.1f);
     }
