@@ -411,4 +411,20 @@ public class ItemTests
         Assert.Equal(1, Inventory.NumofSpClo);
         AssertRanClean();
     }
+
+    [Fact]
+    public void The_free_hair_draw_takes_no_click_during_its_five_minute_wait()
+    {
+        StartSaved(() => PlayerPrefs.SetInt("MyHair_0", 150));
+        OpenShop();
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        StandInPlayer.Tap("FANCY_SHOP/Hair_0_Btn", "FancyShop", "Hair_0");
+        StandInPlayer.Run(1f);
+        int hairs = PlayerPrefs.GetInt("NumOfHair");
+        StandInPlayer.Tap("FANCY_SHOP/Hair_0_Btn", "FancyShop", "Hair_0");
+        StandInPlayer.Run(1f);
+        Assert.Equal(hairs, PlayerPrefs.GetInt("NumOfHair"));
+        Assert.Contains("Tap refused: FANCY_SHOP/Hair_0_Btn is not interactable", StandInPlayer.Log);
+        AssertRanClean();
+    }
 }

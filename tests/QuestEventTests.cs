@@ -410,4 +410,15 @@ public class QuestEventTests
             Assert.Equal(0, StandInPlayer.Exceptions);
         }
     }
+
+    [Fact]
+    public void A_quest_reward_before_its_goal_takes_no_click()
+    {
+        StartSaved();
+        Money_controll.alone = 100;
+        OpenQuest();
+        Tap("Main_panel/QUEST(Clone)/Tq_Btn_0", "QUEST", "Btn_Tq_0");   // 0 of 10 trainees cast
+        Assert.Equal(100, Money_controll.alone);
+        Assert.Contains("Tap refused: Main_panel/QUEST(Clone)/Tq_Btn_0 is not interactable", StandInPlayer.Log);
+    }
 }

@@ -265,4 +265,17 @@ public class TraineeTests
         Assert.Equal(1500, PlayerPrefs.GetInt("alone"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
+
+    [Fact]
+    public void The_locked_ad_draw_button_takes_no_click()
+    {
+        StartSaved(0, 0);
+        StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        OpenCasting();
+        Cast("CastingByAds");
+        Assert.Null(StandInPlayer.Tap("CASTING(Clone)/cast_button", "casting_controll", "CastingByAds"));
+        StandInPlayer.Run(10);
+        Assert.Equal(1, PlayerPrefs.GetInt("NumofTrainees"));
+        Assert.Contains("Tap refused: CASTING(Clone)/cast_button is not interactable", StandInPlayer.Log);
+    }
 }
