@@ -306,7 +306,7 @@ namespace UnityEngine
                 if (mi.Name == method && mi.GetParameters().Length == argc) { m = mi; break; }
             if (m == null) throw new ArgumentException("No public method " + method + " with " + argc + " argument(s) on " + componentTypeName);
             // As a click in Unity: an inactive object or a button that is not interactable takes no click.
-            if (!go.activeInHierarchy || go.GetComponent<UI.Selectable>() is UI.Selectable s && !s.interactable)
+            if (!go.activeInHierarchy || go.GetComponent<UI.Selectable>() is UI.Selectable s && !(s.interactable && s.enabled))
             {
                 AddLog("Tap refused: " + objectPath + (go.activeInHierarchy ? " is not interactable" : " is inactive"));
                 return null;
