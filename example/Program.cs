@@ -7,6 +7,7 @@
 //   touch|hit <object> <object>               a contact as the physics engine reports it: OnTriggerEnter (touch) or
 //                                             OnCollisionEnter (hit) on the scripts of both, each given the other's collider
 // A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot
+//   type <object> <text>                      what the player types into a field (its InputField and Text)
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
 //   online on|off                             the network state the game sees (these machines have none; default off)
 //   wait <seconds>                            runs the player loop
@@ -49,6 +50,7 @@ public static class Program
                         if (w.Length > 2) foreach (string c in w[2].Split(',')) StandInPlayer.Place(part, c);
                         StandInPlayer.Frame();
                         break;
+                    case "type": StandInPlayer.Type(w[1], string.Join(" ", w[2..])); StandInPlayer.Frame(); break;
                     case "touch": case "hit": StandInPlayer.Contact(w[1], w[2], w[0] == "touch"); StandInPlayer.Frame(); break;
                     case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
                     case "tap":

@@ -290,6 +290,15 @@ namespace UnityEngine
 
         static readonly Dictionary<(Type, string), Object> s_Assets = new Dictionary<(Type, string), Object>();
 
+        // What the player types into a field: the InputField on the object and the Text that shows what was typed.
+        public static void Type(string objectPath, string text)
+        {
+            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            foreach (Component c in go.m_Components)
+                if (c is UI.InputField f) f.text = text;
+                else if (c is UI.Text t) t.text = text;
+        }
+
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
             GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
