@@ -1,18 +1,20 @@
 // The start: does the engine's part of starting the game and no more. It registers the first scene
 // (the splash) and the main scene, runs the frames, then reads typed commands, one a line:
-//   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it
+//   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it (object: the button clicked, the
+//                                             script on it or a parent); an inactive object or a button that is not
+//                                             interactable takes no click ("Tap refused")
 //   add <object> [<Component>[,<Component>..]] what an unwritten prefab would carry, placed as in a scene (no component:
 //                                             only the part); "Prefab/X|a|b" names part b of part a inside prefab X
 //                                             (one name a level, a name may hold '/')
 //   touch|hit <object> <object>               a contact as the physics engine reports it: OnTriggerEnter (touch) or
 //                                             OnCollisionEnter (hit) on the scripts of both, each given the other's collider
-// A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot
 //   type <object> <text>                      what the player types into a field (its InputField and Text)
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
 //   online on|off                             the network state the game sees (these machines have none; default off)
 //   wait <seconds>                            runs the player loop
 //   pref <key>                                prints a saved value
 //   quit
+// A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot
 // The save lives in the folder given as the first argument (default ./save), so a second start keeps it.
 using System;
 using System.IO;

@@ -1,6 +1,6 @@
 // Stand-in for Unity's 3D physics components (UnityEngine): Collider, BoxCollider, Collision and
-// Rigidbody hold the values the game sets; there is no physics simulation, so no collision is reported
-// and velocity changes only through AddForce or a direct set.
+// Rigidbody hold the values the game sets; there is no physics simulation: a contact is reported only when the
+// host delivers one (StandInPlayer.Contact), and velocity changes only through AddForce or a direct set.
 namespace UnityEngine
 {
     public class Collider : Component
@@ -18,7 +18,7 @@ namespace UnityEngine
     {
         readonly GameObject m_GameObject;
 
-        // Made by whoever reports the collision (there is no physics here).
+        // Made by the host's StandInPlayer.Contact (there is no physics simulation here).
         internal Collision(GameObject other) { m_GameObject = other; }
 
         // The object that was hit.
