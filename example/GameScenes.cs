@@ -56,6 +56,7 @@ public static partial class GameScenes
         StandInPlayer.RegisterScene(Main, 1, BuildMain);
         BuildPrefabs();
         WirePrefabs();
+        SportsDayAndSale();
     }
 
     static void BuildSplash()

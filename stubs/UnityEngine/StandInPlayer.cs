@@ -99,8 +99,7 @@ namespace UnityEngine
 
         static Component Place(string objectPath, Type type)
         {
-            GameObject go = HostFind(objectPath) ?? PrefabAsset(objectPath) ?? MakePath(objectPath);
-            return StandInEngine.AddComponent(go, type, FillFields);
+            return StandInEngine.AddComponent(Holder(objectPath), type, FillFields);
         }
 
         // "Prefab/...", "Character/...", "Office/Prefab/..." or "schedule/..." names a prefab the game loads with Resources.Load: the
@@ -137,6 +136,37 @@ namespace UnityEngine
                 cur = next;
             }
             return cur;
+        }
+
+        // What Place puts a component on: "<prefab path>|<part>|<part>.." a part at any depth inside a prefab (InPrefab), a
+        // prefab path the prefab itself, any other path a scene object (found or made).
+        public static GameObject Holder(string path)
+        {
+            string[] levels = path.Split('|');
+            return levels.Length > 1 ? InPrefab(levels[0], levels[1..]) : HostFind(path) ?? PrefabAsset(path) ?? MakePath(path);
+        }
+
+        // A contact between two objects as the physics engine reports it: the scripts of each get OnTriggerEnter with the
+        // other's Collider (trigger) or OnCollisionEnter with a Collision naming the other. Both need a collider; a
+        // disabled collider or an inactive object takes no contact.
+        public static void Contact(string a, string b, bool trigger)
+        {
+            GameObject ga = HostFind(a) ?? throw new ArgumentException("No object " + a), gb = HostFind(b) ?? throw new ArgumentException("No object " + b);
+            Collider ca = ga.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + a), cb = gb.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + b);
+            if (!ca.enabled || !cb.enabled || !ga.activeInHierarchy || !gb.activeInHierarchy)
+            {
+                AddLog("No contact: a collider is disabled or an object inactive");
+                return;
+            }
+            Deliver(ga, trigger ? cb : new Collision(gb));
+            Deliver(gb, trigger ? ca : new Collision(ga));
+        }
+
+        static void Deliver(GameObject to, object other)
+        {
+            foreach (Component c in to.m_Components.ToArray())
+                if (c is MonoBehaviour && c.GetType().GetMethod(other is Collider ? "OnTriggerEnter" : "OnCollisionEnter", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { other is Collider ? typeof(Collider) : typeof(Collision) }, null) is MethodInfo m)
+                    StandInEngine.Call(c, m, new[] { other });
         }
 
         // A component on an object the host holds (a scene part, or a part inside a prefab), placed as in a scene.
@@ -260,19 +290,36 @@ namespace UnityEngine
 
         static readonly Dictionary<(Type, string), Object> s_Assets = new Dictionary<(Type, string), Object>();
 
+        // What the player types into a field: the InputField on the object and the Text that shows what was typed.
+        public static void Type(string objectPath, string text)
+        {
+            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            foreach (Component c in go.m_Components)
+                if (c is UI.InputField f) f.text = text;
+                else if (c is UI.Text t) t.text = text;
+        }
+
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
             GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            // The object clicked (a button, or the object holding the script); the script is on it or on a parent.
             Component target = null;
-            foreach (Component c in go.m_Components)
-                for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)
-                    if (t.Name == componentTypeName || t.FullName == componentTypeName) target = c;
+            for (Transform p = go.transform; target == null && !ReferenceEquals(p, null); p = p.m_Parent)
+                foreach (Component c in p.m_GameObject.m_Components)
+                    for (Type t = c.GetType(); t != null && target == null; t = t.BaseType)
+                        if (t.Name == componentTypeName || t.FullName == componentTypeName) target = c;
             if (target == null) throw new ArgumentException("No component " + componentTypeName + " on " + objectPath);
             int argc = arg == null ? 0 : 1;
             MethodInfo m = null;
             foreach (MethodInfo mi in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public))
                 if (mi.Name == method && mi.GetParameters().Length == argc) { m = mi; break; }
             if (m == null) throw new ArgumentException("No public method " + method + " with " + argc + " argument(s) on " + componentTypeName);
+            // As a click in Unity: an inactive object or a button that is not interactable takes no click.
+            if (!go.activeInHierarchy || go.GetComponent<UI.Selectable>() is UI.Selectable s && !(s.interactable && s.enabled))
+            {
+                AddLog("Tap refused: " + objectPath + (go.activeInHierarchy ? " is not interactable" : " is inactive"));
+                return null;
+            }
             object[] args = null;
             if (argc == 1)
             {
