@@ -41,7 +41,7 @@ public class ConcertTests
     }
 
     // Members 3 and 7 (one tapped, all, then 12 tapped off) at the company's share, confirmed with the manager;
-    // then the pre-sale screen (with its fans' rows) that the confirmation opens.
+    // then the pre-sale screen that the confirmation opens.
     static concert_sell LineUpAndConfirm(string share)
     {
         Tap(C + "/Idol_parent/Idol/0/3", "concert_member", "RealCheckIdol");
@@ -53,7 +53,6 @@ public class ConcertTests
         StandInPlayer.Frame();
         Tap("concert_notifi(Clone)", "concert_notifi", "go_1");
         Tap("concert_notifi(Clone)", "concert_notifi", "go_2");
-        foreach (string row in new[] { "fan_folder", "fan_folder_2", "fan_folder_3", "cBG", "fire_sell" }) StandInPlayer.Part(Sell + "/" + row);
         concert_sell sale = StandInPlayer.Place<concert_sell>(Sell);
         StandInPlayer.Frame();
         return sale;
@@ -66,7 +65,6 @@ public class ConcertTests
         Tap(Sell, "concert_sell", "concert_go");
         StandInPlayer.Place<Concert>(C);
         StandInPlayer.Place<concert_controll>(C);
-        StandInPlayer.Part(C + "/con_1");
         StandInPlayer.Frame();
         foreach (string bubble in new[] { "love_gem_stone(Clone)", "EXP_talk(Clone)", "love_gem_stone(Clone)" })
         {
