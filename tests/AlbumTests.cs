@@ -173,8 +173,6 @@ public class AlbumTests
         StandInPlayer.Run(5);                                   // the notice closes and the sale opens
         Assert.Equal(3, PlayerPrefs.GetInt("ProducingNow"));
         const string Sell = "_Album_sell/Album_sell(Clone)";
-        StandInPlayer.Place<sell_motion_controll_2>("Prefab/sell_motion_2");
-        StandInPlayer.Place<sell_motion_controll>("Prefab/sell_motion");
         album_sell_controll sale = StandInPlayer.Place<album_sell_controll>(Sell);
         StandInPlayer.Run(61);
         Assert.True(sale.btn_sale_GO.activeSelf);
