@@ -9,6 +9,8 @@
 //   touch|hit <object> <object>               a contact as the physics engine reports it: OnTriggerEnter (touch) or
 //                                             OnCollisionEnter (hit) on the scripts of both, each given the other's collider
 //   type <object> <text>                      what the player types into a field (its InputField and Text)
+//   drag <object> <dx> <dy>                   the player's finger dragging the object: a scroll view moves its content, any
+//                                             other object itself (a disabled scroll view does not move: "Drag refused")
 //   key <KeyCode>                             a key press during the next frame (the back key is Escape)
 //   online on|off                             the network state the game sees (these machines have none; default off)
 //   wait <seconds>                            runs the player loop
@@ -52,6 +54,7 @@ public static class Program
                         StandInPlayer.Frame();
                         break;
                     case "type": StandInPlayer.Type(w[1], string.Join(" ", w[2..])); StandInPlayer.Frame(); break;
+                    case "drag": StandInPlayer.Drag(w[1], float.Parse(w[2]), float.Parse(w[3])); StandInPlayer.Frame(); break;
                     case "touch": case "hit": StandInPlayer.Contact(w[1], w[2], w[0] == "touch"); StandInPlayer.Frame(); break;
                     case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
                     case "tap":

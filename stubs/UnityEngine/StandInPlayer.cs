@@ -299,6 +299,16 @@ namespace UnityEngine
                 else if (c is UI.Text t) t.text = text;
         }
 
+        // The player's finger dragging an object by (dx, dy): a scroll view moves its content (a disabled one does not
+        // scroll), any other object moves itself.
+        public static void Drag(string objectPath, float dx, float dy)
+        {
+            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            Transform moved = go.GetComponent<UI.ScrollRect>() is UI.ScrollRect s ? (s.enabled ? s.content : null) : go.transform;
+            if (moved == null) AddLog("Drag refused: " + objectPath + " does not scroll");
+            else moved.localPosition += new Vector3(dx, dy, 0);
+        }
+
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
             GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);

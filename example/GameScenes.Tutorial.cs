@@ -1,0 +1,18 @@
+// What the prefabs that the tutorial walks through carry (the parts and scripts its steps find), written once for the
+// example and the tests. Called from GameScenes.Register.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class GameScenes
+{
+    static void TutorialParts()
+    {
+        // MANAGE: the SNS list _4_list is the content of a scroll view (step 13 waits for the player to pull it up).
+        GameObject list = StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list");
+        list.transform.parent.gameObject.AddComponent<ScrollRect>().content = (RectTransform)list.transform;
+        // In it, the button that opens an SNS account for an idol without one (step 14 points at it).
+        StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list", "non");
+        // The group panel's window that step 18 puts the contract bar into.
+        StandInPlayer.InPrefab("Prefab/MANAGE", "MAIN_PANEL_3", "window_2");
+    }
+}
