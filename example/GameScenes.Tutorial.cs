@@ -14,5 +14,7 @@ public static partial class GameScenes
         StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list", "non");
         // The group panel's window that step 18 puts the contract bar into.
         StandInPlayer.InPrefab("Prefab/MANAGE", "MAIN_PANEL_3", "window_2");
+        // The dismiss/ability dialog: its OK and cancel buttons (hidden after OK) and the exit shown then.
+        foreach (string part in new[] { "OK_btn_EX", "Cancle_btn_EX", "btn_exit_EX" }) StandInPlayer.InPrefab("Prefab/ReallyExpulsion", part);
     }
 }

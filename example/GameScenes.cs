@@ -34,7 +34,7 @@ public static partial class GameScenes
     static readonly string[] MainParts =
     {
         "award_icon", "award_icon_Image", "award_Text", "Office_Parent", "Menu_bottom", "no_money", "MMoney_text", "concert", "schedule", "_Concert_sell",
-        "producing",
+        "producing", "Menu_bottom/OfficeBtn",
         "schedule_img",
         "SNS_parent",
         "content",
