@@ -16,5 +16,7 @@ public static partial class GameScenes
         StandInPlayer.InPrefab("Prefab/MANAGE", "MAIN_PANEL_3", "window_2");
         // The dismiss/ability dialog: its OK and cancel buttons (hidden after OK) and the exit shown then.
         foreach (string part in new[] { "OK_btn_EX", "Cancle_btn_EX", "btn_exit_EX" }) StandInPlayer.InPrefab("Prefab/ReallyExpulsion", part);
+        // PRODUCING: the step panels the tutorial's dimmer goes into.
+        foreach (string step in new[] { "step_2", "step_4" }) StandInPlayer.InPrefab("Prefab/PRODUCING", "MAIN_PANEL", step);
     }
 }
