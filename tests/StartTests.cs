@@ -140,6 +140,21 @@ public class StartTests
 
         StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "BackBtn");
         Assert.True(tutorial.TUTO_MakeCompanyName.activeSelf);
+
+        // Step 13 (after the first draw and group, played in the example) waits for the SNS list of the manage screen
+        // to be pulled up past 60; then the list stops scrolling and the tutorial goes on.
+        TUTORIAL.Tuto_Step_N = 7;
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_manage");
+        TUTORIAL.Tuto_Step_N = 12;
+        StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
+        StandInPlayer.Drag("SNS_scroll", 0, 50);
+        StandInPlayer.Frame();
+        Assert.Equal(13, TUTORIAL.Tuto_Step_N);
+        StandInPlayer.Drag("SNS_scroll", 0, 50);
+        StandInPlayer.Frame();
+        Assert.Equal(14, TUTORIAL.Tuto_Step_N);
+        Assert.False(GameObject.Find("SNS_scroll").GetComponent<UnityEngine.UI.ScrollRect>().enabled);
         StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "TutorialQuitBtn");
         StandInPlayer.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
