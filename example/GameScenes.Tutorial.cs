@@ -12,6 +12,8 @@ public static partial class GameScenes
         list.transform.parent.gameObject.AddComponent<ScrollRect>().content = (RectTransform)list.transform;
         // In it, the button that opens an SNS account for an idol without one (step 14 points at it).
         StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list", "non");
+        // The light stick picker's window (step 17 puts the dimmer into it; the picker is shown while it is open).
+        StandInPlayer.InPrefab("Prefab/MANAGE", "SelectLightStickObj", "SelectLightStickWin");
         // The group panel's window that step 18 puts the contract bar into.
         StandInPlayer.InPrefab("Prefab/MANAGE", "MAIN_PANEL_3", "window_2");
         // The dismiss/ability dialog: its OK and cancel buttons (hidden after OK) and the exit shown then.
