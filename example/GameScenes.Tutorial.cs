@@ -1,4 +1,4 @@
-// What the prefabs that the tutorial walks through carry (the parts and scripts its steps find), written once for the
+// What the prefabs that the tutorial walks through hold (the parts its steps find by name), written once for the
 // example and the tests. Called from GameScenes.Register.
 using UnityEngine;
 using UnityEngine.UI;
