@@ -20,5 +20,23 @@ public static partial class GameScenes
         foreach (string part in new[] { "OK_btn_EX", "Cancle_btn_EX", "btn_exit_EX" }) StandInPlayer.InPrefab("Prefab/ReallyExpulsion", part);
         // PRODUCING: the step panels the tutorial's dimmer goes into.
         foreach (string step in new[] { "step_2", "step_4" }) StandInPlayer.InPrefab("Prefab/PRODUCING", "MAIN_PANEL", step);
+        // Its scripts, and its wardrobe proINVENTORY (the idol list's _Inventroy) on the last step's panel, hidden until the
+        // screen shows that step, with the item list proParent and the idol picker pro_Inven_SelectIdol_panel.
+        const string Producing = "Prefab/PRODUCING";
+        StandInPlayer.InPrefab(Producing, "panel_step4").SetActive(false);
+        GameObject wardrobe = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY");
+        Inventory inventory = StandInPlayer.Place<Inventory>(wardrobe);
+        inventory.Parent = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY", "proParent");
+        inventory.Inven_SelectIdol_Panel = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY", "pro_Inven_SelectIdol_panel");
+        inventory.Inven_SelectIdol_Panel.SetActive(false);
+        StandInPlayer.Place<INVENTORY_Idol>(wardrobe);
+        StandInPlayer.Place<Producing_controll>(Producing);
+        StandInPlayer.Place<ProducingIdol_controll>(Producing)._Inventroy = inventory;
+        StandInPlayer.Place<producing_text>(Producing);
+        // MANAGE's trainee panel and tab, which the trainee list's select modes colour; its scripts (after the parts above,
+        // which their fields take); its rename window is the part Manage_Change_N.
+        foreach (string part in new[] { "MAIN_PANEL_2", "btn_Trainee" }) StandInPlayer.InPrefab("Prefab/MANAGE", part);
+        foreach (string script in new[] { "manage_Trainee", "manage_company", "manage_Group" }) StandInPlayer.Place(StandInPlayer.InPrefab("Prefab/MANAGE"), script);
+        StandInPlayer.Place<manage_controll>(StandInPlayer.InPrefab("Prefab/MANAGE")).NameChangeWin.name = "Manage_Change_N";
     }
 }

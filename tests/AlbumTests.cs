@@ -28,11 +28,7 @@ public class AlbumTests
     static Producing_controll OpenProducing()
     {
         Tap("Main_panel", "Main_controll", "open_Producing2");
-        StandInPlayer.Place<Inventory>(P + "/_Inventroy");
-        StandInPlayer.Place<INVENTORY_Idol>(P + "/_Inventroy");
-        Producing_controll producing = StandInPlayer.Place<Producing_controll>(P);
-        StandInPlayer.Place<ProducingIdol_controll>(P);
-        StandInPlayer.Place<producing_text>(P);
+        Producing_controll producing = GameObject.Find(P).GetComponent<Producing_controll>();
         StandInPlayer.Frame();
         foreach (string card in new[] { "IdolMember/0/3", "IdolMember/1/7", "IdolMember/2/12" })
             StandInPlayer.Place<produce_member>(P + "/Idol_Parent/" + card);

@@ -44,8 +44,6 @@ public class GroupTests
     {
         StandInPlayer.Place<Idol_Title>("Prefab/MANAGE/Idol_Title");
         Tap("Main_panel", "Main_controll", "open_manage");
-        foreach (string s in new[] { "manage_Trainee", "manage_company", "manage_Group", "manage_controll" })
-            StandInPlayer.Place(Manage, s);
         StandInPlayer.Run(1);
     }
 

@@ -150,9 +150,7 @@ public class TraineeTests
         StandInPlayer.Place<ReallyExpulsion>("Prefab/ReallyExpulsion");
         GameObject.Find("OFFICE(Clone)").GetComponent<setIdolsinOffice>().GetArray();   // the office shows the group set above
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_manage");
-        StandInPlayer.Part("MANAGE(Clone)/MAIN_PANEL_2");
-        StandInPlayer.Part("MANAGE(Clone)/btn_Trainee");
-        var m = StandInPlayer.Place<manage_Trainee>("MANAGE(Clone)");
+        var m = GameObject.Find("MANAGE(Clone)").GetComponent<manage_Trainee>();
         StandInPlayer.Run(1);
         return m;
     }
@@ -244,6 +242,7 @@ public class TraineeTests
     public void Five_more_roster_slots_cost_1000_gems_times_the_purchase_number()
     {
         StartSaved(2500, 0);
+        Game.Members(0, "140");
         StandInPlayer.Place<BuyOrNot_controll>("Prefab/BUYORNOT");
         manage_Trainee m = OpenManage();
 
