@@ -33,6 +33,10 @@ public static partial class GameScenes
         StandInPlayer.Place<Producing_controll>(Producing);
         StandInPlayer.Place<ProducingIdol_controll>(Producing)._Inventroy = inventory;
         StandInPlayer.Place<producing_text>(Producing);
+        // The album sale's raise button, that step 80 puts the dimmer into.
+        StandInPlayer.InPrefab("Prefab/Album_sell", "btn_up");
+        // The concert pre-sale's interface panel, that step 98 puts the dimmer into.
+        StandInPlayer.InPrefab("Prefab/Concert_sell", "interface");
         // MANAGE's trainee panel and tab, which the trainee list's select modes colour; its scripts (after the parts above,
         // which their fields take); its rename window is the part Manage_Change_N.
         foreach (string part in new[] { "MAIN_PANEL_2", "btn_Trainee" }) StandInPlayer.InPrefab("Prefab/MANAGE", part);

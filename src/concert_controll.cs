@@ -135,6 +135,9 @@ public class concert_controll : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         ratio_btn_text(ratio);
+        // The tutorial's steps 92 and 93 (no Next button) wait for the player to set the share.
+        if (Tutorial_controll.Tutorial_N == 0 && (TUTORIAL.Tuto_Step_N == 92 || TUTORIAL.Tuto_Step_N == 93))
+            GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
     }
 
     void ratio_btn_text(int ratio)

@@ -154,4 +154,28 @@ public class ConcertTests
         Assert.Equal("", PlayerPrefs.GetString("ConcertMemberNumber0"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
+
+    // In the tutorial the line-up's steps 92 and 93 have no Next button: setting the share moves each on.
+    [Fact]
+    public void In_the_tutorial_setting_the_share_moves_steps_92_and_93_on()
+    {
+        Game.Start();
+        StandInPlayer.Place<TUTORIAL>("TUTORIAL(Clone)");
+        StandInPlayer.Frame();
+        TUTORIAL.Tuto_Step_N = 1;
+        Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");          // step 2 puts up the tutorial's arrow
+        TUTORIAL.Tuto_Step_N = 87;
+        Tap("Main_panel", "Main_controll", "concert_open");
+        StandInPlayer.Place<Concert>(C);
+        StandInPlayer.Place<concert_controll>(C);
+        StandInPlayer.Frame();
+        TUTORIAL.Tuto_Step_N = 91;
+        Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
+        Tap(C, "concert_controll", "ratio_btn", "4");
+        Assert.Equal(93, TUTORIAL.Tuto_Step_N);
+        Tap(C, "concert_controll", "ratio_btn", "5");
+        Tap(C, "concert_controll", "ratio_btn", "5");
+        Assert.Equal(94, TUTORIAL.Tuto_Step_N);
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
 }
