@@ -1,7 +1,9 @@
 // The engine's part of the start: the scenes that Unity would load from scene files, written as the list
 // of root objects and the components that the game's start code looks up by name. Used by Program and
 // by the tests, so both start the game the same way.
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static partial class GameScenes
 {
@@ -30,7 +32,6 @@ public static partial class GameScenes
     };
 
     // Named parts of the main screen that the start code finds with GameObject.Find, with the UI parts it reads.
-    // Named parts of the main screen that the start code finds with GameObject.Find.
     static readonly string[] MainParts =
     {
         "award_icon", "award_icon_Image", "award_Text", "Office_Parent", "Menu_bottom", "no_money", "MMoney_text", "concert", "schedule", "_Concert_sell",
@@ -138,5 +139,139 @@ public static partial class GameScenes
         office.GetComponent<setIdolsinOffice>().Idol_obj_Parent = office.GetComponent<training_controll>().Idol_Parent = idols;
         set_teacher teachers = office.GetComponent<set_teacher>();
         teachers.PracT_obj = teachers.ReoT_obj = teachers.VeraT_obj = teachers.ActT_obj = teachers.WriteT_obj = teachers.CompT_obj = null;
+    }
+
+    // What the prefabs that the game copies carry where the blank filling would get it wrong (their scripts, named
+    // parts and fields wired as the prefab holds them), placed on the prefab assets so every copy carries them.
+    static void WirePrefabs()
+    {
+        // MANAGE: the light stick picker, a window the manage screen opens; its slot marks (check) are the
+        // marks its OK reads (CheckBox).
+        LightStick_controll stick = StandInPlayer.Place<LightStick_controll>(StandInPlayer.InPrefab("Prefab/MANAGE", "SelectLightStickObj"));
+        stick.CheckBox = stick.check;
+        stick.gameObject.SetActive(false);
+
+        // INVENTORY_FURNI: the interior, support and pet scripts, and eight room buttons (living room,
+        // bathroom, five rooms, the house); its support and roommate cards.
+        Interior interior = StandInPlayer.Place<Interior>(StandInPlayer.InPrefab("Prefab/INVENTORY_FURNI"));
+        interior.room_btn = Enumerable.Range(0, 8).Select(i => StandInPlayer.InPrefab("Prefab/INVENTORY_FURNI", "room_btn_" + i)).ToArray();
+        StandInPlayer.Place<Interior_Support>(interior.gameObject);
+        StandInPlayer.Place<Interior_pet>(interior.gameObject);
+        StandInPlayer.Place<Support>(StandInPlayer.InPrefab("Prefab/Support"));
+        StandInPlayer.Place<RoomMate_member>(StandInPlayer.InPrefab("Prefab/IDOLHOME/RoomMate_member"));
+
+        // IDOLHOME: the home (a use flag for each seat of each room, the table's food hidden) and the idol
+        // placer over its HOMEIdols_grp.
+        GameObject homeIdols = StandInPlayer.InPrefab("Prefab/IDOLHOME", "HOMEIdols_grp");
+        IDOLHOME home = StandInPlayer.Place<IDOLHOME>(StandInPlayer.InPrefab("Prefab/IDOLHOME"));
+        home.Table_Food_Img.gameObject.SetActive(false);
+        foreach (var (seats, n) in new[] { (home.Kitchen_Use, 1), (home.Table_Use, 2), (home.TV_Use, 3), (home.Wash_Use, 1),
+                     (home.Toilet_Use, 1), (home.Bath_Use, 1), (home.Room0_Use, 2), (home.Room1_Use, 2), (home.Room2_Use, 2),
+                     (home.Room3_Use, 2), (home.Room4_Use, 2) })
+            seats.AddRange(Enumerable.Repeat(false, n));
+        StandInPlayer.Place<setIdolsinOffice>(home.gameObject).Idol_obj_Parent = homeIdols;
+
+        // CAFETERIA: six tables of six seats with their places, its weather layer, the idol placer over its
+        // CAFETERIAIdols_grp; the guests it seats.
+        GameObject cafeIdols = StandInPlayer.InPrefab("Prefab/CAFETERIA", "CAFETERIAIdols_grp");
+        StandInPlayer.InPrefab("Prefab/CAFETERIA", "weather_img");
+        CAFETERIA cafe = StandInPlayer.Place<CAFETERIA>(StandInPlayer.InPrefab("Prefab/CAFETERIA"));
+        foreach (var (seats, places) in new[] { (cafe.Table0, cafe.Table0_P), (cafe.Table1, cafe.Table1_P), (cafe.Table2, cafe.Table2_P),
+                     (cafe.Table3, cafe.Table3_P), (cafe.Table4, cafe.Table4_P), (cafe.Table5, cafe.Table5_P) })
+            for (int i = 0; i < 6; i++) { seats.Add(false); places.Add(new Vector3(100 * i, 0, 0)); }
+        StandInPlayer.Place<setIdolsinOffice>(cafe.gameObject).Idol_obj_Parent = cafeIdols;
+        StandInPlayer.Place<CAFE_eat_idol>(StandInPlayer.InPrefab("Prefab/CAFE_eat_idol"));
+    }
+
+    // What the sports-day prefabs carry (scripts, named parts, colliders, fields wired to each other); and the album
+    // sale screen's fan rows.
+    static void SportsDayAndSale()
+    {
+        StandInPlayer.Place<Member_AhYukDae>("Prefab/AhYukDae/Member_AhYukDae");
+        StandInPlayer.Place<AkYukDae_confirm>("Prefab/AhYukDae/AhYukDae_confirm");
+        StandInPlayer.Place<Ah_Enemy_Idol>("Prefab/AhYukDae/Ah_Enemy_Idol");
+        StandInPlayer.Place<AhYukDae_MeIdol>("Prefab/AhYukDae/Ah_Me_Idol");
+        StandInPlayer.Place<Ah_CheeringMember>("Prefab/AhYukDae/Ah_CheeringMember");
+        foreach (string touched in new[] { "Ah_Enemy_Idol", "Ah_Me_Idol", "rail_end", "rail_end_en", "Huddle", "Huddle_en" })
+            StandInPlayer.Place<BoxCollider>("Prefab/AhYukDae/" + touched);
+        // The screen: the race's own rival runner and its points (start of the scroll, the rail end's stop) in the race
+        // ground, the LED board holding the cheer line, the archery target's gold ring; result and reward panels hidden.
+        const string Screen = "Prefab/AkYukDae";
+        StandInPlayer.Place<Ah_Enemy_Idol>(StandInPlayer.InPrefab(Screen, "race_obj", "Ah_Enemy_Idol"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "Ah_Enemy_Idol"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "MovePoint"));
+        StandInPlayer.Place<Race_StopPoint>(StandInPlayer.InPrefab(Screen, "race_obj", "StopPoint"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "StopPoint"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "archery_obj", "Yellow"));
+        AhYukDae game = StandInPlayer.Place<AhYukDae>(Screen);
+        StandInPlayer.Place<AhYukDaeBarPoint>(game.Bar_Point);
+        game.Finish_obj.SetActive(false);
+        game.RewardPanel.SetActive(false);
+        game.LED_t.transform.SetParent(StandInPlayer.InPrefab(Screen, "LED").transform, false);
+
+        // The album sale: walkers come down the mirrored lower row (Down_fan_f) and buyers go up the upper one to the counter.
+        const string Sale = "Prefab/Album_sell";
+        foreach (string part in new[] { "Up_fan_f", "aBG", "sell_man", "fire_sell" }) StandInPlayer.InPrefab(Sale, part);
+        StandInPlayer.InPrefab(Sale, "Down_fan_f").transform.localScale = new Vector3(-1, 1, 1);
+    }
+
+    // What the concert prefabs carry for every copy the game makes: the
+    // stage panel of CONCERT (hidden until concert_controll shows it for the show) with its crowd, whose fans
+    // (fan_controll) send love gem and EXP bubbles into BG_panel, and con_1 where a caught bubble's effect plays; the
+    // bubbles' script; the pre-sale screen's fan rows, its counter background and its fire; and the script of each walker
+    // that the album and concert sales send to their counters.
+    static void Stage()
+    {
+        const string Concert = "Prefab/CONCERT", Sale = "Prefab/Concert_sell";
+        StandInPlayer.InPrefab(Concert, "concert_panel_2", "con_1");
+        for (int i = 0; i < 6; i++)
+            StandInPlayer.Place<fan_controll>(StandInPlayer.InPrefab(Concert, "concert_panel_2", "BG_panel", "fan_" + i));
+        StandInPlayer.InPrefab(Concert, "concert_panel_2").SetActive(false);
+        foreach (string bubble in new[] { "Prefab/love_gem_stone", "Prefab/EXP_talk" })
+            StandInPlayer.Place<love_gem_stone_controll>(StandInPlayer.InPrefab(bubble));
+        foreach (string part in new[] { "fan_folder", "fan_folder_2", "fan_folder_3", "cBG", "fire_sell" }) StandInPlayer.InPrefab(Sale, part);
+        StandInPlayer.Place<sell_motion_concert>(StandInPlayer.InPrefab("Prefab/sell_motion_concert"));
+        StandInPlayer.Place<sell_motion_controll>(StandInPlayer.InPrefab("Prefab/sell_motion"));
+        StandInPlayer.Place<sell_motion_controll_2>(StandInPlayer.InPrefab("Prefab/sell_motion_2"));
+    }
+
+    // What the prefabs that the tutorial walks through hold (the parts its steps find by name).
+    static void TutorialParts()
+    {
+        // MANAGE: the SNS list _4_list is the content of a scroll view (step 13 waits for the player to pull it up).
+        GameObject list = StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list");
+        list.transform.parent.gameObject.AddComponent<ScrollRect>().content = (RectTransform)list.transform;
+        // In it, the button that opens an SNS account for an idol without one (step 14 points at it).
+        StandInPlayer.InPrefab("Prefab/MANAGE", "SNS_scroll", "_4_list", "non");
+        // The light stick picker's window (step 17 puts the dimmer into it; the picker is shown while it is open).
+        StandInPlayer.InPrefab("Prefab/MANAGE", "SelectLightStickObj", "SelectLightStickWin");
+        // The group panel's window that step 18 puts the contract bar into.
+        StandInPlayer.InPrefab("Prefab/MANAGE", "MAIN_PANEL_3", "window_2");
+        // The dismiss/ability dialog: its OK and cancel buttons (hidden after OK) and the exit shown then.
+        foreach (string part in new[] { "OK_btn_EX", "Cancle_btn_EX", "btn_exit_EX" }) StandInPlayer.InPrefab("Prefab/ReallyExpulsion", part);
+        // PRODUCING: the step panels the tutorial's dimmer goes into.
+        foreach (string step in new[] { "step_2", "step_4" }) StandInPlayer.InPrefab("Prefab/PRODUCING", "MAIN_PANEL", step);
+        // Its scripts, and its wardrobe proINVENTORY (the idol list's _Inventroy) on the last step's panel, hidden until the
+        // screen shows that step, with the item list proParent and the idol picker pro_Inven_SelectIdol_panel.
+        const string Producing = "Prefab/PRODUCING";
+        StandInPlayer.InPrefab(Producing, "panel_step4").SetActive(false);
+        GameObject wardrobe = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY");
+        Inventory inventory = StandInPlayer.Place<Inventory>(wardrobe);
+        inventory.Parent = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY", "proParent");
+        inventory.Inven_SelectIdol_Panel = StandInPlayer.InPrefab(Producing, "panel_step4", "proINVENTORY", "pro_Inven_SelectIdol_panel");
+        inventory.Inven_SelectIdol_Panel.SetActive(false);
+        StandInPlayer.Place<INVENTORY_Idol>(wardrobe);
+        StandInPlayer.Place<Producing_controll>(Producing);
+        StandInPlayer.Place<ProducingIdol_controll>(Producing)._Inventroy = inventory;
+        StandInPlayer.Place<producing_text>(Producing);
+        // The album sale's raise button, that step 80 puts the dimmer into.
+        StandInPlayer.InPrefab("Prefab/Album_sell", "btn_up");
+        // The concert pre-sale's interface panel, that step 98 puts the dimmer into.
+        StandInPlayer.InPrefab("Prefab/Concert_sell", "interface");
+        // MANAGE's trainee panel and tab, which the trainee list's select modes colour; its scripts (after the parts above,
+        // which their fields take); its rename window is the part Manage_Change_N.
+        foreach (string part in new[] { "MAIN_PANEL_2", "btn_Trainee" }) StandInPlayer.InPrefab("Prefab/MANAGE", part);
+        foreach (string script in new[] { "manage_Trainee", "manage_company", "manage_Group" }) StandInPlayer.Place(StandInPlayer.InPrefab("Prefab/MANAGE"), script);
+        StandInPlayer.Place<manage_controll>(StandInPlayer.InPrefab("Prefab/MANAGE")).NameChangeWin.name = "Manage_Change_N";
     }
 }
