@@ -83,7 +83,8 @@ public static partial class GameScenes
         foreach (string tag in TaggedParts) StandInPlayer.Part("Menu_bottom/" + tag).tag = tag;
     }
 
-    // The prefabs that the main screen opens at once (the office and what it lays out, the promo buttons, the notice):
+    // The prefabs that the main screen opens by itself (the office and what it lays out, the promo buttons, the notice,
+    // the lucky box, the album sale that goes on at a start):
     // prefab path, then the scripts it carries in the order the prefab holds them.
     static readonly string[][] PrefabScripts =
     {
@@ -98,6 +99,8 @@ public static partial class GameScenes
         new[] { "Prefab/cash_sell", "InApp_controller", "cash_sell_controll" },
         new[] { "Prefab/cash_sell_itempackage_2", "cash_sell_itempakage_2" },
         new[] { "Prefab/NOTIFICATION", "notification_controll" },
+        new[] { "Prefab/LuckyBox", "LuckyBox" },
+        new[] { "Prefab/Album_sell", "album_sell_controll" },
     };
 
     // Named parts inside those prefabs that their code finds (and the weather layer of the cafeteria that the office

@@ -169,7 +169,7 @@ public class AlbumTests
         StandInPlayer.Run(5);                                   // the notice closes and the sale opens
         Assert.Equal(3, PlayerPrefs.GetInt("ProducingNow"));
         const string Sell = "_Album_sell/Album_sell(Clone)";
-        album_sell_controll sale = StandInPlayer.Place<album_sell_controll>(Sell);
+        album_sell_controll sale = GameObject.Find(Sell).GetComponent<album_sell_controll>();
         StandInPlayer.Run(61);
         Assert.True(sale.btn_sale_GO.activeSelf);
         Assert.True(long.Parse(PlayerPrefs.GetString("pre_record_sales_text_string")) > 0);

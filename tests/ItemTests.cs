@@ -324,7 +324,6 @@ public class ItemTests
     public void Lucky_box_opened_with_an_ad_gives_gems_or_a_special_item()
     {
         StartSaved(() => PlayerPrefs.SetInt("FirstOnce", 1));
-        StandInPlayer.Place("Prefab/LuckyBox", "LuckyBox");
         StandInPlayer.Place("Prefab/SCHE_NOTIFI", "sche_notifi_controll");
         StandInPlayer.Place("Prefab/LuckyResultCard", "ResultCard_LuckyBox");
         Main_controll.Random_LuckyBox();
