@@ -57,6 +57,7 @@ public static partial class GameScenes
         BuildPrefabs();
         WirePrefabs();
         SportsDayAndSale();
+        MonthPrefabs();
     }
 
     static void BuildSplash()
