@@ -1,6 +1,7 @@
 // What the month's prefabs hold as named parts (the scripts are placed as each screen opens): the SCHEDULE screen's
-// card slots and panels, each show's fan rows, idol folders and props, the year-end stage, the month result's gift
-// window, the merchant's result card and the sponsor's contract. Written once for the example and the tests.
+// card slots and panels, each show's fan rows, idol folders and props (and the solo first pitch's idol figure with its
+// script), the year-end stage, the month result's gift window, the merchant's result card and its stalls' buy button,
+// the sponsor's contract. Written once for the example and the tests.
 using UnityEngine;
 
 public static partial class GameScenes
@@ -15,6 +16,13 @@ public static partial class GameScenes
         new[] { "Prefab/SCHEDULE", "Group_list", "Solo_list", "G_1", "G_2", "G_3", "G_4", "G_5", "G_6", "G_7", "sG_1", "sG_2", "sG_3", "sG_4",
             "sche_mask_panel", "RESULT_folder", "panel_controll_1" },
         new[] { "schedule/prefab/pre_F_count_down_MC_s", "img_talk", "img_talk_text", "upper_idol", "trophy_real" },
+        new[] { "schedule/prefab/pre_first_pitch_s", "Idol_motion" }, new[] { "schedule/prefab/pre_photo_shoot ", "main_team" },
+        new[] { "schedule/prefab/pre_norveno_CF", "main_team" },
+        new[] { "schedule/prefab/pre_Cinematography", "extra", "main_team" }, new[] { "schedule/prefab/pre_audio_star", "DJ_folder", "main_team" },
+        new[] { "schedule/prefab/pre_bever_CF", "back_light", "main_team" }, new[] { "schedule/prefab/pre_drama_shooting", "Idol_folder_3", "main_team" },
+        new[] { "schedule/prefab/pre_knowing_sis", "DJ_folder", "DJ_folder_2", "main_team" },
+        new[] { "schedule/prefab/pre_runinng_w", "DJ_folder", "DJ_folder2", "dummy_folder", "main_team", "sche_dj_2", "sche_dj_3", "sche_dj_4",
+            "sche_dj_5" },
         new[] { "schedule/prefab/pre_award", "idol_folder_0_0", "idol_folder_0_0_0", "idol_folder_0_1", "idol_folder_0_1_0", "idol_folder_0_3",
             "idol_folder_0_4", "candidate", "candidate_2", "sche_panel", "Idol_folder", "bodygaurd", "Down_fan", "fan_back", "fan_front",
             "effect_fodler", "TTTrophy" },
@@ -31,5 +39,10 @@ public static partial class GameScenes
                 StandInPlayer.InPrefab("schedule/prefab/" + show, part);
         foreach (string[] p in MonthParts)
             for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i]);
+        // The merchant's stalls: the buy button that a purchase greys out.
+        foreach (string stall in new[] { "Prefab/Sangin/Sangin_Item_Box_Hair", "Prefab/Sangin/Sangin_Item_Box_Clo" })
+            StandInPlayer.Place<UnityEngine.UI.Button>(StandInPlayer.InPrefab(stall, "Button (1)"));
+        // The solo first pitch's idol figure draws itself with its script.
+        StandInPlayer.Place<idol_controll_4>(StandInPlayer.InPrefab("schedule/prefab/sche_idol_4"));
     }
 }
