@@ -209,6 +209,27 @@ public class ScheduleTests
         Clean();
     }
 
+    // Issue 19: the cards named with a space (rank A's phone CF, rank C's first pitch) and their solo forms, from a saved
+    // month plan, play their shows (the photo shoot, the first pitch) through to the month's result.
+    [Fact]
+    public void The_phone_CF_and_first_pitch_cards_play_their_shows()
+    {
+        StartWithGroup();
+        foreach (var (key, job) in new[] { ("G[0]", 1), ("G[2]", 8), ("G[5]", 16), ("S[1]", 25), ("S[2]", 32) })
+            PlayerPrefs.SetInt("sche_month_" + key + "_0", job);
+        PlayerPrefs.SetInt("Sche_Made_0", 1);
+        CardsCarryTheirScripts();
+        OpenSchedule();
+        foreach (var (path, card) in OfferedCards().FindAll(c => c.path.Contains("first_pitch") || c.path.Contains("Mobile_phone CF")))
+            StandInPlayer.Tap(path + "/btn", card, "btn_choice");
+        Assert.Equal(new[] { 8, 16, 25, 32 }, Weeks());
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");
+        StandInPlayer.Frame();
+        for (int week = 1; week <= 4; week++) Assert.InRange(PlayWeek().outcome, 1, 3);
+        Assert.NotNull(GameObject.Find("SCHE_RESULT(Clone)"));
+        Clean();
+    }
+
     [Fact]
     public void Stamina_decides_whether_the_month_opens_and_an_exhausted_show_fails()
     {
