@@ -60,6 +60,7 @@ public static partial class GameScenes
         SportsDayAndSale();
         Stage();
         TutorialParts();
+        MonthPrefabs();
     }
 
     static void BuildSplash()
