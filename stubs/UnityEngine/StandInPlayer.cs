@@ -125,9 +125,7 @@ namespace UnityEngine
             GameObject cur = (GameObject)Resources.Load(prefabPath, typeof(GameObject));
             foreach (string name in levels)
             {
-                GameObject next = null;
-                foreach (Transform c in cur.transform.m_Children)
-                    if (!c.m_Destroyed && c.m_GameObject.name == name) { next = c.m_GameObject; break; }
+                GameObject next = cur.transform.Child(name)?.gameObject;
                 if (next == null)
                 {
                     next = new GameObject(name, true) { m_SceneBlank = true };
@@ -151,8 +149,9 @@ namespace UnityEngine
         // disabled collider or an inactive object takes no contact.
         public static void Contact(string a, string b, bool trigger)
         {
-            GameObject ga = HostFind(a) ?? throw new ArgumentException("No object " + a), gb = HostFind(b) ?? throw new ArgumentException("No object " + b);
-            Collider ca = ga.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + a), cb = gb.GetComponent<Collider>() ?? throw new ArgumentException("No Collider on " + b);
+            GameObject ga = Existing(a), gb = Existing(b);
+            Collider ca = ga.GetComponent(typeof(Collider)) as Collider ?? throw new ArgumentException("No Collider on " + a);
+            Collider cb = gb.GetComponent(typeof(Collider)) as Collider ?? throw new ArgumentException("No Collider on " + b);
             if (!ca.enabled || !cb.enabled || !ga.activeInHierarchy || !gb.activeInHierarchy)
             {
                 AddLog("No contact: a collider is disabled or an object inactive");
@@ -187,6 +186,9 @@ namespace UnityEngine
             }
             return null;
         }
+
+        // An object the host names that must be there (a command on a missing object is a bad command).
+        static GameObject Existing(string path) => HostFind(path) ?? throw new ArgumentException("No object " + path);
 
         static GameObject MakePath(string path)
         {
@@ -293,7 +295,7 @@ namespace UnityEngine
         // What the player types into a field: the InputField on the object and the Text that shows what was typed.
         public static void Type(string objectPath, string text)
         {
-            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            GameObject go = Existing(objectPath);
             foreach (Component c in go.m_Components)
                 if (c is UI.InputField f) f.text = text;
                 else if (c is UI.Text t) t.text = text;
@@ -303,15 +305,15 @@ namespace UnityEngine
         // scroll), any other object moves itself.
         public static void Drag(string objectPath, float dx, float dy)
         {
-            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
-            Transform moved = go.GetComponent<UI.ScrollRect>() is UI.ScrollRect s ? (s.enabled ? s.content : null) : go.transform;
+            GameObject go = Existing(objectPath);
+            Transform moved = go.GetComponent(typeof(UI.ScrollRect)) is UI.ScrollRect s ? (s.enabled ? s.content : null) : go.transform;
             if (moved == null) AddLog("Drag refused: " + objectPath + " does not scroll");
             else moved.localPosition += new Vector3(dx, dy, 0);
         }
 
         public static object Tap(string objectPath, string componentTypeName, string method, string arg = null)
         {
-            GameObject go = HostFind(objectPath) ?? throw new ArgumentException("No object " + objectPath);
+            GameObject go = Existing(objectPath);
             // The object clicked (a button, or the object holding the script); the script is on it or on a parent.
             Component target = null;
             for (Transform p = go.transform; target == null && !ReferenceEquals(p, null); p = p.m_Parent)

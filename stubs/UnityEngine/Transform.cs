@@ -119,13 +119,17 @@ namespace UnityEngine
             foreach (string part in n.Split('/'))
             {
                 if (part.Length == 0) continue;
-                Transform next = null;
-                foreach (Transform c in t.m_Children)
-                    if (!c.m_Destroyed && c.m_GameObject.name == part) { next = c; break; }
-                if (next == null) return null;
-                t = next;
+                if ((t = t.Child(part)) == null) return null;
             }
             return t;
+        }
+
+        // The child of this name (one level, the name taken whole), or null.
+        internal Transform Child(string name)
+        {
+            foreach (Transform c in m_Children)
+                if (!c.m_Destroyed && c.m_GameObject.name == name) return c;
+            return null;
         }
 
         public IEnumerator GetEnumerator() => new Enumerator(this);
