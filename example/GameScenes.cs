@@ -104,22 +104,27 @@ public static class GameScenes
         new[] { "Prefab/Album_sell", "album_sell_controll" },
     };
 
-    // Named parts inside those prefabs that their code finds (and the weather layer of the cafeteria that the office
-    // opens): prefab path, then the part's name.
+    // Named parts inside those prefabs that their code finds: prefab path, then the parts' names.
     static readonly string[][] PrefabParts =
     {
-        new[] { "Prefab/OFFICE", "Idols_grp" }, new[] { "Prefab/OFFICE", "Train_Btns" }, new[] { "Prefab/OFFICE", "weather_img" },
-        new[] { "Prefab/OFFICE", "LuckyBox_parent" }, new[] { "Prefab/OFFICE", "Office_List" }, new[] { "Prefab/OFFICE", "PointText_p" },
-        new[] { "Prefab/click_goast", "goast_text" }, new[] { "Prefab/CAFETERIA", "weather_img" },
+        new[] { "Prefab/OFFICE", "Idols_grp", "Train_Btns", "weather_img", "LuckyBox_parent", "Office_List", "PointText_p" },
+        new[] { "Prefab/click_goast", "goast_text" },
     };
 
     // The office's rooms (tier 0-5, level 1-10) hold the parents their teacher and lesson figure go to, and the
     // office room its trophy shelf; the lesson buttons of tier t hold the buttons named after their room and tier.
     static readonly string[] Rooms = { "Prac", "Reco", "Vera", "act", "write", "comp" };
 
+    // Each row: a prefab path, then the named parts inside it.
+    static void Parts(string[][] table)
+    {
+        foreach (string[] p in table)
+            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i]);
+    }
+
     static void BuildPrefabs()
     {
-        foreach (string[] p in PrefabParts) StandInPlayer.InPrefab(p[0], p[1]);
+        Parts(PrefabParts);
         for (int tier = 0; tier <= 5; tier++)
         {
             StandInPlayer.Place<Train_Btn>(StandInPlayer.InPrefab("Office/Prefab/Train_Btns/Train_Btn_" + tier));
@@ -213,16 +218,17 @@ public static class GameScenes
         game.RewardPanel.SetActive(false);
         game.LED_t.transform.SetParent(StandInPlayer.InPrefab(Screen, "LED").transform, false);
 
-        // The album sale: walkers come down the mirrored lower row (Down_fan_f) and buyers go up the upper one to the counter.
+        // The album sale: walkers come down the mirrored lower row (Down_fan_f) and buyers go up the upper one to the counter;
+        // its raise button (tutorial step 80 puts the dimmer into it).
         const string Sale = "Prefab/Album_sell";
-        foreach (string part in new[] { "Up_fan_f", "aBG", "sell_man", "fire_sell" }) StandInPlayer.InPrefab(Sale, part);
+        foreach (string part in new[] { "Up_fan_f", "aBG", "sell_man", "fire_sell", "btn_up" }) StandInPlayer.InPrefab(Sale, part);
         StandInPlayer.InPrefab(Sale, "Down_fan_f").transform.localScale = new Vector3(-1, 1, 1);
     }
 
     // What the concert prefabs carry for every copy the game makes: the
     // stage panel of CONCERT (hidden until concert_controll shows it for the show) with its crowd, whose fans
     // (fan_controll) send love gem and EXP bubbles into BG_panel, and con_1 where a caught bubble's effect plays; the
-    // bubbles' script; the pre-sale screen's fan rows, its counter background and its fire; and the script of each walker
+    // bubbles' script; the pre-sale screen's fan rows, its counter background, its fire and its interface panel (tutorial step 98); and the script of each walker
     // that the album and concert sales send to their counters.
     static void Stage()
     {
@@ -233,7 +239,7 @@ public static class GameScenes
         StandInPlayer.InPrefab(Concert, "concert_panel_2").SetActive(false);
         foreach (string bubble in new[] { "Prefab/love_gem_stone", "Prefab/EXP_talk" })
             StandInPlayer.Place<love_gem_stone_controll>(StandInPlayer.InPrefab(bubble));
-        foreach (string part in new[] { "fan_folder", "fan_folder_2", "fan_folder_3", "cBG", "fire_sell" }) StandInPlayer.InPrefab(Sale, part);
+        foreach (string part in new[] { "fan_folder", "fan_folder_2", "fan_folder_3", "cBG", "fire_sell", "interface" }) StandInPlayer.InPrefab(Sale, part);
         StandInPlayer.Place<sell_motion_concert>(StandInPlayer.InPrefab("Prefab/sell_motion_concert"));
         StandInPlayer.Place<sell_motion_controll>(StandInPlayer.InPrefab("Prefab/sell_motion"));
         StandInPlayer.Place<sell_motion_controll_2>(StandInPlayer.InPrefab("Prefab/sell_motion_2"));
@@ -268,10 +274,6 @@ public static class GameScenes
         StandInPlayer.Place<Producing_controll>(Producing);
         StandInPlayer.Place<ProducingIdol_controll>(Producing)._Inventroy = inventory;
         StandInPlayer.Place<producing_text>(Producing);
-        // The album sale's raise button, that step 80 puts the dimmer into.
-        StandInPlayer.InPrefab("Prefab/Album_sell", "btn_up");
-        // The concert pre-sale's interface panel, that step 98 puts the dimmer into.
-        StandInPlayer.InPrefab("Prefab/Concert_sell", "interface");
         // MANAGE's trainee panel and tab, which the trainee list's select modes colour; its scripts (after the parts above,
         // which their fields take); its rename window is the part Manage_Change_N.
         foreach (string part in new[] { "MAIN_PANEL_2", "btn_Trainee" }) StandInPlayer.InPrefab("Prefab/MANAGE", part);
@@ -314,8 +316,7 @@ public static class GameScenes
             foreach (string part in new[] { "Down_fan", "Down_fan2", "Down_fan3", "Down_fan4", "Down_fan5", "Down_fan6", "Down_fan7", "Up_fan",
                          "Idol_folder", "Idol_folder_1", "Idol_folder_2", "bodygaurd", "chat_folder", "camera_folder", "table", "table_folder" })
                 StandInPlayer.InPrefab("schedule/prefab/" + show, part);
-        foreach (string[] p in MonthParts)
-            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i]);
+        Parts(MonthParts);
         // The merchant's stalls: the buy button that a purchase greys out.
         foreach (string stall in new[] { "Prefab/Sangin/Sangin_Item_Box_Hair", "Prefab/Sangin/Sangin_Item_Box_Clo" })
             StandInPlayer.Place<UnityEngine.UI.Button>(StandInPlayer.InPrefab(stall, "Button (1)"));
