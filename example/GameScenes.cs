@@ -14,7 +14,7 @@ public static class GameScenes
     // Object path, then its components in the order the scene holds them (Awake runs in this order).
     static readonly string[][] MainObjects =
     {
-        new[] { "Main Camera", "Camera" },
+        new[] { "Main Camera", "Camera", "Init", "UIManager" },
         new[] { "BGM_cont", "AudioSource", "audio_controll" },
         new[] { "Effect_sound", "AudioSource" },
         new[] { "Extra_sound", "AudioSource" },
@@ -27,6 +27,7 @@ public static class GameScenes
         new[] { "INFO", "Company_controll" },
         new[] { "talk_box", "talk_box_controll" },
         new[] { "PlugInCONT", "PlugIn_controller", "UnityAds_controller" },
+        new[] { "event_time_quest", "event_time_quest" },
         new[] { "COMPANY_LOGO", "company_logo_controll" },
         new[] { "MAIN", "logo_controll" },
     };
@@ -61,6 +62,7 @@ public static class GameScenes
         Stage();
         TutorialParts();
         MonthPrefabs();
+        Screens();
     }
 
     static void BuildSplash()
@@ -80,6 +82,9 @@ public static class GameScenes
         canvas._text_controll = GameObject.Find("Text_cont").GetComponent<text_controll>();
         canvas._company_controll = GameObject.Find("INFO").GetComponent<Company_controll>();
         GameObject.Find("COMPANY_LOGO").GetComponent<company_logo_controll>().main = GameObject.Find("MAIN");   // the title it shows after 2 s
+        // The wallet's shortfall label stands inside the shortfall notice, so it is found only while the notice shows.
+        Money_controll money = GameObject.Find("Money_panel").GetComponent<Money_controll>();
+        money.dont_have_money_text.transform.SetParent(money.dont_have_money_obj.transform, false);
         foreach (string part in MainParts) StandInPlayer.Part(part);
         foreach (string tag in TaggedParts) StandInPlayer.Part("Menu_bottom/" + tag).tag = tag;
     }
@@ -322,5 +327,198 @@ public static class GameScenes
             StandInPlayer.Place<UnityEngine.UI.Button>(StandInPlayer.InPrefab(stall, "Button (1)"));
         // The solo first pitch's idol figure draws itself with its script.
         StandInPlayer.Place<idol_controll_4>(StandInPlayer.InPrefab("schedule/prefab/sche_idol_4"));
+    }
+
+    // The screens, cards and shows that the player's taps open: prefab path (a part inside it after each '|'), then the
+    // scripts it carries in the prefab's order.
+    static readonly string[][] ScreenScripts =
+    {
+        new[] { "Prefab/Manager_lobby", "OfficeManager" },
+        new[] { "Prefab/TUTORIAL", "TUTORIAL" },
+        new[] { "Prefab/ATTENDANCE", "ATTENDANCE" },
+        new[] { "Prefab/INVENTORY", "Inventory", "INVENTORY_Idol", "inventory_controll" },
+        new[] { "Office/Prefab/Trophy_btn", "Trophy_btn" },
+        new[] { "Prefab/ALBUM_TITLE", "album_title_controll" },
+        new[] { "Prefab/AhYukDae_Select", "AhYukDae_Select" },
+        new[] { "Prefab/BUYORNOT", "BuyOrNot_controll" },
+        new[] { "Prefab/CASH_SHOP", "cashshop_controll", "InApp_controller" },
+        new[] { "Prefab/CASTING", "gacha_controll", "casting_controll" },
+        new[] { "Prefab/CASTING_ING", "casting_ing_controll" },
+        new[] { "Prefab/CITY", "CITY_controll" },
+        new[] { "Prefab/CONCERT", "Concert", "concert_controll" },
+        new[] { "Prefab/CONCERT/CONCERT_RATIO", "CONCERT_RATIO" },
+        new[] { "Prefab/CONCERT/Concert_member", "concert_member" },
+        new[] { "Prefab/CONCERT/concert_notifi", "concert_notifi" },
+        new[] { "Prefab/CONCERT/concert_notifi_2", "concert_notifi_2" },
+        new[] { "Prefab/CONCERT_RESULT", "concert_result_cont" },
+        new[] { "Prefab/COUPON", "coupon_controll" },
+        new[] { "Prefab/Concert_sell", "concert_sell" },
+        new[] { "Prefab/ENDING|ending_3(Clone)", "ending_controll" },
+        new[] { "Prefab/ENDING|ending_8(Clone)", "ending_controll" },
+        new[] { "Prefab/EVENT", "Event" },
+        new[] { "Prefab/EVENTHAIR_SELECT|EVENTHAIR_SELECT_list|_1/5", "HAIR_CLO_PAC_product" },
+        new[] { "Prefab/EVENTHAIR_SELECT|EVENTHAIR_SELECT_list|_2/5", "HAIR_CLO_PAC_product" },
+        new[] { "Prefab/Event_Group_member", "Event_Group_member" },
+        new[] { "Prefab/GACHA", "FancyGacha_controll" },
+        new[] { "Prefab/GameQuit", "GameQuit" },
+        new[] { "Prefab/HAIR_CLO_PAC_2|Contest_list|S_1", "HAIR_CLO_PAC_2_Idol" },
+        new[] { "Prefab/HAIR_CLO_PAC_2|Group_list|Group_1", "Contest_Group_idol" },
+        new[] { "Prefab/HAIR_CLO_PAC_2|ItemList|3", "HAIR_CLO_PAC_2_Idol" },
+        new[] { "Prefab/HAIR_CLO_PAC_2", "HAIR_CLO_PAC_2", "InApp_controller" },
+        new[] { "Prefab/INVENTORY/Inventory_member", "Inventory_member" },
+        new[] { "Prefab/INVENTORY/MyClo", "MyClo" },
+        new[] { "Prefab/INVENTORY/MyHair", "MyHair" },
+        new[] { "Prefab/INVENTORY/inven_idol_1", "inven_idol_controll" },
+        new[] { "Prefab/LuckyResultCard", "ResultCard_LuckyBox" },
+        new[] { "Prefab/MAIL", "mail_text" },
+        new[] { "Prefab/MAIL/mails", "mails" },
+        new[] { "Prefab/MAKE_GROUP", "MakeGroup" },
+        new[] { "Prefab/MANAGE/AbilityIdol_member", "AbilityIdol_member" },
+        new[] { "Prefab/MANAGE/FirstMake_btn", "FirstMakeBtn" },
+        new[] { "Prefab/MANAGE/IdolGroup_Plus", "IdolGroupPlus" },
+        new[] { "Prefab/MANAGE/IdolGroup_empty", "IdolGroupEmpty" },
+        new[] { "Prefab/MANAGE/IdolGroup|_GroupThumnailImg_0", "GroupThumnailImg" },
+        new[] { "Prefab/MANAGE/IdolGroup|_GroupThumnailImg_1", "GroupThumnailImg" },
+        new[] { "Prefab/MANAGE/IdolGroup|_GroupThumnailImg_2", "GroupThumnailImg" },
+        new[] { "Prefab/MANAGE/IdolGroup", "IdolGroup" },
+        new[] { "Prefab/MANAGE/Idol_Member", "Idol_Member" },
+        new[] { "Prefab/MANAGE/Idol_Title", "Idol_Title" },
+        new[] { "Prefab/MANAGE/Member", "Member" },
+        new[] { "Prefab/MANAGE/Plus_member", "Plus_member" },
+        new[] { "Prefab/MANAGE/TraineeBox", "TraineeBox" },
+        new[] { "Prefab/MANAGE/Trainee_window", "Trainee_window", "trainee_window_text" },
+        new[] { "Prefab/MOVE_NOTIFI", "Move_notifi" },
+        new[] { "Prefab/NOTIFICATION_AD", "NOTIFICATION_AD" },
+        new[] { "Prefab/NOTIFICATION_foodshop", "NOTIFICATION_foodshop" },
+        new[] { "Prefab/NewTopic", "NewTopic" },
+        new[] { "Prefab/PRODUCING/Produce_member", "produce_member" },
+        new[] { "Prefab/PRODUCING/produce_CompT", "produce_CompT" },
+        new[] { "Prefab/PRODUCING/produce_DanceT", "produce_DanceT" },
+        new[] { "Prefab/PRODUCING/produce_Idol_T", "produce_Idol_T" },
+        new[] { "Prefab/PRODUCING/produce_LyricT", "produce_LyricT" },
+        new[] { "Prefab/PRODUCING/produce_VocalT", "produce_VocalT" },
+        new[] { "Prefab/PRODUCING_DONE", "producedone_controll", "album_completion_controll" },
+        new[] { "Prefab/PRODU_CONCEPT", "produ_concept_cotroll" },
+        new[] { "Prefab/PRODU_NOTIFI", "produ_notifi_controll" },
+        new[] { "Prefab/PRODU_RESULT", "produ_result_controll" },
+        new[] { "Prefab/Play_gift|sche_idol_1 (1)", "Play_gift_Idol" },
+        new[] { "Prefab/Play_gift|sche_idol_1", "Play_gift_Idol" },
+        new[] { "Prefab/Play_gift", "play_gift" },
+        new[] { "Prefab/QUEST", "QUEST_ITEM", "QUEST_Trainee", "QUEST" },
+        new[] { "Prefab/RandomShop", "RandomShop" },
+        new[] { "Prefab/ReallyExpulsion", "ReallyExpulsion" },
+        new[] { "Prefab/ResultCard_trainee", "resultcard_trainee" },
+        new[] { "Prefab/Review", "Review" },
+        new[] { "Prefab/SCHEDULE|panel_controll_1", "income_controll", "schedule_controll_2" },
+        new[] { "Prefab/SCHEDULE", "schedule_controll" },
+        new[] { "Prefab/SCHEDULE/Audiostar", "Audiostar" },
+        new[] { "Prefab/SCHEDULE/Audiostar_s", "Audiostar_s" },
+        new[] { "Prefab/SCHEDULE/Autograph_session", "Autograph_session" },
+        new[] { "Prefab/SCHEDULE/Autograph_session_s", "Autograph_session_s" },
+        new[] { "Prefab/SCHEDULE/AwardCeremonyMC_s", "AwardCeremonyMC_s" },
+        new[] { "Prefab/SCHEDULE/Beverage_CF", "Beverage_CF" },
+        new[] { "Prefab/SCHEDULE/Beverage_CF_s", "Beverage_CF_s" },
+        new[] { "Prefab/SCHEDULE/Cinematography", "Cinematography" },
+        new[] { "Prefab/SCHEDULE/Cinematography_s", "Cinematography_s" },
+        new[] { "Prefab/SCHEDULE/Drama_shooting", "Drama_shooting" },
+        new[] { "Prefab/SCHEDULE/Drama_shooting_s", "Drama_shooting_s" },
+        new[] { "Prefab/SCHEDULE/Fan_meeting", "Fan_meeting" },
+        new[] { "Prefab/SCHEDULE/Fan_meeting_s", "Fan_meeting_s" },
+        new[] { "Prefab/SCHEDULE/FcountDwon", "FcountDown" },
+        new[] { "Prefab/SCHEDULE/FcountDwon_s", "FcountDwon_s" },
+        new[] { "Prefab/SCHEDULE/Festival_M", "Festival_M" },
+        new[] { "Prefab/SCHEDULE/Festival_S", "Festival_S" },
+        new[] { "Prefab/SCHEDULE/Knowing_sis", "Knowing_sis" },
+        new[] { "Prefab/SCHEDULE/Knowing_sis_s", "Knowing_sis_s" },
+        new[] { "Prefab/SCHEDULE/Mobile_phone CF", "Mobile_CF" },
+        new[] { "Prefab/SCHEDULE/Mobile_phone CF_s", "Mobile_phone_CF_s" },
+        new[] { "Prefab/SCHEDULE/Radio", "Radio" },
+        new[] { "Prefab/SCHEDULE/Radio_s", "Radio_s" },
+        new[] { "Prefab/SCHEDULE/Running_woman", "Running_w" },
+        new[] { "Prefab/SCHEDULE/Running_woman_s", "Running_woman_s" },
+        new[] { "Prefab/SCHEDULE/University_f_F", "University_F" },
+        new[] { "Prefab/SCHEDULE/University_f_S", "University_S" },
+        new[] { "Prefab/SCHEDULE/WApp", "WApp" },
+        new[] { "Prefab/SCHEDULE/WApp_s", "WApp_s" },
+        new[] { "Prefab/SCHEDULE/first_pitch ", "first_pitch" },
+        new[] { "Prefab/SCHEDULE/first_pitch_s", "first_pitch_s" },
+        new[] { "Prefab/SCHEDULE/visible_radio", "visible_radio" },
+        new[] { "Prefab/SCHEDULE/visible_radio_s", "visible_radio_s" },
+        new[] { "Prefab/SCHE_NOTIFI|get_iron", "Get_iron" },
+        new[] { "Prefab/SCHE_NOTIFI", "sche_notifi_controll" },
+        new[] { "Prefab/SCHE_RESULT", "sche_result_controll" },
+        new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont" },
+        new[] { "Prefab/SHOP|FANCY_SHOP", "FancyShop" },
+        new[] { "Prefab/SHOP", "InApp_controller", "shop_text", "FoodShop_controll", "shop_controll" },
+        new[] { "Prefab/SHOP/FoodshopMember", "foodshopMember" },
+        new[] { "Prefab/SHOP/Product_Clo", "Product_Clo" },
+        new[] { "Prefab/SHOP/Product_Hair", "Product_Hair" },
+        new[] { "Prefab/SHOP/ResultCard", "ResultCard" },
+        new[] { "Prefab/Sangin/SanginResultCard", "SanginResultCard" },
+        new[] { "Prefab/Sangin/Sangin_Item_Box_Clo", "Sangin_Item_Box" },
+        new[] { "Prefab/Sangin/Sangin_Item_Box_Hair", "Sangin_Item_Box" },
+        new[] { "Prefab/THANKSTO", "Thanksto" },
+        new[] { "Prefab/TOPIC", "topic_pick_controll" },
+        new[] { "Prefab/TRAINEE_SELECT", "Trainee_select" },
+        new[] { "Prefab/TUTORIAL/Tuto_ResultCard_trainee", "Tuto_ResultCard_trainee" },
+        new[] { "Prefab/Trophy", "Trophy" },
+        new[] { "Prefab/Trophy_window", "Trophy_controll" },
+        new[] { "Prefab/UpdatePlz", "UpdatePlz" },
+        new[] { "Prefab/gift_pref", "gift_pref" },
+        new[] { "Prefab/norveno_contract", "norveno_contect" },
+        new[] { "schedule/prefab/AWARD_NOTIFI", "award_notifi_controll" },
+        new[] { "schedule/prefab/pre_Autograph_session", "pre_Autograph_session" },
+        new[] { "schedule/prefab/pre_Cinematography", "pre_Cinematography" },
+        new[] { "schedule/prefab/pre_F_count_down", "pre_F_countdown" },
+        new[] { "schedule/prefab/pre_F_count_down_MC_s", "pre_F_countdown_s_MC" },
+        new[] { "schedule/prefab/pre_WApp", "pre_w_app" },
+        new[] { "schedule/prefab/pre_audio_star", "pre_audio_star" },
+        new[] { "schedule/prefab/pre_award", "pre_award" },
+        new[] { "schedule/prefab/pre_bever_CF", "pre_bever_CF" },
+        new[] { "schedule/prefab/pre_drama_shooting", "pre_drama_shooting" },
+        new[] { "schedule/prefab/pre_fan_meeting", "pre_fanmeeting" },
+        new[] { "schedule/prefab/pre_festival_l", "pre_festival_l" },
+        new[] { "schedule/prefab/pre_festival_m", "pre_festival_m" },
+        new[] { "schedule/prefab/pre_festival_s", "pre_festival_s" },
+        new[] { "schedule/prefab/pre_first_pitch", "pre_first_pitch" },
+        new[] { "schedule/prefab/pre_first_pitch_s", "pre_first_pitch_s" },
+        new[] { "schedule/prefab/pre_knowing_sis", "pre_knowing_sis" },
+        new[] { "schedule/prefab/pre_norveno_CF", "pre_norveno_CF" },
+        new[] { "schedule/prefab/pre_photo_shoot ", "pre_photo_shoot" },
+        new[] { "schedule/prefab/pre_radio", "pre_radio" },
+        new[] { "schedule/prefab/pre_runinng_w", "pre_runinng_w" },
+        new[] { "schedule/prefab/pre_university", "pre_university_f" },
+        new[] { "schedule/prefab/pre_visible_radio", "pre_visile_radio" },
+        new[] { "schedule/prefab/sche_idol_1", "idol_controll" },
+        new[] { "schedule/prefab/sche_idol_2", "idol_controll" },
+        new[] { "schedule/prefab/talk_parent", "talk_box_talk_controll" },
+        new[] { "schedule/prefab/talk_parent_2", "talk_box_talk_controll" },
+        new[] { "schedule/sche_idol_5", "idol_controll" },
+    };
+
+    // Named parts inside those prefabs that their code finds: prefab path, then the parts' names (a deeper part after '|').
+    static readonly string[][] ScreenParts =
+    {
+        new[] { "Prefab/ENDING", "ending_3(Clone)|idol_box", "ending_3(Clone)|idol_box_2", "ending_3(Clone)|Down_fan", "ending_8(Clone)|idol_box",
+            "ending_8(Clone)|idol_box_2", "ending_8(Clone)|Down_fan" },
+        new[] { "Prefab/EVENT", "BG_panel", "fan_drop", "mask_3" },
+        new[] { "Prefab/MANAGE/Idol_Member", "name_t" },
+        new[] { "Prefab/PRODUCING_DONE", "IdolParent", "IdolParent_2" },
+        new[] { "Prefab/PRODU_NOTIFI", "Button_again", "Button_ignore" },
+        new[] { "Prefab/ResultCard_trainee", "result_card" },
+        new[] { "Prefab/SHOP/ResultCard", "top_bar_result" },
+        new[] { "Prefab/TUTORIAL/Tuto_ResultCard_trainee", "BG" },
+    };
+
+    static void Screens()
+    {
+        foreach (string[] p in ScreenParts)
+            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i].Split('|'));
+        foreach (string button in new[] { "Button_1", "dontgo" })
+            StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
+        foreach (string[] p in ScreenScripts)
+            for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.Holder(p[0]), p[i]);
+        // The week notice's resource reward stays hidden until the manager's delivery shows it.
+        StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", "get_iron").SetActive(false);
     }
 }

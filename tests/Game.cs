@@ -77,8 +77,6 @@ static class Game
     // Confirms the purchase dialog the game opened.
     public static void Buy()
     {
-        StandInPlayer.Place<BuyOrNot_controll>("BUYORNOT(Clone)");
-        StandInPlayer.Frame();
         Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
         StandInPlayer.Frame();
     }
