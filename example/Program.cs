@@ -16,7 +16,7 @@
 //   wait <seconds>                            runs the player loop
 //   pref <key>                                prints a saved value
 //   quit
-// A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot
+// A name holding spaces is quoted: tap "Main Camera" Init.CaptureScreenshot. A line starting with # is a comment.
 // The save lives in the folder given as the first argument (default ./save), so a second start keeps it.
 using System;
 using System.IO;
@@ -39,7 +39,7 @@ public static class Program
         while ((line = Console.ReadLine()) != null && !StandInPlayer.QuitRequested)
         {
             string[] w = Regex.Matches(line, "\"([^\"]*)\"|\\S+").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
-            if (w.Length == 0) continue;
+            if (w.Length == 0 || w[0].StartsWith("#")) continue;
             try
             {
                 switch (w[0])

@@ -117,10 +117,8 @@ public class StartTests
     [Fact]
     public void The_tutorial_gives_the_start_money_names_the_company_and_ends_with_Tutorial_N_1()
     {
-        TUTORIAL.Tuto_Step_N = 0; // as on a fresh launch
         Game.Start();
-        TUTORIAL tutorial = StandInPlayer.Place<TUTORIAL>("TUTORIAL(Clone)");
-        StandInPlayer.Frame();
+        TUTORIAL tutorial = GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>();
 
         StandInPlayer.Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
         Assert.Equal("10000000", PlayerPrefs.GetString("living_text"));
@@ -170,13 +168,13 @@ public class StartTests
             PlayerPrefs.SetInt("NumofIdols_0", 1);
             PlayerPrefs.SetString("Idol_Member_Numbers_0_0", "3");
         });
-        StandInPlayer.Place<Review>("Money_panel/Review(Clone)");
+        Game.Tap("Main_panel", "Main_controll", "open_shop_2");
         StandInPlayer.Frame();
-        Assert.Equal("Review(Clone)", Main_controll.GameOBJ_name);
+        Assert.Equal("SHOP(Clone)", Main_controll.GameOBJ_name);
 
         StandInPlayer.PressKey(KeyCode.Escape);
         StandInPlayer.Frame();
-        Assert.Null(GameObject.Find("Review(Clone)"));
+        Assert.Null(GameObject.Find("SHOP(Clone)"));
 
         OpenQuitDialog();
         StandInPlayer.PressKey(KeyCode.Escape);
@@ -195,7 +193,6 @@ public class StartTests
         StandInPlayer.PressKey(KeyCode.Escape);
         StandInPlayer.Frame();
         Assert.NotNull(GameObject.Find("Money_panel/GameQuit(Clone)"));
-        StandInPlayer.Place<GameQuit>("GameQuit(Clone)");
         StandInPlayer.Frame();
         Assert.Equal("GameQuit(Clone)", Main_controll.GameOBJ_name);
     }
