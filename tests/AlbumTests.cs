@@ -23,28 +23,21 @@ public class AlbumTests
         StandInPlayer.Run(1);
     }
 
-    // The PRODUCING screen with the scripts its prefab carries (its dressing room is proINVENTORY), and the
-    // scripts of the member cards it lays out.
+    // The PRODUCING screen and the member cards it lays out.
     static Producing_controll OpenProducing()
     {
         Tap("Main_panel", "Main_controll", "open_Producing2");
-        Producing_controll producing = GameObject.Find(P).GetComponent<Producing_controll>();
-        StandInPlayer.Frame();
-        foreach (string card in new[] { "IdolMember/0/3", "IdolMember/1/7", "IdolMember/2/12" })
-            StandInPlayer.Place<produce_member>(P + "/Idol_Parent/" + card);
-        StandInPlayer.Frame();
-        return producing;
+        StandInPlayer.Run(0.1f);
+        return GameObject.Find(P).GetComponent<Producing_controll>();
     }
 
     // The title (the default one), topic slot n and a concept, as the player picks them.
     static void PickTitleTopicConcept(int topicSlot, string concept)
     {
         Tap(P, "Producing_controll", "open_title");
-        StandInPlayer.Place<album_title_controll>("ALBUM_TITLE(Clone)");
         StandInPlayer.Frame();
         Tap("ALBUM_TITLE(Clone)", "album_title_controll", "btn_okey");
         Tap(P, "Producing_controll", "open_topic");
-        StandInPlayer.Place<topic_pick_controll>("TOPIC(Clone)");
         StandInPlayer.Frame();
         Tap("TOPIC(Clone)", "topic_pick_controll", "topic_select_" + topicSlot);
         Tap(P, "Producing_controll", "btn_concept_" + concept);
@@ -53,7 +46,6 @@ public class AlbumTests
     // The best-idol teacher cards of a step (0 vocal, 1 dance, 2 lyrics, 3 composition), chosen.
     static void PickIdolTeachers(params string[] rows)
     {
-        foreach (string row in rows) StandInPlayer.Place<produce_Idol_T>(row);
         StandInPlayer.Frame();
         foreach (string row in rows) Tap(row, "produce_Idol_T", "SelectBtn");
     }
@@ -79,7 +71,6 @@ public class AlbumTests
         Tap(P, "Producing_controll", "btn_next2_controll");
         PickIdolTeachers("LyricT_p/Idol_T/2", "CompT_p/Idol_T/3");
         Tap(P, "Producing_controll", "btn_next3_controll");
-        StandInPlayer.Place<produ_concept_cotroll>("PRODU_CONCEPT(Clone)");
         StandInPlayer.Frame();
         Tap("PRODU_CONCEPT(Clone)", "produ_concept_cotroll", "btn_okey");
         Tap(P, "Producing_controll", "btn_next4_controll");
@@ -148,17 +139,14 @@ public class AlbumTests
         int gems = Money_controll.alone;
         Tap("Main_panel", "Main_controll", "open_Producing2");
         const string Done = "Main_panel/PRODUCING_DONE(Clone)";
-        StandInPlayer.Part(Done + "/IdolParent");
-        StandInPlayer.Part(Done + "/IdolParent_2");
-        StandInPlayer.Place<producedone_controll>(Done);
-        album_completion_controll grades = StandInPlayer.Place<album_completion_controll>(Done);
         StandInPlayer.Frame();
+        album_completion_controll grades = GameObject.Find(Done).GetComponent<album_completion_controll>();
+        Assert.Equal(3, GameObject.Find(Done + "/IdolParent").transform.childCount);   // the members' figures
         Assert.Equal("F-", grades.ability_Sco_T[2].text);     // vocal average 18
         Assert.Equal("F+", grades.ability_Sco_T[5].text);     // cute 30
         Assert.Equal("360", PlayerPrefs.GetString("journal_string"));
 
         Tap(Done, "album_completion_controll", "btn_exit");    // topic 29 sung CUTE finds topic 22
-        StandInPlayer.Place<NewTopic>("Money_panel/NewTopic(Clone)");
         StandInPlayer.Frame();
         Assert.Equal(2, PlayerPrefs.GetInt("album_N0"));
         Assert.Equal(22, PlayerPrefs.GetInt("TopicList_4"));
@@ -180,8 +168,8 @@ public class AlbumTests
         Assert.True(long.Parse(PlayerPrefs.GetString("Music_sales_string_long")) > 0);
 
         Tap(Sell, "album_sell_controll", "sell_end");
-        produ_result_controll result = StandInPlayer.Place<produ_result_controll>("Main_panel/PRODU_RESULT(Clone)");
         StandInPlayer.Frame();
+        produ_result_controll result = GameObject.Find("Main_panel/PRODU_RESULT(Clone)").GetComponent<produ_result_controll>();
         Assert.StartsWith("-200,000", result.prodution_cost_long_text.text);
         long money = Money_controll.living;
         Tap("PRODU_RESULT(Clone)", "produ_result_controll", "exit");
@@ -204,7 +192,8 @@ public class AlbumTests
         album_sell_controll.all_MS = 0;
         album_sell_controll.all_YV = 0;
         Producing_controll.COOL_Sco = 30;
-        StandInPlayer.Place<produ_result_controll>("Main_panel/PRODU_RESULT(Clone)");
+        UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefab/PRODU_RESULT"))   // the result screen that the sale's end opens
+            .transform.SetParent(GameObject.Find("Main_panel").transform);
         StandInPlayer.Frame();
         Assert.Equal("1500000", PlayerPrefs.GetString("all_RS_0"));
         Assert.Equal("1500000", PlayerPrefs.GetString("CompanyTotalRS"));

@@ -27,17 +27,11 @@ public class ConcertTests
         StandInPlayer.Run(1);
     }
 
-    // The CONCERT screen with the scripts its prefab carries, and its member cards'.
-    static concert_controll OpenConcert()
+    // The CONCERT screen and the member cards it lays out.
+    static void OpenConcert()
     {
         Tap("Main_panel", "Main_controll", "concert_open");
-        StandInPlayer.Place<Concert>(C);
-        concert_controll concert = StandInPlayer.Place<concert_controll>(C);
-        StandInPlayer.Frame();
-        foreach (string card in new[] { "Idol/0/3", "Idol/1/7", "Idol/2/12" })
-            StandInPlayer.Place<concert_member>(C + "/Idol_parent/" + card);
-        StandInPlayer.Frame();
-        return concert;
+        StandInPlayer.Run(0.1f);
     }
 
     // Members 3 and 7 (one tapped, all, then 12 tapped off) at the company's share, confirmed with the manager;
@@ -49,70 +43,66 @@ public class ConcertTests
         Tap(C + "/Idol_parent/Idol/2/12", "concert_member", "RealCheckIdol");
         Tap(C, "concert_controll", "ratio_btn", share);
         Tap(C, "concert_controll", "GoConcert");
-        StandInPlayer.Place<concert_notifi>("Main_panel/concert_notifi(Clone)");
         StandInPlayer.Frame();
         Tap("concert_notifi(Clone)", "concert_notifi", "go_1");
         Tap("concert_notifi(Clone)", "concert_notifi", "go_2");
-        concert_sell sale = StandInPlayer.Place<concert_sell>(Sell);
         StandInPlayer.Frame();
-        return sale;
+        return GameObject.Find(Sell).GetComponent<concert_sell>();
     }
 
-    // The stage that concert_go opens (the CONCERT prefab again), a love gem and an EXP bubble caught, the show
-    // to its end and the result screen it opens.
-    static concert_result_cont Stage()
+    // The stage that concert_go opens (the CONCERT prefab again), every love gem and EXP bubble the fans send caught
+    // (counted in caught), the show to its end and the result screen it opens.
+    static concert_result_cont Stage(int[] caught)
     {
         Tap(Sell, "concert_sell", "concert_go");
-        StandInPlayer.Place<Concert>(C);
-        StandInPlayer.Place<concert_controll>(C);
-        StandInPlayer.Frame();
-        foreach (string bubble in new[] { "love_gem_stone(Clone)", "EXP_talk(Clone)", "love_gem_stone(Clone)" })
+        for (int frame = 0; frame < 35 * 20; frame++)
         {
-            StandInPlayer.Place<love_gem_stone_controll>(C + "/" + bubble);
             StandInPlayer.Frame();
-            Tap(C + "/" + bubble, "love_gem_stone_controll", "btn_love");
-            StandInPlayer.Frame();
+            string[] bubbles = { "love_gem_stone(Clone)", "EXP_talk(Clone)" };
+            for (int i = 0; i < bubbles.Length; i++)
+                if (GameObject.Find(bubbles[i]) != null)
+                {
+                    Tap(bubbles[i], "love_gem_stone_controll", "btn_love");
+                    caught[i]++;
+                }
         }
-        StandInPlayer.Run(34);
-        concert_result_cont result = StandInPlayer.Place<concert_result_cont>("Main_panel/CONCERT_RESULT(Clone)");
-        StandInPlayer.Frame();
-        return result;
+        return GameObject.Find("Main_panel/CONCERT_RESULT(Clone)").GetComponent<concert_result_cont>();
     }
 
     [Fact]
     public void A_concert_sells_tickets_and_goods_pays_the_company_its_share_and_the_members_rate_it()
     {
         StartSaved();
-        concert_controll concert = OpenConcert();
+        OpenConcert();
         concert_sell sale = LineUpAndConfirm("3");                  // the company keeps 3 tenths
         Assert.Equal(2, PlayerPrefs.GetInt("member_N"));
         Assert.Equal("7", PlayerPrefs.GetString("ConcertMemberNumber1"));
         Assert.Equal(30000, PlayerPrefs.GetInt("ticket_price_int")); // 4,000 fans on average
         Assert.Null(GameObject.Find("CONCERT(Clone)"));
 
-        StandInPlayer.SetSeed(3);                                    // a fan at the goods stand, who buys (one in two does)
-        StandInPlayer.Place<sell_motion_concert>(Sell + "/fan_folder/sell_motion_concert(Clone)").transform.localPosition = new Vector3(2566, 0, 0);
         Tap(Sell, "concert_sell", "btn_1");                          // panel down, then the canvas lays it out again
         GameObject.Find("Canvas").GetComponent<canvas_controll>().Start();
         Assert.Equal(new Vector3(0, 697.16f, 0), sale.up_panel.transform.localPosition);
         StandInPlayer.Run(21);
         Assert.True(sale.concert_start_btn.activeSelf);
+        StandInPlayer.Run(60);                                       // the fans walk to the goods stand; one in two buys
         Assert.True(sell_motion_concert.concert_sell_profit > 0);
 
-        concert_result_cont result = Stage();
+        int[] caught = new int[2];
+        concert_result_cont result = Stage(caught);
         long money = Money_controll.living;
         int pink = Money_controll.idol;
         float exp = Company_controll.Company_Exp;
         Assert.Equal("100 / 100", result.total_spec_T.text);        // sold out
         Tap("CONCERT_RESULT(Clone)", "concert_result_cont", "exit");
         Assert.Equal(money + result.total_profit_ong, Money_controll.living);
-        Assert.Equal(pink + 2, PlayerPrefs.GetInt("idol"));
-        Assert.Equal(exp + 1, PlayerPrefs.GetFloat("Company_Exp"));
+        Assert.True(caught[0] > 0);
+        Assert.Equal(pink + caught[0], PlayerPrefs.GetInt("idol"));
+        Assert.Equal(exp + caught[1], PlayerPrefs.GetFloat("Company_Exp"));
         Assert.Equal(1, PlayerPrefs.GetInt("ConcertTimes_0"));
         Assert.Equal(2, PlayerPrefs.GetInt("month_0"));
         Assert.Equal(2, PlayerPrefs.GetInt("all_sell_check"));      // the next venue opens
 
-        StandInPlayer.Place<CONCERT_RATIO>("Main_panel/CONCERT_RATIO(Clone)");
         StandInPlayer.Frame();
         Assert.Equal(54f, PlayerPrefs.GetFloat("Me_Idol_Passion_3"));  // +4 at a 7 : 3 split
         Tap("CONCERT_RATIO(Clone)", "CONCERT_RATIO", "Exit_Btn");
@@ -135,18 +125,17 @@ public class ConcertTests
         Tap(C, "Concert", "AllBtn");
         Tap(C, "concert_controll", "ratio_btn", "8");
         Tap(C, "concert_controll", "GoConcert");
-        concert_notifi_2 warning = StandInPlayer.Place<concert_notifi_2>("Main_panel/concert_notifi_2(Clone)");
         StandInPlayer.Frame();
+        concert_notifi_2 warning = GameObject.Find("Main_panel/concert_notifi_2(Clone)").GetComponent<concert_notifi_2>();
         Assert.Equal(Text(1422), warning.content_texxt.text);
         Assert.Null(GameObject.Find("concert_notifi(Clone)"));
         Tap("concert_notifi_2(Clone)", "concert_notifi_2", "_go");
-        StandInPlayer.Place<concert_notifi>("Main_panel/concert_notifi(Clone)");
         StandInPlayer.Frame();
         Tap("concert_notifi(Clone)", "concert_notifi", "exit");     // back to the line-up, split evenly this time
         StandInPlayer.Frame();
         LineUpAndConfirm("5");
         StandInPlayer.Run(21);
-        Stage();
+        Stage(new int[2]);
         Tap("CONCERT_RESULT(Clone)", "concert_result_cont", "exit");
         StandInPlayer.Frame();
         Assert.Null(GameObject.Find("CONCERT_RATIO(Clone)"));
@@ -160,14 +149,10 @@ public class ConcertTests
     public void In_the_tutorial_setting_the_share_moves_steps_92_and_93_on()
     {
         Game.Start();
-        StandInPlayer.Place<TUTORIAL>("TUTORIAL(Clone)");
-        StandInPlayer.Frame();
         TUTORIAL.Tuto_Step_N = 1;
         Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");          // step 2 puts up the tutorial's arrow
         TUTORIAL.Tuto_Step_N = 87;
         Tap("Main_panel", "Main_controll", "concert_open");
-        StandInPlayer.Place<Concert>(C);
-        StandInPlayer.Place<concert_controll>(C);
         StandInPlayer.Frame();
         TUTORIAL.Tuto_Step_N = 91;
         Tap("TUTORIAL(Clone)", "TUTORIAL", "NextBtn");
