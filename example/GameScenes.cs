@@ -445,6 +445,8 @@ public static class GameScenes
         new[] { "Prefab/SCHEDULE/visible_radio", "visible_radio" },
         new[] { "Prefab/SCHEDULE/visible_radio_s", "visible_radio_s" },
         new[] { "Prefab/SCHE_NOTIFI|get_iron", "Get_iron" },
+        new[] { "Prefab/SCHE_NOTIFI|get_brick", "Get_iron" },
+        new[] { "Prefab/SCHE_NOTIFI|get_apple", "Get_iron" },
         new[] { "Prefab/SCHE_NOTIFI", "sche_notifi_controll" },
         new[] { "Prefab/SCHE_RESULT", "sche_result_controll" },
         new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont" },
@@ -518,7 +520,7 @@ public static class GameScenes
             StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
         foreach (string[] p in ScreenScripts)
             for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.Holder(p[0]), p[i]);
-        // The week notice's resource reward stays hidden until the manager's delivery shows it.
-        StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", "get_iron").SetActive(false);
+        // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
+        foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
     }
 }

@@ -28,11 +28,10 @@ public class HomeTests
         PlayerPrefs.SetInt("Memeber_N_limit_" + g, 5);
     }
 
-    // The travel notice that Main_controll.move_btn opens, with its script.
+    // The travel notice that Main_controll.move_btn opens.
     static void Travel(string method)
     {
         Tap("Main_panel", "Main_controll", "move_btn");
-        StandInPlayer.Place<Move_notifi>("MOVE_NOTIFI(Clone)");
         StandInPlayer.Frame();
         Tap("MOVE_NOTIFI(Clone)", "Move_notifi", method);
         StandInPlayer.Frame();
@@ -89,12 +88,10 @@ public class HomeTests
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 
-    // The gift screen the home opened, with the two figures its shown panel holds.
+    // The gift screen the home opened.
     static play_gift GiftScreen()
     {
         StandInPlayer.Frame();
-        foreach (string figure in new[] { "sche_idol_1", "sche_idol_1 (1)" })
-            StandInPlayer.Place<Play_gift_Idol>("Play_gift(Clone)/panel/" + figure);
         StandInPlayer.Frame();
         return GameObject.Find("Play_gift(Clone)").GetComponent<play_gift>();
     }
@@ -110,7 +107,6 @@ public class HomeTests
             PlayerPrefs.SetString("Me_Idol_stagename15", "Ari");
             PlayerPrefs.SetString("Me_Idol_stagename16", "Bibi");
         });
-        StandInPlayer.Place<play_gift>("Prefab/Play_gift");
         GoHome();
 
         Tap(Home, "IDOLHOME", "btn_Room0_sup");              // nobody chosen: nothing opens
@@ -153,6 +149,14 @@ public class HomeTests
         return GameObject.Find(Furni).GetComponent<Interior>();
     }
 
+    // The buy button of a tried-on skin opens the purchase dialog; its OK a frame later (once the dialog has started).
+    static void SkinBuy()
+    {
+        Tap(Furni, "Interior", "Btn_SkinBuy");
+        StandInPlayer.Frame();
+        Buy();
+    }
+
     [Fact]
     public void Interior_sets_wallpaper_and_furniture_and_sells_paid_wallpaper_and_house_skins()
     {
@@ -175,13 +179,11 @@ public class HomeTests
         Assert.True(interior.Btn_Buy.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("Living_Wall_N0"));
         Money_controll.idol = 500;
-        Tap(Furni, "Interior", "Btn_SkinBuy");
-        Buy();
+        SkinBuy();
         Assert.Equal(2, Notice());
         Assert.Equal(0, PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
         Money_controll.idol = 10500;
-        Tap(Furni, "Interior", "Btn_SkinBuy");
-        Buy();
+        SkinBuy();
         Assert.Equal(1, PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
         Assert.Equal(7, PlayerPrefs.GetInt("Living_Wall_N0"));
         Assert.Equal(9500, PlayerPrefs.GetInt("idol"));
@@ -189,13 +191,11 @@ public class HomeTests
         // A house skin: 20000 gems and 10000 pink gems, not enough pink left.
         Tap(Furni, "Interior", "btn_skin");
         Tap(Furni, "Interior", "btn_Skin_20");
-        Tap(Furni, "Interior", "Btn_SkinBuy");
-        Buy();
+        SkinBuy();
         Assert.Equal(2, Notice());
         Assert.Equal(0, PlayerPrefs.GetInt("BoughtSkin_20"));
         Money_controll.idol = 10000;
-        Tap(Furni, "Interior", "Btn_SkinBuy");
-        Buy();
+        SkinBuy();
         Assert.Equal(1, PlayerPrefs.GetInt("BoughtSkin_20"));
         Assert.Equal(5, PlayerPrefs.GetInt("HOME_N0"));
         Assert.Equal(0, PlayerPrefs.GetInt("alone"));
@@ -217,7 +217,6 @@ public class HomeTests
             PlayerPrefs.SetString("SupportID1", "sup_pt_1");
             PlayerPrefs.SetInt("cat_love", 100);                // pet 0 earned
         });
-        StandInPlayer.Place<PET>("Prefab/PET");
         IDOLHOME home = GoHome();
         Interior interior = OpenInterior();
 
@@ -285,16 +284,20 @@ public class HomeTests
             PlayerPrefs.SetInt("iron_int", 497);
             PlayerPrefs.SetInt("brick_int", 497);
         });
-        // Materials found on a schedule: the pickups the week notice shows.
+        // Materials found on a schedule: the week notice that a week's show ends with (next_sche) shows this manager's pickups.
         int found = Get_iron.sche_iron;
-        StandInPlayer.Place<Get_iron>("Main_panel/SCHE_NOTIFI/get_iron");
-        StandInPlayer.Place<Get_iron>("Main_panel/SCHE_NOTIFI/get_brick");
-        StandInPlayer.Frame();
+        Tap("Main_panel", "Main_controll", "open_schedule2");
+        StandInPlayer.Run(0.1f);
+        schedule_controll.what_week_int = 1;
+        schedule_controll_2.next_sche();
+        StandInPlayer.Run(1f);
         Assert.Equal(500, PlayerPrefs.GetInt("iron_int"));
         Assert.Equal(500, PlayerPrefs.GetInt("brick_int"));
         Assert.Equal(found + 3, Get_iron.sche_iron);       // counted for the month's result
+        Tap("SCHE_NOTIFI(Clone)", "sche_notifi_controll", "exitBtn");
+        Tap("SCHEDULE(Clone)", "schedule_controll", "btn_exit");
+        StandInPlayer.Frame();
 
-        StandInPlayer.Place<CITY_controll>("Prefab/CITY");
         Travel("btn_city");
         CITY_controll city = GameObject.Find("Main_panel/CITY(Clone)").GetComponent<CITY_controll>();
         Assert.Equal(Text(1620), city.window_office_lv_text.text);   // for sale
@@ -365,8 +368,8 @@ public class HomeTests
     {
         StartSaved(() => { PlayerPrefs.SetInt("Company_Lv", 9); Game.RoomLevels(); });
         Tap("Main_panel", "Main_controll", "move_btn");
-        Move_notifi notice = StandInPlayer.Place<Move_notifi>("MOVE_NOTIFI(Clone)");
         StandInPlayer.Frame();
+        Move_notifi notice = GameObject.Find("MOVE_NOTIFI(Clone)").GetComponent<Move_notifi>();
         Assert.False(notice.IDOLHOME_Btn.GetComponent<Button>().enabled);
         Assert.True(notice.pre_1_img.activeSelf);
         Assert.False(notice.OFFICE_Btn.activeSelf);                // at the office
@@ -385,8 +388,8 @@ public class HomeTests
         Assert.Equal(1, Move_notifi.NowPLACE);
         Assert.Null(GameObject.Find("CITY(Clone)"));
         Tap("Main_panel", "Main_controll", "move_btn");
-        notice = StandInPlayer.Place<Move_notifi>("MOVE_NOTIFI(Clone)");
         StandInPlayer.Frame();
+        notice = GameObject.Find("MOVE_NOTIFI(Clone)").GetComponent<Move_notifi>();
         Assert.True(notice.IDOLHOME_Btn.GetComponent<Button>().enabled);
         Assert.False(notice.IDOLHOME_Btn.activeSelf);              // at home
         Assert.True(notice.OFFICE_Btn.activeSelf && notice.CITY_Btn.activeSelf);

@@ -30,20 +30,12 @@ public class OfficeTests
 
     const string Shop = "Main_panel/SHOP(Clone)";
 
-    // The SHOP prefab that Main_controll.open_shop instantiates, with its scripts and the member cards' script.
+    // The SHOP screen that Main_controll.open_shop_2 opens (its prefab carries its scripts).
     static shop_controll OpenShop()
     {
-        StandInPlayer.Place("Prefab/SHOP/Product_Hair", "Product_Hair");
-        StandInPlayer.Place("Prefab/SHOP/Product_Clo", "Product_Clo");
-        StandInPlayer.Place("Prefab/SHOP/FoodshopMember", "foodshopMember");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_shop_2");
-        StandInPlayer.Place(Shop, "InApp_controller");
-        StandInPlayer.Place(Shop, "shop_text");
-        StandInPlayer.Place(Shop + "/FANCY_SHOP", "FancyShop");
-        StandInPlayer.Place(Shop, "FoodShop_controll");
-        shop_controll shop = StandInPlayer.Place<shop_controll>(Shop);
         StandInPlayer.Run(0.1f);
-        return shop;
+        return GameObject.Find(Shop).GetComponent<shop_controll>();
     }
 
     [Fact]
@@ -74,12 +66,8 @@ public class OfficeTests
     public void Cafeteria_meal_fills_its_bar_over_the_meal_and_adds_one_max_stamina()
     {
         StartWithGroup();
-        StandInPlayer.Part("Prefab/CAFETERIA/weather_img");   // the cafeteria prefab's own weather layer
         StandInPlayer.Tap(Office, "office_controll", "Btn_Cafeteria");
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
-        StandInPlayer.Place<setIdolsinOffice>(Cafe).Idol_obj_Parent = StandInPlayer.Part(Cafe + "/CAFETERIAIdols_grp");
-        CAFETERIA cafe = StandInPlayer.Place<CAFETERIA>(Cafe);
-        for (int i = 0; i < 6; i++) { cafe.Table1.Add(false); cafe.Table1_P.Add(new Vector3(100 * i, 0, 0)); }   // the seats the prefab lays out
         StandInPlayer.Run(0.1f);
         const string Idol = Cafe + "/CAFETERIAIdols_grp/Me_Idol_AI_/0/3";
 
