@@ -332,9 +332,11 @@ public class HomeTests
     [Fact]
     public void Cafeteria_seats_members_of_the_other_groups_who_leave_their_seats_free_again()
     {
-        StartSaved(() => { Group(1, "Beta", "20", "21", "22"); Game.RoomLevels(); });
+        // The cafeteria opens from the office of the top tier, whose lobby holds the cafeteria manager.
+        StartSaved(() => { Group(1, "Beta", "20", "21", "22"); Game.RoomLevels(); PlayerPrefs.SetInt("Office_N", 5); });
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
-        Tap(Office, "office_controll", "Btn_Cafeteria");
+        Assert.NotNull(GameObject.Find("Manager_lobby").GetComponent<OfficeManager>());
+        Tap(Office + "/CafeteriaBtn_Obj", "office_controll", "Btn_Cafeteria");
         StandInPlayer.Run(0.2f);
         Assert.False(Main_controll.OFFICE_OBj.activeSelf);
         CAFETERIA cafe = GameObject.Find(Cafe).GetComponent<CAFETERIA>();

@@ -65,8 +65,8 @@ public class OfficeTests
     [Fact]
     public void Cafeteria_meal_fills_its_bar_over_the_meal_and_adds_one_max_stamina()
     {
-        StartWithGroup();
-        StandInPlayer.Tap(Office, "office_controll", "Btn_Cafeteria");
+        StartWithGroup(ints: ("Office_N", 5));   // the cafeteria button shows at the top tier
+        StandInPlayer.Tap(Office + "/CafeteriaBtn_Obj", "office_controll", "Btn_Cafeteria");
         const string Cafe = "Office_Parent/CAFETERIA(Clone)";
         StandInPlayer.Run(0.1f);
         const string Idol = Cafe + "/CAFETERIAIdols_grp/Me_Idol_AI_/0/3";
