@@ -32,6 +32,10 @@ public class Trainee_window : MonoBehaviour
         ReallyExpulsion.Selected_Idol_Number = TraineeBox.ThisTraineeNumbers;
         ReallyExpulsion.Expulsion_N = 2;
         SetReally();
+        if (Tutorial_controll.Tutorial_N == 0 && TUTORIAL.Tuto_Step_N == 21)
+        {
+            GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
+        }
     }
 
     /// <summary>
@@ -55,6 +59,27 @@ public class Trainee_window : MonoBehaviour
             card.transform.localPosition = new Vector3(-1467f + 305 * i, 0, 0);
             card.transform.localScale = card_r.transform.localScale;
             card.name = "AbilityIdol/" + i + "/" + PlayerPrefs.GetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + i);
+        }
+        if (Tutorial_controll.Tutorial_N == 0 && TUTORIAL.Tuto_Step_N == 23)
+        {
+            GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
+        }
+    }
+
+    /// <summary>
+    /// Special-idol button (TUTORIAL step 27 puts TUTO_SpecilaIdol_btn over it): this window's
+    /// trainee becomes the special idol, and the office is rebuilt with that trainee as its guest.
+    /// </summary>
+    public void SpecialIdolBtn()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        SpecialIdol_Int = 1;
+        PlayerPrefs.SetString("SpecialIdol_Numbers", TraineeBox.ThisTraineeNumbers);
+        PlayerPrefs.SetInt("SpecialIdol_Int", SpecialIdol_Int);
+        Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>().GetArray();
+        if (Tutorial_controll.Tutorial_N == 0 && TUTORIAL.Tuto_Step_N == 27)
+        {
+            GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
         }
     }
 

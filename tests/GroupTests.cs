@@ -38,61 +38,24 @@ public class GroupTests
         PlayerPrefs.SetInt("Memeber_N_limit_" + g, 5);
     }
 
-    // The MANAGE screen that Main_controll.open_manage opens, with the scripts its prefab carries (its light
-    // stick picker GameScenes gives); the office it reads carries setIdolsinOffice.
+    // The MANAGE screen that Main_controll.open_manage opens.
     static void OpenManage()
     {
-        StandInPlayer.Place<Idol_Title>("Prefab/MANAGE/Idol_Title");
         Tap("Main_panel", "Main_controll", "open_manage");
         StandInPlayer.Run(1);
     }
 
-    // The group tab; its cards get the scripts (and thumbnail parts) their prefabs carry.
+    // The group tab and its cards.
     static void OpenGroupTab()
     {
         Tap(Manage, "manage_controll", "btn_group_P");
         Tap(Manage, "manage_company", "GroupBtn");
-        Cards();
-    }
-
-    static void Cards()
-    {
-        StandInPlayer.Frame();
-        foreach (Transform card in GameObject.Find(Manage + "/IdolGroup_Parent").transform)
-        {
-            string n = card.name;
-            if (n.StartsWith("IdolGroup/") && !card.GetComponent<IdolGroup>())
-            {
-                for (int i = 0; i < 3; i++) StandInPlayer.Place<GroupThumnailImg>(n + "/_GroupThumnailImg_" + i);
-                StandInPlayer.Place<IdolGroup>(n);
-            }
-            if (n.StartsWith("IdolGroupEmpty") && !card.GetComponent<IdolGroupEmpty>()) StandInPlayer.Place<IdolGroupEmpty>(n);
-            if (n == "IdolGroupPlus" && !card.GetComponent<IdolGroupPlus>()) StandInPlayer.Place<IdolGroupPlus>(n);
-        }
         StandInPlayer.Frame();
     }
 
-    // The member cards of the group shown, with their name label.
-    static void MemberCards()
-    {
-        StandInPlayer.Frame();
-        foreach (Transform card in GameObject.Find(Manage + "/Idol_Mem_parent").transform)
-        {
-            if (card.name.StartsWith("Idol_Member/") && !card.GetComponent<Idol_Member>())
-            {
-                StandInPlayer.Part(card.name + "/name_t");
-                StandInPlayer.Place<Idol_Member>(card.name);
-            }
-            if (card.name == "Plus_member" && !card.GetComponent<Plus_member>()) StandInPlayer.Place<Plus_member>(card.name);
-        }
-        StandInPlayer.Frame();
-    }
-
-    // Confirms the "really?" dialog the game opened, with the buttons its prefab carries.
+    // Confirms the "really?" dialog the game opened.
     static void ReallyYes()
     {
-        foreach (string b in new[] { "btn_exit_EX", "Cancle_btn_EX", "OK_btn_EX" }) StandInPlayer.Part("ReallyExpulsion(Clone)/" + b);
-        StandInPlayer.Place<ReallyExpulsion>("ReallyExpulsion(Clone)");
         StandInPlayer.Frame();
         Tap("ReallyExpulsion(Clone)", "ReallyExpulsion", "OK_Btn");
         StandInPlayer.Run(3.5f);
@@ -112,8 +75,8 @@ public class GroupTests
         OpenManage();
         OpenGroupTab();
         Tap("IdolGroupEmpty1", "IdolGroupEmpty", "MakeGroup_Btn");
-        MakeGroup make = StandInPlayer.Place<MakeGroup>("MAKE_GROUP(Clone)");
         StandInPlayer.Frame();
+        MakeGroup make = GameObject.Find("MAKE_GROUP(Clone)").GetComponent<MakeGroup>();
 
         make.GroupName_t.text = "Beta";
         Tap("MAKE_GROUP(Clone)", "MakeGroup", "OK_Btn");
@@ -126,10 +89,10 @@ public class GroupTests
 
         make.GroupName_t.text = "Beta";
         Tap("MAKE_GROUP(Clone)", "MakeGroup", "OK_Btn");
-        Trainee_select select = StandInPlayer.Place<Trainee_select>("TRAINEE_SELECT(Clone)");
         StandInPlayer.Frame();
-        for (int i = 0; i < 3; i++) StandInPlayer.Place<Member>("Trainees" + i);   // the three girls offered
+        Trainee_select select = GameObject.Find("TRAINEE_SELECT(Clone)").GetComponent<Trainee_select>();
         StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("Trainees2"));   // the three girls offered
         Assert.Null(GameObject.Find("Trainees3"));
         Tap("TRAINEE_SELECT(Clone)", "Trainee_select", "AtCompanyOK_Btn");
         Assert.Equal(Text(431), select.Alert_t.GetComponent<Text>().text);   // nobody picked
@@ -184,16 +147,17 @@ public class GroupTests
         Buy();
         Assert.Equal(3, PlayerPrefs.GetInt("Group_N_limit"));
         Assert.Equal(1000, PlayerPrefs.GetInt("alone"));
-        Cards();
+        StandInPlayer.Frame();
         Assert.NotNull(GameObject.Find("IdolGroupEmpty2"));
 
-        MemberCards();
+        StandInPlayer.Frame();
         Tap("Plus_member", "Plus_member", "BuyOrNot_Plus_Member");     // the 6th slot: 1000
         Buy();
         Assert.Equal(6, PlayerPrefs.GetInt("Memeber_N_limit_1"));
         Assert.Equal(0, PlayerPrefs.GetInt("alone"));
-        MemberCards();
+        StandInPlayer.Frame();
         Tap("Plus_member", "Plus_member", "BuyOrNot_Plus_Member");     // the 7th: 2000, not enough gems
+        StandInPlayer.Frame();                         // the dialog starts (its notice goes under its parent)
         Buy();
         Assert.Equal(2, Notice());
         Assert.Equal(6, PlayerPrefs.GetInt("Memeber_N_limit_1"));
@@ -222,7 +186,7 @@ public class GroupTests
         Rename("ChangeFanClubName_Panel_3", "Alphas");
         Assert.Equal("Alphas", PlayerPrefs.GetString("FanClubName_0"));
         Tap(Manage, "manage_controll", "btn_idol_P");
-        MemberCards();
+        StandInPlayer.Frame();
         Tap("Idol_Member/1", "Idol_Member", "Btn_Click");
         Rename("ChangeStageName_Panel_1", "Jinny");
         Assert.Equal("Jinny", PlayerPrefs.GetString("Me_Idol_stagename16"));
@@ -253,7 +217,7 @@ public class GroupTests
             PlayerPrefs.SetString("CompanyHistory_st", ".\n0,1:Alpha=1\n0,5:Gamma=1");
         });
         OpenManage();
-        MemberCards();
+        StandInPlayer.Frame();
         Tap("Idol_Member/1", "Idol_Member", "Btn_Click");
         Tap(Manage, "manage_Group", "Btn_nonSNS");
         Buy();

@@ -13,6 +13,7 @@ public class TraineeTests
         {
             PlayerPrefs.SetInt("alone", gems);
             PlayerPrefs.SetString("living_text", money.ToString());
+            Game.Members(0, "140");
             PlayerPrefs.SetInt("NumofTrainees", roster.Length);
             for (int i = 0; i < roster.Length; i++)
             {
@@ -36,8 +37,6 @@ public class TraineeTests
 
     static void OpenCasting()
     {
-        StandInPlayer.Place<gacha_controll>("Prefab/CASTING");
-        StandInPlayer.Place<casting_controll>("Prefab/CASTING");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_casting");
         StandInPlayer.Run(1);
     }
@@ -48,7 +47,6 @@ public class TraineeTests
     public void Casting_signs_trainees_when_the_draw_fires_and_shows_the_result_card()
     {
         StartSaved(12000, 40000000);
-        StandInPlayer.Place<resultcard_trainee>("Prefab/ResultCard_trainee");
         OpenCasting();
 
         Cast("InternetCasting");
@@ -144,11 +142,6 @@ public class TraineeTests
 
     static manage_Trainee OpenManage()
     {
-        StandInPlayer.Place<TraineeBox>("Prefab/MANAGE/TraineeBox");
-        StandInPlayer.Place<AbilityIdol_member>("Prefab/MANAGE/AbilityIdol_member");
-        StandInPlayer.Place<Trainee_window>("Prefab/MANAGE/Trainee_window");
-        StandInPlayer.Place<ReallyExpulsion>("Prefab/ReallyExpulsion");
-        GameObject.Find("OFFICE(Clone)").GetComponent<setIdolsinOffice>().GetArray();   // the office shows the group set above
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_manage");
         var m = GameObject.Find("MANAGE(Clone)").GetComponent<manage_Trainee>();
         StandInPlayer.Run(1);
@@ -159,7 +152,6 @@ public class TraineeTests
     static void Confirm()
     {
         StandInPlayer.Frame();
-        foreach (string b in new[] { "btn_exit_EX", "Cancle_btn_EX", "OK_btn_EX" }) StandInPlayer.Part("ReallyExpulsion(Clone)/" + b);
         StandInPlayer.Tap("ReallyExpulsion(Clone)", "ReallyExpulsion", "OK_Btn");
         StandInPlayer.Run(6);
     }
@@ -174,7 +166,6 @@ public class TraineeTests
     public void The_list_shows_each_trainee_once_and_its_window_dismisses_or_hands_on_abilities()
     {
         StartSaved(0, 0, "27", "29", "38", "18");
-        Game.Members(0, "140");
         PlayerPrefs.SetInt("Array_fan_i", 1);      // sorted by fans, ties kept in roster order
         PlayerPrefs.SetString("Char_N_38_fan", "50");
         PlayerPrefs.SetString("Char_N_18_fan", "50");
@@ -209,10 +200,32 @@ public class TraineeTests
     }
 
     [Fact]
+    public void The_window_makes_its_trainee_the_special_idol_the_office_guest_until_dismissed()
+    {
+        StartSaved(0, 0, "27", "29");
+        OpenManage();
+        StandInPlayer.Tap("TraineeBox/1/29", "TraineeBox", "SelectBtn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("Trainee_window(Clone)", "Trainee_window", "SpecialIdolBtn");
+        Assert.Equal(1, PlayerPrefs.GetInt("SpecialIdol_Int"));
+        Assert.Equal("29", PlayerPrefs.GetString("SpecialIdol_Numbers"));
+        StandInPlayer.Frame();
+        Assert.Equal("Me_Idol_AI_/1/29", GameObject.Find("OFFICE(Clone)").GetComponent<setIdolsinOffice>().IdolsObjs[1].name);
+
+        // Dismissing the special idol warns with line 398 and ends the role.
+        StandInPlayer.Tap("Trainee_window(Clone)", "Trainee_window", "ExpulsionBtn");
+        StandInPlayer.Frame();
+        Assert.Contains(Text(398), GameObject.Find("ReallyExpulsion(Clone)").GetComponent<ReallyExpulsion>().Main_t.text);
+        Confirm();
+        Assert.Equal(0, PlayerPrefs.GetInt("SpecialIdol_Int"));
+        Assert.Equal(new[] { "27" }, Roster());
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
     public void Selected_trainees_are_dismissed_or_fed_together_and_the_hundredth_transfer_opens_topic_26()
     {
         StartSaved(0, 0, "27", "29", "38", "18", "55");
-        Game.Members(0, "140");
         PlayerPrefs.SetInt("PlusAbility_i", 98);
         manage_Trainee m = OpenManage();
 
@@ -242,8 +255,6 @@ public class TraineeTests
     public void Five_more_roster_slots_cost_1000_gems_times_the_purchase_number()
     {
         StartSaved(2500, 0);
-        Game.Members(0, "140");
-        StandInPlayer.Place<BuyOrNot_controll>("Prefab/BUYORNOT");
         manage_Trainee m = OpenManage();
 
         m.BuyOrnot();
