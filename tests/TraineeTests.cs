@@ -5,8 +5,8 @@ using static Game;
 
 public class TraineeTests
 {
-    // A saved game past the tutorial with the player's state written into it (roster = trainee numbers, all with
-    // the base stats the new save holds).
+    // A saved game past the tutorial with the player's state written into it: group 0 of idol 140, roster = trainee
+    // numbers, all with the base stats the new save holds.
     static void StartSaved(int gems, long money, params string[] roster)
     {
         Game.StartSaved(() =>
