@@ -291,8 +291,6 @@ public class GPGS_controll : MonoBehaviour {
 	/// </summary>
 	public void SetXmlGameData(){
 		// The current group index is forced to 0 both in PlayerPrefs and in the static field.
-		// Later code uses IdolGroup.NowGroup_N as a key suffix (the RoomMate reset in
-		// Save_GD_Xml), so it has to be set before Save_GD_Xml runs.
 		PlayerPrefs.SetInt ("NowGroup_N", 0);
 		IdolGroup.NowGroup_N = PlayerPrefs.GetInt ("NowGroup_N", 0);
 
@@ -582,14 +580,14 @@ public class GPGS_controll : MonoBehaviour {
 			PlayerPrefs.SetString ("GroupName_0", node.SelectSingleNode ("GroupName0").InnerText);
 			PlayerPrefs.SetString ("GroupName_1", node.SelectSingleNode ("GroupName1").InnerText);
 			PlayerPrefs.SetString ("GroupName_2", node.SelectSingleNode ("GroupName2").InnerText);
-			if (node.SelectSingleNode("GroupName_3") != null) {
+			if (node.SelectSingleNode("GroupName3") != null) {
 				PlayerPrefs.SetString ("GroupName_3", node.SelectSingleNode ("GroupName3").InnerText);
 				PlayerPrefs.SetString ("GroupName_4", node.SelectSingleNode ("GroupName4").InnerText);
 			}
 			PlayerPrefs.SetString ("FanClubName_0", node.SelectSingleNode ("FanClubName0").InnerText);
 			PlayerPrefs.SetString ("FanClubName_1", node.SelectSingleNode ("FanClubName1").InnerText);
 			PlayerPrefs.SetString ("FanClubName_2", node.SelectSingleNode ("FanClubName2").InnerText);
-			if (node.SelectSingleNode("FanClubName_3") != null) {
+			if (node.SelectSingleNode("FanClubName3") != null) {
 				PlayerPrefs.SetString ("FanClubName_3", node.SelectSingleNode ("FanClubName3").InnerText);
 				PlayerPrefs.SetString ("FanClubName_4", node.SelectSingleNode ("FanClubName4").InnerText);
 			}
@@ -663,13 +661,13 @@ public class GPGS_controll : MonoBehaviour {
 				PlayerPrefs.SetFloat ("new_all_YV_" + GroupN, float.Parse(node.SelectSingleNode ("new_all_YV_" + GroupN).InnerText));
 				PlayerPrefs.SetString ("Group_TotalProfit_" + GroupN, node.SelectSingleNode ("Group_TotalProfit_" + GroupN).InnerText);
 
-				if (node.SelectSingleNode ("ConcertTimes_") != null) {
+				if (node.SelectSingleNode ("ConcertTimes_" + GroupN) != null) {
 					PlayerPrefs.SetInt ("ConcertTimes_" + GroupN, int.Parse(node.SelectSingleNode ("ConcertTimes_" + GroupN).InnerText));
 				}
 				// The room and furniture block is all-or-nothing: when present, every listed tag
 				// for this slot is required, and when absent, the else-branch below writes
 				// defaults.
-				if (node.SelectSingleNode ("Living_Wall_N") != null) {
+				if (node.SelectSingleNode ("Living_Wall_N" + GroupN) != null) {
 					PlayerPrefs.SetInt ("Living_Wall_N" + GroupN, int.Parse(node.SelectSingleNode ("Living_Wall_N" + GroupN).InnerText));
 					PlayerPrefs.SetInt ("Toilet_Wall_N" + GroupN, int.Parse(node.SelectSingleNode ("Toilet_Wall_N" + GroupN).InnerText));
 					PlayerPrefs.SetInt ("Room0_Wall_N" + GroupN, int.Parse(node.SelectSingleNode ("Room0_Wall_N" + GroupN).InnerText));
@@ -711,7 +709,7 @@ public class GPGS_controll : MonoBehaviour {
 				}
 				// Defaults for a save with no room data: counts and selections become 0, supplies
 				// become empty strings, and every RoomMate slot becomes 1000.
-				if (node.SelectSingleNode ("Living_Wall_N") == null) {
+				if (node.SelectSingleNode ("Living_Wall_N" + GroupN) == null) {
 					PlayerPrefs.SetInt ("Living_Wall_N" + GroupN, 0);
 					PlayerPrefs.SetInt ("Toilet_Wall_N" + GroupN, 0);
 					PlayerPrefs.SetInt ("Room0_Wall_N" + GroupN, 0);
@@ -743,8 +741,7 @@ public class GPGS_controll : MonoBehaviour {
 					for (int i = 2; i < 7; i++) {
 						for (int j = 0; j < 2; j++) {
 							// 1000 is the value written to every room-mate slot whenever room data
-							// is not being restored, both here and in the reset after the group
-							// loop.
+							// is not being restored.
 							PlayerPrefs.SetInt ("RoomMate" + GroupN + i + "_" + j, 1000);
 						}
 					}
@@ -1253,15 +1250,6 @@ public class GPGS_controll : MonoBehaviour {
 			} else {
 				PlayerPrefs.SetInt ("lastmonth", 0);
 			}
-			// Runs after the per-group loop, so it overwrites any restored RoomMate values for the
-			// current group with 1000. NowGroup_N was set to 0 in SetXmlGameData, so this affects
-			// slot 0.
-			for (int i = 2; i < 7; i++) {
-				for (int j = 0; j < 2; j++) {
-					PlayerPrefs.SetInt ("RoomMate" + IdolGroup.NowGroup_N + i + "_" + j, 1000);
-				}
-			}
-
 			// f_0 to f_9 and m_0 to m_9 are restored together when f_0 exists.
 			if (node.SelectSingleNode ("f_0") != null) {
 				for (int j = 0; j < 10; j++) {

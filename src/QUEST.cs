@@ -829,6 +829,7 @@ public class QUEST : MonoBehaviour {
 
 		// The casting achievement is counted once per character number, and this flag prevents
 		// counting it again for repeat picks.
+		GPGS_controll.GPGS_Achieve_1 = PlayerPrefs.GetInt ("GPGS_Achieve_1", 0);
 		int TMP_GPGS_Casting = PlayerPrefs.GetInt ("GPGS_Casting_N" + gacha_controll.Result_Numbers_i,0);
 		if (TMP_GPGS_Casting == 0) {
 			GPGS_controll.GPGS_Achieve_1++;

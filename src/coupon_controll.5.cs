@@ -188,7 +188,7 @@ public partial class coupon_controll : MonoBehaviour
         PlayerPrefs.SetInt("EventVera_s_b"+gacha_controll.Result_Numbers_i, 0);// DIALOGUE
 
         //~~~~ Achievement
-        int Trainee_Idol_CheckyerGPGS = PlayerPrefs.GetInt("GPGS_Achieve_1", 0);
+        GPGS_controll.GPGS_Achieve_1 = PlayerPrefs.GetInt("GPGS_Achieve_1", 0);
         // GPGS_Casting_N marks each character number once. Drawing the same character again does
         // not raise the casting achievement count a second time.
         int Trainee_Idol_CheckyerGP = PlayerPrefs.GetInt("GPGS_Casting_N" + gacha_controll.Result_Numbers_i, 0);

@@ -1087,7 +1087,7 @@ public class gacha_controll : MonoBehaviour
 		HowManySame = 0;
 		Topic_SameIdol = Result_Numbers_i;
 
-		int Get_isOne = PlayerPrefs.GetInt ("GPGS_Achieve_1", 0);
+		GPGS_controll.GPGS_Achieve_1 = PlayerPrefs.GetInt ("GPGS_Achieve_1", 0);
 		// The achievement count rises only the first time a number is ever cast. "GPGS_Casting_N"
 		// plus the number is the once-only marker.
 		int Get_isOneIdol = PlayerPrefs.GetInt ("GPGS_Casting_N"+Result_Numbers_i, 0);

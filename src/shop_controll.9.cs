@@ -647,7 +647,7 @@ public partial class shop_controll : MonoBehaviour
 
         ////////////////////////GPGS
 
-        int temp_GPGS_Achieve_1 = PlayerPrefs.GetInt("GPGS_Achieve_1", 0);
+        GPGS_controll.GPGS_Achieve_1 = PlayerPrefs.GetInt("GPGS_Achieve_1", 0);
         int temp_GPGS_Achieve_1_casting = PlayerPrefs.GetInt("GPGS_Casting_N" + (gacha_controll.Result_Numbers_i), 0);
 
         // The per-number GPGS_Casting_N flag makes each character count toward achievement 1 only

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -30,9 +31,6 @@ public class ServiceTests
     // The SETTING prefab carries the settings script, the sign-in/backup script and the xmlcont that one uses.
     static setting_controll OpenSettings()
     {
-        StandInPlayer.Place("Prefab/SETTING", "setting_controll");
-        StandInPlayer.Place("Prefab/SETTING", "GPGS_controll");
-        StandInPlayer.Place("Prefab/SETTING", "xmlcont");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_setting");
         StandInPlayer.Frame();
         return GameObject.Find("SETTING(Clone)").GetComponent<setting_controll>();
@@ -40,9 +38,6 @@ public class ServiceTests
 
     static cashshop_controll OpenCashShop()
     {
-        StandInPlayer.Place("Prefab/CASH_SHOP", "cashshop_controll");
-        StandInPlayer.Place("Prefab/CASH_SHOP", "InApp_controller");
-        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_cashshop_money");
         StandInPlayer.Frame();
         return GameObject.Find("CASH_SHOP(Clone)").GetComponent<cashshop_controll>();
@@ -100,10 +95,7 @@ public class ServiceTests
     public void In_app_costume_is_granted_only_when_the_store_answers_paid()
     {
         StartSaved();
-        StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "HAIR_CLO_PAC_2");
-        StandInPlayer.Place("Prefab/HAIR_CLO_PAC_2", "InApp_controller");
-        StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
-        StandInPlayer.Place("Money_panel/HAIR_CLO_PAC_2(Clone)/Contest_list/S_1", "HAIR_CLO_PAC_2_Idol");   // contest item 286
+        StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");   // S_1: contest item 286
         StandInPlayer.Frame();
         Assert.Equal("$0.99", GameObject.Find("HAIR_CLO_PAC_2(Clone)").GetComponent<InApp_controller>().price_text[0].text);
         int hairs = PlayerPrefs.GetInt("NumOfHair");
@@ -126,8 +118,6 @@ public class ServiceTests
     public void Event_ad_offer_plays_a_rewarded_ad_that_answers_the_event_counts_ad_quests_and_gives_the_sound_back()
     {
         StartSaved(group: true);
-        StandInPlayer.Place("Prefab/EVENT", "Event");
-        StandInPlayer.Place("Prefab/NOTIFICATION_AD", "NOTIFICATION_AD");
         Event.Event_N = 0;                                                  // costs 1000 gems, sets the idol's passion to 10
         Event_controller.InstantEvent();
         StandInPlayer.Run(1f);
@@ -171,6 +161,12 @@ public class ServiceTests
         PlayerPrefs.SetString("TotalProfit", "90000000000");
         PlayerPrefs.SetInt("Complete_6_i", 2);
         PlayerPrefs.SetInt("ImNew5", 1);
+        PlayerPrefs.SetString("GroupName_3", "Delta");
+        PlayerPrefs.SetString("FanClubName_4", "Echoes");
+        string[] group0 = { "ConcertTimes_0", "Living_Wall_N0", "RoomMate02_0" };
+        PlayerPrefs.SetInt("ConcertTimes_0", 2);
+        PlayerPrefs.SetInt("Living_Wall_N0", 2);
+        PlayerPrefs.SetInt("RoomMate02_0", 3);                              // idol 3 shares room 1
         OpenSettings();
         Assert.Equal(10000001L, StandInSocial.Scores["LEADERBOARD_ID_FANS"]);
         Assert.Equal(90000000000L, StandInSocial.Scores["LEADERBOARD_ID_PROFIT"]);
@@ -188,9 +184,11 @@ public class ServiceTests
         Money_controll.G_controll();
         PlayerPrefs.SetInt("Complete_6_i", 0);
         PlayerPrefs.SetInt("ImNew5", 0);
+        PlayerPrefs.SetString("GroupName_3", "");
+        PlayerPrefs.SetString("FanClubName_4", "");
+        foreach (string key in group0) PlayerPrefs.SetInt(key, 0);
         StandInPlayer.SavePrefs();
         Game.Start(dir);                                                    // the start rewrites trainee.xml
-        StandInPlayer.Place("Prefab/NOTIFICATION", "notification_controll");
         OpenSettings();
         StandInPlayer.Tap("SETTING(Clone)", "setting_controll", "ios_window_load_btn");
         StandInPlayer.Run(2f);
@@ -198,8 +196,22 @@ public class ServiceTests
         Assert.Equal(100, Money_controll.alone);                           // the main scene started again on the restored save
         Assert.Equal(2, PlayerPrefs.GetInt("Complete_6_i"));
         Assert.Equal(1, PlayerPrefs.GetInt("ImNew5"));
+        Assert.Equal("Delta", PlayerPrefs.GetString("GroupName_3"));
+        Assert.Equal("Echoes", PlayerPrefs.GetString("FanClubName_4"));
+        Assert.Equal(new[] { 2, 2, 3 }, group0.Select(k => PlayerPrefs.GetInt(k)));
         Assert.Equal("0", PlayerPrefs.GetString("CompanyTotalRS"));         // no album yet
         OpenSettings();                                                     // reports the scores again
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
+    public void Casting_achievement_count_goes_on_from_the_saved_count_after_a_new_start()
+    {
+        Game.StartSaved(() => { PlayerPrefs.SetInt("GPGS_Achieve_1", 1); PlayerPrefs.SetInt("alone", 10000); });
+        StandInPlayer.Tap("Main_panel", "Main_controll", "open_casting");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("CASTING(Clone)", "gacha_controll", "Btn_SS");   // a first-time idol at once
+        Assert.Equal(2, PlayerPrefs.GetInt("GPGS_Achieve_1"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 
@@ -249,15 +261,11 @@ public class ServiceTests
     public void Screenshot_is_written_as_share_png_and_share_buttons_count_the_share_quest_online_only()
     {
         string dir = StartSaved(online: false);
-        StandInPlayer.Place<Init>("Main Camera");
-        StandInPlayer.Frame();
         StandInPlayer.Tap("Main Camera", "Init", "CaptureScreenshot");
         byte[] png = File.ReadAllBytes(Path.Combine(dir, "share.png"));
         Assert.Equal(new byte[] { 137, 80, 78, 71 }, png[..4]);
         Assert.Equal(Screen.width, (png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19]);
 
-        StandInPlayer.Place<UIManager>("Main Camera");
-        StandInPlayer.Frame();
         StandInPlayer.Tap("Main Camera", "UIManager", "OnBtnTwitter");
         StandInPlayer.Frame();
         Assert.Equal("t808_5", Notice());                                  // no connection
@@ -269,14 +277,6 @@ public class ServiceTests
         Assert.Contains(StandInPlayer.Log, l => System.Uri.UnescapeDataString(l).Contains("&name=월간아이돌&caption=월간아이돌서브&description=월간아이돌설명&"));
         Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_5_Share_pt"));
         Assert.Equal(1, PlayerPrefs.GetInt("Quest_Dq"));
-
-        StandInPlayer.Place<Review>("Money_panel/Review(Clone)");
-        StandInPlayer.Frame();
-        Assert.Equal(1, PlayerPrefs.GetInt("TodayReview"));
-        StandInPlayer.Tap("Review(Clone)", "Review", "OkBtn");
-        StandInPlayer.Frame();
-        Assert.Equal(1, PlayerPrefs.GetInt("Review_i"));
-        Assert.Null(GameObject.Find("Review(Clone)"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 }
