@@ -63,6 +63,7 @@ public static class GameScenes
         TutorialParts();
         MonthPrefabs();
         Screens();
+        QuestBook();
     }
 
     static void BuildSplash()
@@ -391,6 +392,7 @@ public static class GameScenes
         new[] { "Prefab/NOTIFICATION_AD", "NOTIFICATION_AD" },
         new[] { "Prefab/NOTIFICATION_foodshop", "NOTIFICATION_foodshop" },
         new[] { "Prefab/NewTopic", "NewTopic" },
+        new[] { "Prefab/NOTICE", "notice_controll" },
         new[] { "Prefab/PRODUCING/Produce_member", "produce_member" },
         new[] { "Prefab/PRODUCING/produce_CompT", "produce_CompT" },
         new[] { "Prefab/PRODUCING/produce_DanceT", "produce_DanceT" },
@@ -405,6 +407,7 @@ public static class GameScenes
         new[] { "Prefab/Play_gift|sche_idol_1", "Play_gift_Idol" },
         new[] { "Prefab/Play_gift", "play_gift" },
         new[] { "Prefab/QUEST", "QUEST_ITEM", "QUEST_Trainee", "QUEST" },
+        new[] { "Prefab/QUEST/QUESTGEM", "QUESTGEM" },
         new[] { "Prefab/RandomShop", "RandomShop" },
         new[] { "Prefab/ReallyExpulsion", "ReallyExpulsion" },
         new[] { "Prefab/ResultCard_trainee", "resultcard_trainee" },
@@ -520,5 +523,24 @@ public static class GameScenes
             for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.Holder(p[0]), p[i]);
         // The week notice's resource reward stays hidden until the manager's delivery shows it.
         StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", "get_iron").SetActive(false);
+    }
+
+    // The quest screen's item book (QUEST_ITEM): slot j of each kind shows the catalogue's item of that kind
+    // (Xml/trainee's gotcha_hair/gotcha_clo by number, as the shops sell them: boys' 0-99, girls' 100-199, each 25 cool,
+    // 25 cute, 25 pretty, 25 sexy); its art is a blank sprite named as the art is, "<id>_b" for hair, "<id>_a" for clothes.
+    static void QuestBook()
+    {
+        var xml = new System.Xml.XmlDocument();
+        xml.LoadXml(Resources.Load<TextAsset>("Xml/trainee").text);
+        QUEST_ITEM book = Resources.Load<GameObject>("Prefab/QUEST").GetComponent<QUEST_ITEM>();
+        string[] styles = { "COOL", "CUTE", "PRETTY", "SEXY" };
+        foreach (var (kind, items, art) in new[] { ("HAIR", "HairControll/gotcha_hair", "Idol_Hair/{0}_b"), ("CLO", "CloControll/gotcha_clo", "Idol_Clo/{0}_a") })
+            foreach (System.Xml.XmlNode item in xml.SelectNodes("dataroot/" + items))
+            {
+                int n = int.Parse(item.ChildNodes[0].InnerText);
+                if (n >= 200) continue;
+                var slots = (Image[])typeof(QUEST_ITEM).GetField((n < 100 ? "M_" : "W_") + kind + "_" + styles[n % 100 / 25]).GetValue(book);
+                slots[n % 25].sprite = Resources.Load<Sprite>("Character/Idols/" + string.Format(art, item.ChildNodes[1].InnerText));
+            }
     }
 }

@@ -21,15 +21,12 @@ public class QuestEventTests
         StandInPlayer.Frame();
     }
 
-    // The quest window as Main_controll.open_quest opens it, with the three scripts its prefab carries.
+    // The quest window as Main_controll.open_quest opens it.
     static QUEST OpenQuest()
     {
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_quest");
-        StandInPlayer.Place<QUEST_ITEM>("Main_panel/QUEST(Clone)");
-        StandInPlayer.Place<QUEST_Trainee>("Main_panel/QUEST(Clone)");
-        QUEST quest = StandInPlayer.Place<QUEST>("Main_panel/QUEST(Clone)");
         StandInPlayer.Frame();
-        return quest;
+        return GameObject.Find("Main_panel/QUEST(Clone)").GetComponent<QUEST>();
     }
 
     [Fact]
@@ -75,7 +72,7 @@ public class QuestEventTests
         Assert.Equal(470, PlayerPrefs.GetInt("alone"));
         Assert.Equal(1, PlayerPrefs.GetInt("DQ_0_main_i"));
         Assert.False(quest.Dq_main_Btn.interactable);
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     [Fact]
@@ -100,18 +97,13 @@ public class QuestEventTests
         Assert.Equal(20, PlayerPrefs.GetInt("alone"));
         Assert.Equal(2, PlayerPrefs.GetInt("Complete_0_i"));
         Assert.False(trainee.Quest_Btn_Lv1[0].interactable);
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
-    // The quest window's item book; its slots carry their item's picture as the prefab sets them (slot 3 of the
-    // women's cool hair shows hair h_co_7).
+    // The quest window's item book (slot 3 of the girls' cool hair shows the catalogue's hair 103).
     static QUEST_ITEM OpenItemBook()
     {
         QUEST_ITEM book = OpenQuest().GetComponent<QUEST_ITEM>();
-        foreach (var f in typeof(QUEST_ITEM).GetFields())
-            if (f.FieldType == typeof(Image[]))
-                foreach (Image slot in (Image[])f.GetValue(book)) slot.sprite = Resources.Load<Sprite>(f.Name + "_x_b");
-        book.W_HAIR_COOL[3].sprite = Resources.Load<Sprite>("h_co_7_b");
         Tap("Main_panel/QUEST(Clone)", "QUEST", "TraineeBook_Btn");
         return book;
     }
@@ -119,13 +111,11 @@ public class QuestEventTests
     [Fact]
     public void The_item_book_lights_an_owned_hair_whose_gem_pays_5_once()
     {
-        StartSaved(() => { PlayerPrefs.SetInt("NumOfHair", 1); PlayerPrefs.SetInt("MyHair_0", 7); PlayerPrefs.SetString("Hair_N_7_HairID", "h_co_7"); });
+        StartSaved(() => { PlayerPrefs.SetInt("NumOfHair", 1); PlayerPrefs.SetInt("MyHair_0", 103); });
         Money_controll.alone = 0;
         QUEST_ITEM book = OpenItemBook();
         Assert.Equal(Color.white, book.W_HAIR_COOL[3].color);
         Assert.NotEqual(Color.white, book.W_HAIR_COOL[4].color);
-        GameObject gem = GameObject.Find("QUESTGEM/W_HAIR_COOL/3");
-        gem.AddComponent<QUESTGEM>();                                      // the script the QUESTGEM prefab carries
         StandInPlayer.Tap("QUESTGEM/W_HAIR_COOL/3", "QUESTGEM", "GetGem");
         StandInPlayer.Frame();
         Assert.Equal(5, PlayerPrefs.GetInt("alone"));
@@ -136,7 +126,7 @@ public class QuestEventTests
         StandInPlayer.Frame();
         OpenItemBook();
         Assert.Null(GameObject.Find("QUESTGEM/W_HAIR_COOL/3"));           // claimed: no gem the second time
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     [Fact]
@@ -149,12 +139,9 @@ public class QuestEventTests
             PlayerPrefs.SetString("TrophyInfo1", "1/2/7/2/12/Stars");
             PlayerPrefs.SetString("TrophyInfo2", "0/0/2/3/9/Stars/7");
         });
-        StandInPlayer.Place<Trophy_btn>("Trophy_btn(Clone)");              // the office's trophy button
-        Tap("Trophy_btn(Clone)", "Trophy_btn", "TrophyBtn");
-        Trophy_controll window = StandInPlayer.Place<Trophy_controll>("Main_panel/Trophy_window(Clone)");
-        StandInPlayer.Frame();
-        for (int i = 0; i < 3; i++) StandInPlayer.Place<Trophy>("Trophy/" + i);
-        StandInPlayer.Frame();
+        Tap("Trophy_btn(Clone)", "Trophy_btn", "TrophyBtn");              // the office's trophy button
+        StandInPlayer.Run(0.1f);
+        Trophy_controll window = GameObject.Find("Main_panel/Trophy_window(Clone)").GetComponent<Trophy_controll>();
         Assert.Equal("3", window.NumofTrophy_t.text);
         Assert.Equal("t585_5 : t594_5 1t462_5 t587_5", GameObject.Find("Trophy/0").GetComponent<Trophy>().Title_t.text);   // sports day, gold
         Assert.Equal("2t389_5 12t390_5 : Stars", GameObject.Find("Trophy/1").GetComponent<Trophy>().Info_t.text);
@@ -171,17 +158,15 @@ public class QuestEventTests
         Assert.Equal("", PlayerPrefs.GetString("TrophyInfo2"));
         Assert.Equal("2", window.NumofTrophy_t.text);
         Assert.Equal(2, window.Parent.transform.childCount);
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
-    // Runs the controller's random event check until it opens the event window, then places the Event script the
-    // EVENT prefab carries.
+    // Runs the controller's random event check until it opens the event window.
     static Event RollEvent(string check)
     {
         for (int i = 0; i < 3000 && !GameObject.Find("EVENT(Clone)"); i++) StandInPlayer.Tap("Main_panel", "Event_controller", check);
-        Event ev = StandInPlayer.Place<Event>("Money_panel/EVENT(Clone)");
         StandInPlayer.Frame();
-        return ev;
+        return GameObject.Find("Money_panel/EVENT(Clone)").GetComponent<Event>();
     }
 
     [Fact]
@@ -202,25 +187,27 @@ public class QuestEventTests
         Assert.Equal(1505, PlayerPrefs.GetInt("alone"));
         Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
         StandInPlayer.Frame();
+        Tap("NewTopic(Clone)", "NewTopic", "ExitBtn");                     // the topic event 51 opens holds events off until closed, and pays 50
+        StandInPlayer.Frame();
+        Assert.Equal(1555, PlayerPrefs.GetInt("alone"));
 
         ev = RollEvent("EventFromAlbum");                                  // the paid article, 1000 gems
         Assert.Equal(44, Event.Event_N);
         Assert.Equal("1,000", ev.Price_t.text);
         Tap("Money_panel/EVENT(Clone)", "Event", "Yes_Btn");
-        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(555, PlayerPrefs.GetInt("alone"));
         Assert.Equal("7000000000", PlayerPrefs.GetString("living_text"));
         Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
         StandInPlayer.Frame();
 
         ev = RollEvent("EventFromAlbum");
-        Tap("Money_panel/EVENT(Clone)", "Event", "Yes_Btn");               // 505 gems are not enough
-        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
-        StandInPlayer.Place<NOTIFICATION_AD>("Money_panel/NOTIFICATION_AD(Clone)");   // offers to accept by watching an ad
-        StandInPlayer.Frame();
+        Tap("Money_panel/EVENT(Clone)", "Event", "Yes_Btn");               // 555 gems are not enough
+        Assert.Equal(555, PlayerPrefs.GetInt("alone"));
+        StandInPlayer.Frame();                                             // offers to accept by watching an ad
         StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         Tap("Money_panel/NOTIFICATION_AD(Clone)", "NOTIFICATION_AD", "AD_btn");
         StandInPlayer.Run(1);
-        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(555, PlayerPrefs.GetInt("alone"));
         Assert.StartsWith("Starst877_", ev.Content_t.text);               // accepted: the group's fans +3%
         Assert.Null(GameObject.Find("NOTIFICATION_AD(Clone)"));
         Tap("Money_panel/EVENT(Clone)", "Event", "ExitBtn");
@@ -230,20 +217,19 @@ public class QuestEventTests
         float passion = PlayerPrefs.GetFloat("Me_Idol_Passion_21");
         Tap("Money_panel/EVENT(Clone)", "Event", "NO_Btn");                // declined: the members lose 10 passion
         Assert.Equal(passion - 10, PlayerPrefs.GetFloat("Me_Idol_Passion_21"));
-        Assert.Equal(505, PlayerPrefs.GetInt("alone"));
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.Equal(555, PlayerPrefs.GetInt("alone"));
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     [Fact]
     public void The_timed_gem_panel_pays_a_stage_when_its_countdown_ends_and_a_holiday_token_adds_a_point()
     {
-        StartSaved(() => { PlayerPrefs.SetInt("time_first_check", 1); PlayerPrefs.SetInt("event_time", 5); PlayerPrefs.SetInt("fill_int", 3595); });
+        StartSaved(() => { PlayerPrefs.SetInt("time_first_check", 1); PlayerPrefs.SetInt("event_time", 30); PlayerPrefs.SetInt("fill_int", 3570); });
         Money_controll.alone = 0;
-        event_time_quest panel = StandInPlayer.Place<event_time_quest>("event_time_quest");   // the main screen's timed reward panel
-        StandInPlayer.Run(2);
-        Assert.False(panel.btn_get.GetComponent<Button>().enabled);
+        event_time_quest panel = GameObject.Find("event_time_quest").GetComponent<event_time_quest>();   // the main screen's timed reward panel
+        Assert.False(panel.btn_get.GetComponent<Button>().enabled);      // 30 s left when the main scene loaded
         Assert.Equal(0, PlayerPrefs.GetInt("alone"));
-        StandInPlayer.Run(4);
+        StandInPlayer.Run(30);
         Assert.Equal(2, PlayerPrefs.GetInt("time_first_check"));
         Assert.True(panel.btn_get.GetComponent<Button>().enabled);
         Tap("event_time_quest", "event_time_quest", "btn_click");
@@ -259,7 +245,7 @@ public class QuestEventTests
         StandInPlayer.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("x_mas_point"));
         Assert.Null(GameObject.Find("event_new_year(Clone)"));
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     [Fact]
@@ -278,10 +264,9 @@ public class QuestEventTests
         StandInPlayer.Run(4);                                              // the notice closes
         CallTime.GetNetworkTime();                                         // later the same day: no window
         Assert.Null(GameObject.Find("ATTENDANCE(Clone)"));
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
 
         CheckInNextDay();
-        Resources.Load<GameObject>("Prefab/GACHA").AddComponent<FancyGacha_controll>();   // the script the GACHA prefab carries
         Tap("Money_panel/ATTENDANCE(Clone)", "ATTENDANCE", "GetBtn");
         Assert.Equal(60, PlayerPrefs.GetInt("alone"));
         Assert.Equal(1, PlayerPrefs.GetInt("NumofTrainees"));              // day 7: an A-rank trainee instead
@@ -296,9 +281,8 @@ public class QuestEventTests
     {
         PlayerPrefs.SetString("SavedTime", System.DateTime.Now.AddDays(-1).ToString());
         CallTime.GetNetworkTime();
-        ATTENDANCE window = StandInPlayer.Place<ATTENDANCE>("Money_panel/ATTENDANCE(Clone)");
         StandInPlayer.Frame();
-        return window;
+        return GameObject.Find("Money_panel/ATTENDANCE(Clone)").GetComponent<ATTENDANCE>();
     }
 
     [Fact]
@@ -309,8 +293,6 @@ public class QuestEventTests
         Main_controll main = GameObject.Find("Main_panel").GetComponent<Main_controll>();
         Assert.True(main.MailNotice.activeSelf);                           // Mail_14 not yet taken
         mail_text mail = OpenMail();
-        StandInPlayer.Place<mails>("Mail_0");                              // the script the mail entry prefab carries
-        StandInPlayer.Frame();
         Assert.Equal("200", mail.Gem_t.text);
         Tap("Mail_0", "mails", "mails_Btn");
         Tap("Main_panel/MAIL(Clone)", "mail_text", "GetAwards");
@@ -327,8 +309,8 @@ public class QuestEventTests
         Assert.Equal(200, PlayerPrefs.GetInt("alone"));
 
         Main_controll.open_notice();
-        notice_controll notice = StandInPlayer.Place<notice_controll>("Money_panel/NOTICE(Clone)");
         StandInPlayer.Frame();
+        notice_controll notice = GameObject.Find("Money_panel/NOTICE(Clone)").GetComponent<notice_controll>();
         Assert.True(notice.AppleBtn.interactable);
         Tap("Money_panel/NOTICE(Clone)", "notice_controll", "GetAppleHair");
         Tap("Money_panel/NOTICE(Clone)", "notice_controll", "Get10ManHairBand");
@@ -340,15 +322,14 @@ public class QuestEventTests
         Assert.NotNull(GameObject.Find("Money_panel/SanginResultCard(Clone)"));
         Tap("Money_panel/NOTICE(Clone)", "notice_controll", "GetAppleHair");
         Assert.Equal(2, PlayerPrefs.GetInt("NumOfSHair"));
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     static mail_text OpenMail()
     {
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_mail2");
-        mail_text mail = StandInPlayer.Place<mail_text>("Main_panel/MAIL(Clone)");
-        StandInPlayer.Frame();
-        return mail;
+        StandInPlayer.Run(0.1f);
+        return GameObject.Find("Main_panel/MAIL(Clone)").GetComponent<mail_text>();
     }
 
     // The coupon window opened from the settings window, with the code typed in.
@@ -357,13 +338,11 @@ public class QuestEventTests
         if (!GameObject.Find("SETTING(Clone)"))
         {
             StandInPlayer.Tap("Main_panel", "Main_controll", "open_setting");
-            StandInPlayer.Place<setting_controll>("Money_panel/SETTING(Clone)");
             StandInPlayer.Frame();
         }
         StandInPlayer.Tap("Money_panel/SETTING(Clone)", "setting_controll", "btn_Counpon");
-        coupon_controll coupon = StandInPlayer.Place<coupon_controll>("SETTING(Clone)/_parent/COUPON(Clone)");
         StandInPlayer.Frame();
-        coupon.Coupon_Number.text = code;
+        GameObject.Find("SETTING(Clone)/_parent/COUPON(Clone)").GetComponent<coupon_controll>().Coupon_Number.text = code;
         StandInPlayer.Tap("SETTING(Clone)/_parent/COUPON(Clone)", "coupon_controll", "btn_okey");
         StandInPlayer.Frame();
     }
@@ -385,7 +364,7 @@ public class QuestEventTests
         EnterCoupon("NOT-A-CODE");                                         // no coupon server answers: invalid
         Assert.Equal(4, notification_controll.notifi_N);
         Assert.Equal(50, PlayerPrefs.GetInt("alone"));
-        Assert.Equal(0, StandInPlayer.Exceptions);
+        Assert.True(0 == StandInPlayer.Exceptions, Errors());
     }
 
     [Fact]
@@ -403,7 +382,7 @@ public class QuestEventTests
             EnterCoupon("NOT-A-CODE");                                     // the server knows no such code
             Assert.Equal(4, notification_controll.notifi_N);
             Assert.Equal(100, PlayerPrefs.GetInt("alone"));
-            Assert.Equal(0, StandInPlayer.Exceptions);
+            Assert.True(0 == StandInPlayer.Exceptions, Errors());
         }
     }
 
