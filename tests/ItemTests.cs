@@ -17,18 +17,12 @@ public class ItemTests
 
     static void AssertRanClean() => Assert.True(StandInPlayer.Exceptions == 0, Game.Errors());
 
-    // Main_controll.open_shop_2 with the scripts the SHOP prefab and its product cards carry.
+    // Main_controll.open_shop_2: the SHOP prefab and its product cards.
     static FancyShop OpenShop()
     {
-        StandInPlayer.Place("Prefab/SHOP/Product_Hair", "Product_Hair");
-        StandInPlayer.Place("Prefab/SHOP/Product_Clo", "Product_Clo");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_shop_2");
-        StandInPlayer.Place<InApp_controller>("SHOP(Clone)");
-        FancyShop fancy = StandInPlayer.Place<FancyShop>("SHOP(Clone)/FANCY_SHOP");
-        StandInPlayer.Place<shop_text>("SHOP(Clone)");
-        StandInPlayer.Place<shop_controll>("SHOP(Clone)");
         StandInPlayer.Run(1f);
-        return fancy;
+        return GameObject.Find("SHOP(Clone)/FANCY_SHOP").GetComponent<FancyShop>();
     }
 
     [Fact]
@@ -93,21 +87,9 @@ public class ItemTests
         AssertRanClean();
     }
 
-    // The office prefab's idol list (setIdolsinOffice), which the sponsor and the wardrobe read.
-    static GameObject PlaceOfficeIdols()
-    {
-        return GameObject.Find("Office_Parent/OFFICE(Clone)/Idols_grp");
-    }
-
-    // The merchant of months 6 and 12 (date_controll.InstantSangin) with the scripts its prefabs carry, past its greeting.
+    // The merchant of months 6 and 12 (date_controll.InstantSangin), past its greeting.
     static void OpenMerchant()
     {
-        StandInPlayer.Place("Prefab/RandomShop", "RandomShop");
-        StandInPlayer.Place("Prefab/Sangin/Sangin_Item_Box_Hair", "Sangin_Item_Box");
-        StandInPlayer.Place("Prefab/Sangin/Sangin_Item_Box_Clo", "Sangin_Item_Box");
-        StandInPlayer.Place("Prefab/Sangin/SanginResultCard", "SanginResultCard");
-        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
-        StandInPlayer.Place("Prefab/norveno_contract", "norveno_contect");
         date_controll.InstantSangin();
         StandInPlayer.Frame();
         StandInPlayer.Tap("RandomShop(Clone)", "RandomShop", "Btn_OK");
@@ -127,14 +109,12 @@ public class ItemTests
     public void Merchant_sells_a_special_item_for_gems_and_the_sponsor_pays_50_gems()
     {
         StartSaved(() => PlayerPrefs.SetString("AllFanAverage_0", "1500"));
-        PlaceOfficeIdols();
         OpenMerchant();
         Sangin_Item_Box box = Stall(pinkGems: false);
         int price = int.Parse(box.Btn_t[1].text.Replace(",", ""));
         StandInPlayer.Tap(box.name, "Sangin_Item_Box", "Btn_buy");
         StandInPlayer.Frame();
         StandInPlayer.Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
-        StandInPlayer.Part("SanginResultCard(Clone)/top_bar_result");
         StandInPlayer.Frame();
         Assert.NotNull(GameObject.Find("top_bar_result/Product"));
         Assert.Equal(5000 - price, PlayerPrefs.GetInt("alone"));
@@ -144,8 +124,6 @@ public class ItemTests
         StandInPlayer.Tap("RandomShop(Clone)", "RandomShop", "Btn_exit");
         StandInPlayer.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("SanginApear_0"));
-        foreach (string part in new[] { "content", "contract_panel", "idol_box", "idol_box_2" })
-            StandInPlayer.Part("norveno_contract(Clone)/" + part);
         StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_skip");
         StandInPlayer.Tap("norveno_contract(Clone)", "norveno_contect", "btn_0");
         Assert.Contains("Stars", GameObject.Find("norveno_contract(Clone)").GetComponent<norveno_contect>().contract_text.text);
@@ -157,17 +135,12 @@ public class ItemTests
         AssertRanClean();
     }
 
-    // The Christmas window's button (cash_sell_itempakage_2.btn) opens HAIR_CLO_PAC_2 with the scripts its prefab and entries carry.
+    // The Christmas window's button (cash_sell_itempakage_2.btn) opens HAIR_CLO_PAC_2.
     static HAIR_CLO_PAC_2 OpenPackages()
     {
         StandInPlayer.Tap("cash_sell_itempackage_2(Clone)", "cash_sell_itempakage_2", "btn");
-        StandInPlayer.Place<InApp_controller>("HAIR_CLO_PAC_2(Clone)");
-        HAIR_CLO_PAC_2 pac = StandInPlayer.Place<HAIR_CLO_PAC_2>("HAIR_CLO_PAC_2(Clone)");
-        StandInPlayer.Place<HAIR_CLO_PAC_2_Idol>("HAIR_CLO_PAC_2(Clone)/ItemList/3");
-        StandInPlayer.Place<HAIR_CLO_PAC_2_Idol>("HAIR_CLO_PAC_2(Clone)/Contest_list/S_1");
-        StandInPlayer.Place<Contest_Group_idol>("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1");
         StandInPlayer.Run(0.5f);
-        return pac;
+        return GameObject.Find("HAIR_CLO_PAC_2(Clone)").GetComponent<HAIR_CLO_PAC_2>();
     }
 
     [Fact]
@@ -203,7 +176,6 @@ public class ItemTests
     public void Christmas_points_buy_a_contest_group_and_a_shortfall_shows_notice_43()
     {
         StartSaved(() => PlayerPrefs.SetInt("x_mas_point", 280));
-        StandInPlayer.Place("Prefab/BUYORNOT", "BuyOrNot_controll");
         OpenPackages();
 
         StandInPlayer.Tap("HAIR_CLO_PAC_2(Clone)/Group_list/Group_1", "Contest_Group_idol", "Btn_SetBuyOrNot");
@@ -227,19 +199,12 @@ public class ItemTests
         AssertRanClean();
     }
 
-    // Main_controll.open_inventory with the scripts the INVENTORY prefab and its cards carry, over the office's idols.
+    // Main_controll.open_inventory: the INVENTORY prefab and its cards, over the office's idols.
     static Inventory OpenWardrobe()
     {
-        GameObject idols = PlaceOfficeIdols();
-        StandInPlayer.Place("Prefab/INVENTORY/Inventory_member", "Inventory_member");
-        StandInPlayer.Place("Prefab/INVENTORY/inven_idol_1", "inven_idol_controll");
-        StandInPlayer.Place("Prefab/INVENTORY/MyHair", "MyHair");
-        StandInPlayer.Place("Prefab/INVENTORY/MyClo", "MyClo");
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_inventory");
-        Inventory inventory = StandInPlayer.Place<Inventory>("INVENTORY(Clone)");
-        StandInPlayer.Place<INVENTORY_Idol>("INVENTORY(Clone)");
         StandInPlayer.Run(0.5f);
-        return inventory;
+        return GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>();
     }
 
     [Fact]
@@ -297,21 +262,12 @@ public class ItemTests
         Assert.True(pick.btn_get.GetComponent<Button>().enabled);
 
         StandInPlayer.Tap("event_get_hair(Clone)", "Event_get_hair", "btn_click");
-        // The selection window's tiles (each with its Animator), named "_1/<slot>" for a hair and "_2/<slot>" for an outfit.
-        GameObject list = StandInPlayer.Part("EVENTHAIR_SELECT(Clone)/EVENTHAIR_SELECT_list");
-        foreach (string tile in new[] { "_1/3", "_2/3" })
-        {
-            var card = new GameObject(tile);
-            card.AddComponent<Animator>();
-            card.transform.SetParent(list.transform);
-            StandInPlayer.Place<HAIR_CLO_PAC_product>("EVENTHAIR_SELECT_list/" + tile);
-        }
         StandInPlayer.Frame();
-        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/3", "HAIR_CLO_PAC_product", "SelectHairBtn");
-        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/3", "HAIR_CLO_PAC_product", "OkBtn");
+        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/5", "HAIR_CLO_PAC_product", "SelectHairBtn");
+        StandInPlayer.Tap("EVENTHAIR_SELECT_list/_1/5", "HAIR_CLO_PAC_product", "OkBtn");
         StandInPlayer.Run(0.5f);
         Assert.Equal(1, PlayerPrefs.GetInt("NumOfHair"));
-        Assert.Equal(284, PlayerPrefs.GetInt("MyHair_0"));
+        Assert.Equal(276, PlayerPrefs.GetInt("MyHair_0"));
         Assert.Equal(0, PlayerPrefs.GetInt("NumOfClo"));
         Assert.Null(GameObject.Find("EVENTHAIR_SELECT(Clone)"));
         Assert.Equal(1, PlayerPrefs.GetInt("time_first_check_pickhair"));
@@ -324,8 +280,6 @@ public class ItemTests
     public void Lucky_box_opened_with_an_ad_gives_gems_or_a_special_item()
     {
         StartSaved(() => PlayerPrefs.SetInt("FirstOnce", 1));
-        StandInPlayer.Place("Prefab/SCHE_NOTIFI", "sche_notifi_controll");
-        StandInPlayer.Place("Prefab/LuckyResultCard", "ResultCard_LuckyBox");
         Main_controll.Random_LuckyBox();
         StandInPlayer.Run(4.5f);
 
