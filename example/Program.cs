@@ -3,9 +3,6 @@
 //   tap <object> <Component>.<method> [arg]   a button click, as Unity's onClick calls it (object: the button clicked, the
 //                                             script on it or a parent); an inactive object or a button that is not
 //                                             interactable takes no click ("Tap refused")
-//   add <object> [<Component>[,<Component>..]] what an unwritten prefab would carry, placed as in a scene (no component:
-//                                             only the part); "Prefab/X|a|b" names part b of part a inside prefab X
-//                                             (one name a level, a name may hold '/')
 //   touch|hit <object> <object>               a contact as the physics engine reports it: OnTriggerEnter (touch) or
 //                                             OnCollisionEnter (hit) on the scripts of both, each given the other's collider
 //   type <object> <text>                      what the player types into a field (its InputField and Text)
@@ -48,11 +45,6 @@ public static class Program
                     case "wait": StandInPlayer.Run(float.Parse(w[1])); break;
                     case "online": StandInPlayer.Reachability = w[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; break;
                     case "key": StandInPlayer.PressKey(Enum.Parse<KeyCode>(w[1])); StandInPlayer.Frame(); break;
-                    case "add":
-                        GameObject part = StandInPlayer.Holder(w[1]);
-                        if (w.Length > 2) foreach (string c in w[2].Split(',')) StandInPlayer.Place(part, c);
-                        StandInPlayer.Frame();
-                        break;
                     case "type": StandInPlayer.Type(w[1], string.Join(" ", w[2..])); StandInPlayer.Frame(); break;
                     case "drag": StandInPlayer.Drag(w[1], float.Parse(w[2]), float.Parse(w[3])); StandInPlayer.Frame(); break;
                     case "touch": case "hit": StandInPlayer.Contact(w[1], w[2], w[0] == "touch"); StandInPlayer.Frame(); break;
