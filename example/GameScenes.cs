@@ -445,6 +445,8 @@ public static class GameScenes
         new[] { "Prefab/SCHEDULE/visible_radio", "visible_radio" },
         new[] { "Prefab/SCHEDULE/visible_radio_s", "visible_radio_s" },
         new[] { "Prefab/SCHE_NOTIFI|get_iron", "Get_iron" },
+        new[] { "Prefab/SCHE_NOTIFI|get_brick", "Get_iron" },
+        new[] { "Prefab/SCHE_NOTIFI|get_apple", "Get_iron" },
         new[] { "Prefab/SCHE_NOTIFI", "sche_notifi_controll" },
         new[] { "Prefab/SCHE_RESULT", "sche_result_controll" },
         new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont" },
@@ -499,8 +501,9 @@ public static class GameScenes
     // Named parts inside those prefabs that their code finds: prefab path, then the parts' names (a deeper part after '|').
     static readonly string[][] ScreenParts =
     {
-        new[] { "Prefab/ENDING", "ending_3(Clone)|idol_box", "ending_3(Clone)|idol_box_2", "ending_3(Clone)|Down_fan", "ending_8(Clone)|idol_box",
-            "ending_8(Clone)|idol_box_2", "ending_8(Clone)|Down_fan" },
+        // ENDING: only ending_8 seats the members (idol_box, idol_box_2) and the crowd (Down_fan), which ending_controll finds by name
+        // anywhere; ending_3 shows captions only.
+        new[] { "Prefab/ENDING", "ending_8(Clone)|idol_box", "ending_8(Clone)|idol_box_2", "ending_8(Clone)|Down_fan" },
         new[] { "Prefab/EVENT", "BG_panel", "fan_drop", "mask_3" },
         new[] { "Prefab/MANAGE/Idol_Member", "name_t" },
         new[] { "Prefab/PRODUCING_DONE", "IdolParent", "IdolParent_2" },
@@ -518,7 +521,8 @@ public static class GameScenes
             StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
         foreach (string[] p in ScreenScripts)
             for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.Holder(p[0]), p[i]);
-        // The week notice's resource reward stays hidden until the manager's delivery shows it.
-        StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", "get_iron").SetActive(false);
+        // The week notice's resource rewards (Get_iron reads which from the part's name) stay hidden until the manager's
+        // delivery shows them.
+        foreach (string reward in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", reward).SetActive(false);
     }
 }

@@ -30,12 +30,11 @@ public class CalendarTests
         StandInPlayer.Run(1);
     }
 
-    // The sports-day screen that the calendar opened gets its script (the prefabs carry theirs, as GameScenes wires them).
+    // The sports-day screen that the calendar opened.
     static AhYukDae_Select OpenSportsDay()
     {
-        AhYukDae_Select select = StandInPlayer.Place<AhYukDae_Select>(Select);
         StandInPlayer.Run(0.1f);   // the screen, then its member cards
-        return select;
+        return GameObject.Find(Select).GetComponent<AhYukDae_Select>();
     }
 
     // One archery round: the player's shot (the moving bar touching the gold ring, or nothing), then the rival's.
@@ -120,7 +119,7 @@ public class CalendarTests
         // Next year's September: the player passes on it.
         PlayerPrefs.SetInt("AkYukDaeApear_0", 0);
         date_controll.date_update();
-        StandInPlayer.Place<AhYukDae_Select>(Select);
+        StandInPlayer.Frame();
         Tap(Select, "AhYukDae_Select", "ExitBtn");
         StandInPlayer.Frame();
         Assert.Equal(Text(728), GameObject.Find("AhYukDae_confirm(Clone)").GetComponent<AkYukDae_confirm>().Content_t.text);
@@ -200,11 +199,9 @@ public class CalendarTests
         StandInPlayer.Run(0.5f);
         Assert.NotNull(GameObject.Find("Money_panel/ENDING(Clone)"));
 
-        // The ending scene the ending screen shows (its prefab carries ending_controll), with its idol rows and fan floor.
+        // The ending scene the ending screen shows, with its idol rows and fan floor.
         const string Scene = "Money_panel/ENDING(Clone)/ending_8(Clone)";
-        foreach (string part in new[] { "idol_box", "idol_box_2", "Down_fan" }) StandInPlayer.Part(Scene + "/" + part);
-        ending_controll ending = StandInPlayer.Place<ending_controll>(Scene);
-        StandInPlayer.Frame();
+        ending_controll ending = GameObject.Find(Scene).GetComponent<ending_controll>();
         Assert.Equal(Text(1320), ending.ending_8_1.text);
         Assert.Equal(new[] { "16", "15" }, ending.IDolNumberslist);                                   // most fans first
         Transform row = GameObject.Find(Scene + "/idol_box").transform;

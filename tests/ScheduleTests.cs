@@ -1,6 +1,5 @@
 // Schedules (J15-J18): planning a month with the job cards, playing its four weeks, the month's result and the
-// year-end awards. The SCHEDULE screen and its shows are prefabs: each test places their scripts and named parts
-// as the prefab carries them, on the blank clones the game instantiates.
+// year-end awards. The SCHEDULE screen, its cards, shows and notices carry their scripts and parts as GameScenes lays them out.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,25 +33,18 @@ public class ScheduleTests
         StandInPlayer.Run(0.5f);
     }
 
-    // The schedule button, then the SCHEDULE prefab's script and parts; the run panel carries the week runner.
+    // The schedule button opens the SCHEDULE screen.
     static schedule_controll OpenSchedule()
     {
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_schedule2");
-        foreach (string p in new[] { "Group_list", "Solo_list", "G_1", "G_2", "G_3", "G_4", "G_5", "G_6", "G_7", "sG_1", "sG_2", "sG_3", "sG_4", "sche_mask_panel", "RESULT_folder" })
-            StandInPlayer.Part(Sched + p);
-        var s = StandInPlayer.Place<schedule_controll>(Sched.TrimEnd('/'));
-        StandInPlayer.Place<income_controll>(Sched + "panel_controll_1");
-        StandInPlayer.Place<schedule_controll_2>(Sched + "panel_controll_1");
         StandInPlayer.Run(0.1f);   // the screen starts, then the cards it lays out
-        return s;
+        return GameObject.Find(Sched.TrimEnd('/')).GetComponent<schedule_controll>();
     }
 
     static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>
     {
         ["FcountDwon"] = "FcountDown", ["Mobile_phone CF"] = "Mobile_CF", ["Mobile_phone CF_s"] = "Mobile_phone_CF_s", ["Running_woman"] = "Running_w",
         ["University_f_F"] = "University_F", ["University_f_S"] = "University_S",
-        ["pre_fan_meeting"] = "pre_fanmeeting", ["pre_F_count_down"] = "pre_F_countdown", ["pre_visible_radio"] = "pre_visile_radio", ["pre_WApp"] = "pre_w_app",
-        ["pre_F_count_down_MC_s"] = "pre_F_countdown_s_MC", ["pre_university"] = "pre_university_f", ["pre_photo_shoot "] = "pre_photo_shoot",
     };
 
     static string ScriptOf(string prefab) => Renamed.TryGetValue(prefab, out string s) ? s : prefab.Trim();
@@ -66,12 +58,6 @@ public class ScheduleTests
         "Knowing_sis", "Knowing_sis_s", "Mobile_phone CF", "Mobile_phone CF_s", "Radio", "Radio_s", "Running_woman", "Running_woman_s", "University_f_F",
         "University_f_S", "WApp", "WApp_s", "first_pitch ", "first_pitch_s", "visible_radio", "visible_radio_s",
     };
-
-    // Each card prefab carries its script, so the cards the screen offers come with it.
-    static void CardsCarryTheirScripts()
-    {
-        foreach (string prefab in CardPrefabs) StandInPlayer.Place("Prefab/SCHEDULE/" + prefab, ScriptOf(prefab));
-    }
 
     // The cards the screen offers: (path, card script), group slots first.
     static List<(string path, string card)> OfferedCards()
@@ -91,7 +77,6 @@ public class ScheduleTests
     public void Planning_a_month_books_each_pick_into_the_first_free_week_and_refuses_a_fifth()
     {
         StartWithGroup();   // rank D: three group offers and two solo offers
-        CardsCarryTheirScripts();
         var s = OpenSchedule();
         var cards = OfferedCards();
         Assert.Equal("D", schedule_controll.GroupRank_str);
@@ -124,34 +109,25 @@ public class ScheduleTests
         Clean();
     }
 
-    static readonly string[] AllCards =
-    {
-        "Radio", "Radio_s", "Knowing_sis", "Knowing_sis_s", "Running_w", "Running_woman_s", "Mobile_CF", "Mobile_phone_CF_s", "University_F", "University_S",
-        "WApp", "WApp_s", "visible_radio", "visible_radio_s", "first_pitch", "first_pitch_s", "Festival_S", "Festival_M", "Festival_L", "Fan_meeting",
-        "Fan_meeting_s", "Autograph_session", "Autograph_session_s", "FcountDown", "FcountDwon_s", "Beverage_CF", "Beverage_CF_s", "Drama_shooting",
-        "Drama_shooting_s", "Audiostar", "Audiostar_s", "Cinematography", "Cinematography_s", "AwardCeremonyMC_s",
-    };
-
     [Fact]
     public void Every_card_books_its_job_and_pay_into_the_first_free_week()
     {
         StartWithGroup();
         OpenSchedule();
-        for (int i = 0; i < AllCards.Length; i++)
+        for (int i = 0; i < CardPrefabs.Length; i++)
         {
             int k = i % 4;   // four cards fill a month, then the plan is undone
             if (k == 0) StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "undo");
-            StandInPlayer.Place("Cards/" + AllCards[i], AllCards[i]);
+            string card = CardPrefabs[i];
+            UnityEngine.Object.Instantiate(Resources.Load("Prefab/SCHEDULE/" + card));
             StandInPlayer.Frame();
-            StandInPlayer.Tap("Cards/" + AllCards[i], AllCards[i], "btn_choice");
-            Assert.True(schedule_controll.choice_N[k] != 0, AllCards[i] + " left week " + k + " free");
-            for (int later = k + 1; later < 4; later++) Assert.True(schedule_controll.choice_N[later] == 0, AllCards[i] + " booked week " + later);
-            Assert.True(SavedPay(k) > 0 && SavedPay(k) == schedule_controll.save_week_money[k], AllCards[i]);
+            StandInPlayer.Tap(card + "(Clone)", ScriptOf(card), "btn_choice");
+            Assert.True(schedule_controll.choice_N[k] != 0, card + " left week " + k + " free");
+            for (int later = k + 1; later < 4; later++) Assert.True(schedule_controll.choice_N[later] == 0, card + " booked week " + later);
+            Assert.True(SavedPay(k) > 0 && SavedPay(k) == schedule_controll.save_week_money[k], card);
         }
         Clean();
     }
-
-    static readonly string[] ShowParts = { "Down_fan", "Down_fan2", "Down_fan3", "Down_fan4", "Down_fan5", "Down_fan6", "Down_fan7", "Up_fan", "Idol_folder", "Idol_folder_1", "Idol_folder_2", "bodygaurd", "chat_folder", "camera_folder", "table", "table_folder" };
 
     static void RunUntil(Func<bool> done, float seconds = 300)
     {
@@ -161,7 +137,6 @@ public class ScheduleTests
     // Plans the month with the first four offered cards and presses GO.
     static schedule_controll PlanMonth()
     {
-        CardsCarryTheirScripts();
         var s = OpenSchedule();
         var cards = OfferedCards();
         for (int k = 0; k < 4; k++) StandInPlayer.Tap(cards[k].path, cards[k].card, "btn_choice");
@@ -170,18 +145,13 @@ public class ScheduleTests
         return s;
     }
 
-    // Plays the open week's show (its prefab script and parts placed) to its result, then the week notice
-    // after it, which banks the earning and opens the next week. Returns (outcome, week's pay, earning).
+    // Plays the open week's show to its result, then the week notice after it, which banks the earning and opens
+    // the next week. Returns (outcome, week's pay, earning).
     static (int outcome, long pay, long earned) PlayWeek()
     {
         int week = schedule_controll.what_week_int;
-        Transform show = null;
-        foreach (Transform c in GameObject.Find("sche_mask_panel").transform) show = c;
-        foreach (string p in ShowParts) StandInPlayer.Part(PathOf(show) + "/" + p);
-        StandInPlayer.Place(PathOf(show), ScriptOf(show.name.Replace("(Clone)", "")));
         RunUntil(() => GameObject.Find("SCHE_NOTIFI(Clone)") != null);
         var result = (sche_notifi_controll.suc_fail_N, (long)schedule_controll.save_week_money[week - 1], income_controll.in_sche_earn);
-        StandInPlayer.Place<sche_notifi_controll>("Main_panel/SCHE_NOTIFI(Clone)");
         RunUntil(() => GameObject.Find("SCHE_NOTIFI(Clone)") == null);
         return result;
     }
@@ -205,7 +175,7 @@ public class ScheduleTests
         }
         Assert.Equal(5, PlayerPrefs.GetInt("what_week_int"));
         Assert.NotNull(GameObject.Find("SCHE_RESULT(Clone)"));
-        Assert.True(bad_controll.fan_N > 0);
+        Assert.True(int.Parse(GameObject.Find("SCHE_RESULT(Clone)").GetComponent<sche_result_controll>().plus_fanT_text.text.Replace(",", "")) > 0);
         Clean();
     }
 
@@ -218,7 +188,6 @@ public class ScheduleTests
         foreach (var (key, job) in new[] { ("G[0]", 1), ("G[2]", 8), ("G[5]", 16), ("S[1]", 25), ("S[2]", 32) })
             PlayerPrefs.SetInt("sche_month_" + key + "_0", job);
         PlayerPrefs.SetInt("Sche_Made_0", 1);
-        CardsCarryTheirScripts();
         OpenSchedule();
         foreach (var (path, card) in OfferedCards().FindAll(c => c.path.Contains("first_pitch") || c.path.Contains("Mobile_phone CF")))
             StandInPlayer.Tap(path + "/btn", card, "btn_choice");
@@ -238,6 +207,12 @@ public class ScheduleTests
         StandInPlayer.Tap("Main_panel", "Main_controll", "open_schedule2");   // 20% of max: too tired
         Assert.NotNull(GameObject.Find("No_HP"));
         Assert.Null(GameObject.Find("SCHEDULE(Clone)"));
+        StandInPlayer.Tap("No_HP", "sche_notifi_controll", "btn_hp_full");   // the refill closes the notice and opens the month
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("No_HP"));
+        Assert.Equal(10f, PlayerPrefs.GetFloat("Me_Idol_HP_3"));
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_exit");
+        StandInPlayer.Frame();
 
         foreach (string n in Idols) PlayerPrefs.SetFloat("Me_Idol_HP_" + n, 3.5f);   // enough to start, not to finish
         PlanMonth();
@@ -258,15 +233,11 @@ public class ScheduleTests
     public void Month_result_books_the_profit_fans_and_experience_and_turns_the_month()
     {
         StartWithGroup();
+        StandInPlayer.SetSeed(5);   // a month whose fans send a gift
         PlayMonth();
         long money = Money_controll.living, income = income_controll.income_long;
         float exp = Company_controll.Company_Exp;
-        StandInPlayer.SetSeed(14);   // a month whose fans send a gift
-        StandInPlayer.Part("Main_panel/SCHE_RESULT(Clone)/gitf_window");
-        var r = StandInPlayer.Place<sche_result_controll>("Main_panel/SCHE_RESULT(Clone)");
-        StandInPlayer.Frame();
-        foreach (Transform gift in GameObject.Find("gitf_window").transform) StandInPlayer.Place(PathOf(gift), "gift_pref");
-        StandInPlayer.Frame();
+        var r = GameObject.Find("Main_panel/SCHE_RESULT(Clone)").GetComponent<sche_result_controll>();
         Assert.Equal(income.ToString("n0"), r.incomeT_text.text.Substring(0, income.ToString("n0").Length));
         int fans = int.Parse(r.plus_fanT_text.text.Replace(",", ""));
         float monthExp = float.Parse(r.total_exp_text.text);
@@ -284,15 +255,10 @@ public class ScheduleTests
         Clean();
     }
 
-    static readonly string[] AwardParts = { "idol_folder_0_0", "idol_folder_0_0_0", "idol_folder_0_1", "idol_folder_0_1_0", "idol_folder_0_3", "idol_folder_0_4",
-        "candidate", "candidate_2", "sche_panel", "Idol_folder", "bodygaurd", "Down_fan", "fan_back", "fan_front", "effect_fodler", "TTTrophy" };
-
-    // The award notice the game opens next, with its prefab script; then the player's tap on it.
+    // The award notice the game opens next; then the player's tap on it.
     static void AwardNotice(string tap)
     {
         RunUntil(() => GameObject.Find("AWARD_NOTIFI(Clone)") != null, 200);
-        StandInPlayer.Place("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll");
-        StandInPlayer.Frame();
         StandInPlayer.Tap("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll", tap);
         StandInPlayer.Frame();
     }
@@ -306,15 +272,10 @@ public class ScheduleTests
         PlayerPrefs.SetInt("rank_award_int", albumRank);
         date_controll.month = 12;
         date_controll.year = year;
-        StandInPlayer.Place("schedule/prefab/talk_parent", "talk_box_talk_controll");   // each line the shows and the ceremony say
         PlanMonth();
         for (int week = 1; week <= 3; week++) PlayWeek();
-        foreach (string idol in new[] { "prefab/sche_idol_1", "prefab/sche_idol_2", "sche_idol_5" }) StandInPlayer.Place("schedule/" + idol, "idol_controll");
         PlayWeek();   // week 4 of December ends in the invitation to the awards
         AwardNotice("btn_go");
-        Transform stage = GameObject.Find("pre_award(Clone)").transform;
-        foreach (string p in AwardParts) StandInPlayer.Part(PathOf(stage) + "/" + p);
-        StandInPlayer.Place(PathOf(stage), "pre_award");
         AwardNotice("btn_go2");
     }
 
@@ -323,8 +284,6 @@ public class ScheduleTests
     {
         AwardNotice("BTN_go_btn2_5");
         StandInPlayer.Tap("Money_panel/AWARD_NOTIFI(Clone)", "award_notifi_controll", "btn_go3");
-        StandInPlayer.Frame();
-        StandInPlayer.Place<sche_result_controll>("Main_panel/SCHE_RESULT(Clone)");
         StandInPlayer.Frame();
         StandInPlayer.Tap("Main_panel/SCHE_RESULT(Clone)", "sche_result_controll", "btn_exit");
         StandInPlayer.Frame();
