@@ -2,7 +2,6 @@
 // year-end awards. The SCHEDULE screen, its cards, shows and notices carry their scripts and parts as GameScenes lays them out.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -15,21 +14,12 @@ public class ScheduleTests
     // A saved game past the tutorial whose group g holds idols 3, 7 and 12 with 2000 fans each (rank D).
     static void StartWithGroup(int g = 0)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N"));
-        Game.Start(dir);
-        PlayerPrefs.SetInt("Tutorial_N", 1);
-        PlayerPrefs.SetInt("NumOfGroups", g + 1);
-        PlayerPrefs.SetInt("NowGroup_N", g);
-        PlayerPrefs.SetInt("NumofIdols_" + g, Idols.Length);
-        PlayerPrefs.SetString("GroupName_" + g, "Stars");
-        PlayerPrefs.SetString("Group_Gender_" + g, "f");
-        for (int i = 0; i < Idols.Length; i++)
+        Game.StartSaved(() =>
         {
-            PlayerPrefs.SetString("Idol_Member_Numbers_" + g + "_" + i, Idols[i]);
-            PlayerPrefs.SetString("Char_N_" + Idols[i] + "_fan", "2000");
-        }
-        StandInPlayer.SavePrefs();
-        Game.Start(dir);
+            PlayerPrefs.SetInt("NowGroup_N", g);
+            Game.Group(g, "Stars", Idols);
+            foreach (string n in Idols) PlayerPrefs.SetString("Char_N_" + n + "_fan", "2000");
+        });
         StandInPlayer.Run(0.5f);
     }
 
