@@ -504,8 +504,9 @@ public static class GameScenes
     // Named parts inside those prefabs that their code finds: prefab path, then the parts' names (a deeper part after '|').
     static readonly string[][] ScreenParts =
     {
-        new[] { "Prefab/ENDING", "ending_3(Clone)|idol_box", "ending_3(Clone)|idol_box_2", "ending_3(Clone)|Down_fan", "ending_8(Clone)|idol_box",
-            "ending_8(Clone)|idol_box_2", "ending_8(Clone)|Down_fan" },
+        // ENDING: only ending_8 seats the members (idol_box, idol_box_2) and the crowd (Down_fan), which ending_controll finds by name
+        // anywhere; ending_3 shows captions only.
+        new[] { "Prefab/ENDING", "ending_8(Clone)|idol_box", "ending_8(Clone)|idol_box_2", "ending_8(Clone)|Down_fan" },
         new[] { "Prefab/EVENT", "BG_panel", "fan_drop", "mask_3" },
         new[] { "Prefab/MANAGE/Idol_Member", "name_t" },
         new[] { "Prefab/PRODUCING_DONE", "IdolParent", "IdolParent_2" },
