@@ -121,11 +121,21 @@ public static class GameScenes
     // office room its trophy shelf; the lesson buttons of tier t hold the buttons named after their room and tier.
     static readonly string[] Rooms = { "Prac", "Reco", "Vera", "act", "write", "comp" };
 
-    // Each row: a prefab path, then the named parts inside it.
+    // Each row: a prefab path, then the named parts inside it (a deeper part after each '|').
     static void Parts(string[][] table)
     {
         foreach (string[] p in table)
-            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i]);
+            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i].Split('|'));
+    }
+
+    // Each row: a prefab path (a part inside it after each '|'), then the scripts it carries in the prefab's order.
+    static void Scripts(string[][] table)
+    {
+        foreach (string[] p in table)
+        {
+            string[] levels = p[0].Split('|');
+            for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.InPrefab(levels[0], levels[1..]), p[i]);
+        }
     }
 
     static void BuildPrefabs()
@@ -147,8 +157,7 @@ public static class GameScenes
             foreach (string room in Rooms)
                 StandInPlayer.InPrefab("Office/Prefab/Train_Btns/Train_Btn_" + tier, char.ToUpper(room[0]) + room.Substring(1) + "_Btn_" + tier);
         }
-        foreach (string[] p in PrefabScripts)
-            for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.InPrefab(p[0]), p[i]);
+        Scripts(PrefabScripts);
         // The office's links: its idol list and lessons use the part Idols_grp; the teachers are found at run time.
         GameObject office = StandInPlayer.InPrefab("Prefab/OFFICE"), idols = StandInPlayer.InPrefab("Prefab/OFFICE", "Idols_grp");
         office.GetComponent<setIdolsinOffice>().Idol_obj_Parent = office.GetComponent<training_controll>().Idol_Parent = idols;
@@ -518,12 +527,10 @@ public static class GameScenes
 
     static void Screens()
     {
-        foreach (string[] p in ScreenParts)
-            for (int i = 1; i < p.Length; i++) StandInPlayer.InPrefab(p[0], p[i].Split('|'));
+        Parts(ScreenParts);
         foreach (string button in new[] { "Button_1", "dontgo" })
             StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
-        foreach (string[] p in ScreenScripts)
-            for (int i = 1; i < p.Length; i++) StandInPlayer.Place(StandInPlayer.Holder(p[0]), p[i]);
+        Scripts(ScreenScripts);
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
     }

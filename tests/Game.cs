@@ -77,6 +77,7 @@ static class Game
     // Confirms the purchase dialog the game opened.
     public static void Buy()
     {
+        StandInPlayer.Frame();                                  // the dialog starts (its notice goes under its parent)
         Tap("BUYORNOT(Clone)", "BuyOrNot_controll", "OK_Btn");
         StandInPlayer.Frame();
     }

@@ -157,7 +157,6 @@ public class GroupTests
         Assert.Equal(0, PlayerPrefs.GetInt("alone"));
         StandInPlayer.Frame();
         Tap("Plus_member", "Plus_member", "BuyOrNot_Plus_Member");     // the 7th: 2000, not enough gems
-        StandInPlayer.Frame();                         // the dialog starts (its notice goes under its parent)
         Buy();
         Assert.Equal(2, Notice());
         Assert.Equal(6, PlayerPrefs.GetInt("Memeber_N_limit_1"));

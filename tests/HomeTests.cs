@@ -150,13 +150,6 @@ public class HomeTests
     }
 
     // The buy button of a tried-on skin opens the purchase dialog; its OK a frame later (once the dialog has started).
-    static void SkinBuy()
-    {
-        Tap(Furni, "Interior", "Btn_SkinBuy");
-        StandInPlayer.Frame();
-        Buy();
-    }
-
     [Fact]
     public void Interior_sets_wallpaper_and_furniture_and_sells_paid_wallpaper_and_house_skins()
     {
@@ -179,11 +172,13 @@ public class HomeTests
         Assert.True(interior.Btn_Buy.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("Living_Wall_N0"));
         Money_controll.idol = 500;
-        SkinBuy();
+        Tap(Furni, "Interior", "Btn_SkinBuy");
+        Buy();
         Assert.Equal(2, Notice());
         Assert.Equal(0, PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
         Money_controll.idol = 10500;
-        SkinBuy();
+        Tap(Furni, "Interior", "Btn_SkinBuy");
+        Buy();
         Assert.Equal(1, PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
         Assert.Equal(7, PlayerPrefs.GetInt("Living_Wall_N0"));
         Assert.Equal(9500, PlayerPrefs.GetInt("idol"));
@@ -191,11 +186,13 @@ public class HomeTests
         // A house skin: 20000 gems and 10000 pink gems, not enough pink left.
         Tap(Furni, "Interior", "btn_skin");
         Tap(Furni, "Interior", "btn_Skin_20");
-        SkinBuy();
+        Tap(Furni, "Interior", "Btn_SkinBuy");
+        Buy();
         Assert.Equal(2, Notice());
         Assert.Equal(0, PlayerPrefs.GetInt("BoughtSkin_20"));
         Money_controll.idol = 10000;
-        SkinBuy();
+        Tap(Furni, "Interior", "Btn_SkinBuy");
+        Buy();
         Assert.Equal(1, PlayerPrefs.GetInt("BoughtSkin_20"));
         Assert.Equal(5, PlayerPrefs.GetInt("HOME_N0"));
         Assert.Equal(0, PlayerPrefs.GetInt("alone"));

@@ -136,13 +136,8 @@ namespace UnityEngine
             return cur;
         }
 
-        // What Place puts a component on: "<prefab path>|<part>|<part>.." a part at any depth inside a prefab (InPrefab), a
-        // prefab path the prefab itself, any other path a scene object (found or made).
-        public static GameObject Holder(string path)
-        {
-            string[] levels = path.Split('|');
-            return levels.Length > 1 ? InPrefab(levels[0], levels[1..]) : HostFind(path) ?? PrefabAsset(path) ?? MakePath(path);
-        }
+        // What Place puts a component on: a prefab path the prefab itself, any other path a scene object (found or made).
+        static GameObject Holder(string path) => HostFind(path) ?? PrefabAsset(path) ?? MakePath(path);
 
         // A contact between two objects as the physics engine reports it: the scripts of each get OnTriggerEnter with the
         // other's Collider (trigger) or OnCollisionEnter with a Collision naming the other. Both need a collider; a
