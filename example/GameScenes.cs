@@ -44,6 +44,7 @@ public static class GameScenes
         "event_panel",
         "bbtn_money", "bbtn_gam", "bbtn_pinkgam",
         "MAIN/Idol_folder", "MAIN/Idol_folder_2", "MAIN/Down_fan", "MAIN/fan_box",
+        "dress_room_panel", "last_panel",   // the holder INVENTORY opens DRESSROOM in, and the backdrop the dress room colours
     };
 
     // The menu buttons the tutorial finds by tag (each named after its tag here).
@@ -107,6 +108,7 @@ public static class GameScenes
         new[] { "Prefab/cash_sell_itempackage_2", "cash_sell_itempakage_2" },
         new[] { "Prefab/NOTIFICATION", "notification_controll" },
         new[] { "Prefab/LuckyBox", "LuckyBox" },
+        new[] { "Prefab/GotoLiving", "GotoLiving" },
         new[] { "Prefab/Album_sell", "album_sell_controll" },
     };
 
@@ -115,6 +117,7 @@ public static class GameScenes
     {
         new[] { "Prefab/OFFICE", "Idols_grp", "Train_Btns", "weather_img", "LuckyBox_parent", "Office_List", "PointText_p" },
         new[] { "Prefab/click_goast", "goast_text" },
+        new[] { "Prefab/GotoLiving", "drone" },
     };
 
     // The office's rooms (tier 0-5, level 1-10) hold the parents their teacher and lesson figure go to, and the
@@ -362,7 +365,9 @@ public static class GameScenes
         new[] { "Prefab/CONCERT/concert_notifi_2", "concert_notifi_2" },
         new[] { "Prefab/CONCERT_RESULT", "concert_result_cont" },
         new[] { "Prefab/COUPON", "coupon_controll" },
+        new[] { "Prefab/Casting_window", "Casting_window" },
         new[] { "Prefab/Concert_sell", "concert_sell" },
+        new[] { "Prefab/DRESSROOM", "Dress_room" },
         new[] { "Prefab/ENDING|ending_3(Clone)", "ending_controll" },
         new[] { "Prefab/ENDING|ending_8(Clone)", "ending_controll" },
         new[] { "Prefab/EVENT", "Event" },
@@ -375,6 +380,7 @@ public static class GameScenes
         new[] { "Prefab/HAIR_CLO_PAC_2|Group_list|Group_1", "Contest_Group_idol" },
         new[] { "Prefab/HAIR_CLO_PAC_2|ItemList|3", "HAIR_CLO_PAC_2_Idol" },
         new[] { "Prefab/HAIR_CLO_PAC_2", "HAIR_CLO_PAC_2", "InApp_controller" },
+        new[] { "Prefab/HELP", "HELP" },
         new[] { "Prefab/INVENTORY/Inventory_member", "Inventory_member" },
         new[] { "Prefab/INVENTORY/MyClo", "MyClo" },
         new[] { "Prefab/INVENTORY/MyHair", "MyHair" },
@@ -392,6 +398,7 @@ public static class GameScenes
         new[] { "Prefab/MANAGE/IdolGroup|_GroupThumnailImg_2", "GroupThumnailImg" },
         new[] { "Prefab/MANAGE/IdolGroup", "IdolGroup" },
         new[] { "Prefab/MANAGE/Idol_Member", "Idol_Member" },
+        new[] { "Prefab/MANAGE/Idol_Member_empty", "Idol_Member_empty" },
         new[] { "Prefab/MANAGE/Idol_Title", "Idol_Title" },
         new[] { "Prefab/MANAGE/Member", "Member" },
         new[] { "Prefab/MANAGE/Plus_member", "Plus_member" },
@@ -461,7 +468,7 @@ public static class GameScenes
         new[] { "Prefab/SCHE_NOTIFI|get_apple", "Get_iron" },
         new[] { "Prefab/SCHE_NOTIFI", "sche_notifi_controll" },
         new[] { "Prefab/SCHE_RESULT", "sche_result_controll" },
-        new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont" },
+        new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont", "CheckCoupon" },
         new[] { "Prefab/SHOP|FANCY_SHOP", "FancyShop" },
         new[] { "Prefab/SHOP", "InApp_controller", "shop_text", "FoodShop_controll", "shop_controll" },
         new[] { "Prefab/SHOP/FoodshopMember", "foodshopMember" },
@@ -533,6 +540,8 @@ public static class GameScenes
         Scripts(ScreenScripts);
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
+        // CASTING's odds panel starts hidden (its INFO button shows it; the screen's exit waits until it is closed).
+        StandInPlayer.InPrefab("Prefab/CASTING", "Probability_Obj").SetActive(false);
     }
 
     // The quest screen's item book (QUEST_ITEM): slot j of each kind shows the catalogue's item of that kind

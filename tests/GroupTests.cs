@@ -164,6 +164,25 @@ public class GroupTests
     }
 
     [Fact]
+    public void A_free_member_slot_opens_the_trainee_picker_and_the_picked_trainee_joins_the_group()
+    {
+        StartSaved(0);
+        OpenManage();
+        Tap("IdolMember_empty_2", "Idol_Member_empty", "BtnClick");
+        StandInPlayer.Run(0.5f);
+        Assert.NotNull(GameObject.Find("TRAINEE_SELECT(Clone)"));
+        Tap("Trainees1", "Member", "Btn_Selected");
+        Tap("TRAINEE_SELECT(Clone)", "Trainee_select", "AtCompanyOK_Btn");
+        StandInPlayer.Run(1);
+
+        Assert.Equal(3, PlayerPrefs.GetInt("NumofIdols_0"));
+        Assert.Equal("18", PlayerPrefs.GetString("Idol_Member_Numbers_0_2"));
+        Assert.Equal(3, PlayerPrefs.GetInt("NumofTrainees"));
+        Assert.NotNull(GameObject.Find("Idol_Member/2"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
     public void Manage_screen_chooses_the_manager_renames_and_sells_light_sticks()
     {
         StartSaved(250);

@@ -63,6 +63,23 @@ public class OfficeTests
     }
 
     [Fact]
+    public void Cat_comes_to_the_office_within_300_s_and_its_gift_pays_a_gem()
+    {
+        StartWithGroup(gems: 5);
+        for (int s = 0; s < 300 && !GameObject.Find("LuckyBox_parent/GotoLiving(Clone)"); s++) StandInPlayer.Run(1);
+        StandInPlayer.Tap("GotoLiving(Clone)", "GotoLiving", "Btn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("SCHE_NOTIFI(Clone)", "sche_notifi_controll", "Go_To_living");
+        StandInPlayer.Frame();
+
+        Assert.Equal(6, PlayerPrefs.GetInt("alone"));
+        Assert.Equal(1, PlayerPrefs.GetInt("cat_love"));
+        Assert.Null(GameObject.Find("GotoLiving(Clone)"));
+        Assert.Null(GameObject.Find("SCHE_NOTIFI(Clone)"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
     public void Cafeteria_meal_fills_its_bar_over_the_meal_and_adds_one_max_stamina()
     {
         StartWithGroup(ints: ("Office_N", 5));   // the cafeteria button shows at the top tier
