@@ -30,6 +30,8 @@ public static class GameScenes
         new[] { "event_time_quest", "event_time_quest" },
         new[] { "COMPANY_LOGO", "company_logo_controll" },
         new[] { "MAIN", "logo_controll" },
+        new[] { "MAIN/dummy_0", "dummy_idol_controll" },
+        new[] { "MAIN/dummy_1", "dummy_idol_controll" },
     };
 
     // Named parts of the main screen that the start code finds with GameObject.Find, with the UI parts it reads.
@@ -297,9 +299,9 @@ public static class GameScenes
     }
 
     // What the month's prefabs hold as named parts (the scripts are placed as each screen opens): the SCHEDULE screen's
-    // card slots and panels, each show's fan rows, idol folders and props (and the solo first pitch's idol figure with its
-    // script), the year-end stage, the month result's gift window, the merchant's result card and its stalls' buy button,
-    // the sponsor's contract.
+    // card slots and panels, each show's fan rows, idol folders and props (the autograph session's two rice columns; and the solo
+    // first pitch's idol figure with its script), the year-end stage, the month result's gift window, the merchant's result card
+    // and its stalls' buy button, the sponsor's contract.
     static readonly string[] Shows = { "pre_Autograph_session", "pre_Cinematography", "pre_F_count_down", "pre_F_count_down_MC_s", "pre_WApp",
         "pre_audio_star", "pre_bever_CF", "pre_drama_shooting", "pre_fan_meeting", "pre_festival_l", "pre_festival_m", "pre_festival_s",
         "pre_first_pitch", "pre_first_pitch_s", "pre_knowing_sis", "pre_norveno_CF", "pre_photo_shoot ", "pre_radio", "pre_runinng_w",
@@ -309,6 +311,7 @@ public static class GameScenes
     {
         new[] { "Prefab/SCHEDULE", "Group_list", "Solo_list", "G_1", "G_2", "G_3", "G_4", "G_5", "G_6", "G_7", "sG_1", "sG_2", "sG_3", "sG_4",
             "sche_mask_panel", "RESULT_folder", "panel_controll_1" },
+        new[] { "schedule/prefab/pre_Autograph_session", "rice_1", "rice_2" },
         new[] { "schedule/prefab/pre_F_count_down_MC_s", "img_talk", "img_talk_text", "upper_idol", "trophy_real" },
         new[] { "schedule/prefab/pre_first_pitch_s", "Idol_motion" }, new[] { "schedule/prefab/pre_photo_shoot ", "main_team" },
         new[] { "schedule/prefab/pre_norveno_CF", "main_team" },
@@ -481,11 +484,28 @@ public static class GameScenes
         new[] { "Prefab/gift_pref", "gift_pref" },
         new[] { "Prefab/norveno_contract", "norveno_contect" },
         new[] { "schedule/prefab/AWARD_NOTIFI", "award_notifi_controll" },
-        new[] { "schedule/prefab/pre_Autograph_session", "pre_Autograph_session" },
+        new[] { "schedule/prefab/Plus_fan", "plus_bad_controll" },
+        new[] { "schedule/prefab/Plus_money", "plus_money_controll" },
+        new[] { "schedule/prefab/bad", "bad_controll" },
+        new[] { "schedule/prefab/chat", "love_wapp_controll" },
+        new[] { "schedule/prefab/dummy_idol_1", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_2", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_3", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_4", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_5", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_6", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_7", "dummy_idol_controll" },
+        new[] { "schedule/prefab/dummy_idol_8", "dummy_idol_controll" },
+        new[] { "schedule/prefab/enter_text", "enter_text_controll" },
+        new[] { "schedule/prefab/gem_stone", "gem_stone_controll" },
+        new[] { "schedule/prefab/love", "love_controll" },
+        new[] { "schedule/prefab/music", "music_controll" },
+        new[] { "schedule/prefab/plus_font", "destroy_controll" },
+        new[] { "schedule/prefab/pre_Autograph_session", "pre_Autograph_session", "gift_box_controll", "rice_box_controll" },
         new[] { "schedule/prefab/pre_Cinematography", "pre_Cinematography" },
         new[] { "schedule/prefab/pre_F_count_down", "pre_F_countdown" },
         new[] { "schedule/prefab/pre_F_count_down_MC_s", "pre_F_countdown_s_MC" },
-        new[] { "schedule/prefab/pre_WApp", "pre_w_app" },
+        new[] { "schedule/prefab/pre_WApp", "pre_w_app", "viewer_controll" },
         new[] { "schedule/prefab/pre_audio_star", "pre_audio_star" },
         new[] { "schedule/prefab/pre_award", "pre_award" },
         new[] { "schedule/prefab/pre_bever_CF", "pre_bever_CF" },
@@ -503,8 +523,15 @@ public static class GameScenes
         new[] { "schedule/prefab/pre_runinng_w", "pre_runinng_w" },
         new[] { "schedule/prefab/pre_university", "pre_university_f" },
         new[] { "schedule/prefab/pre_visible_radio", "pre_visile_radio" },
+        new[] { "schedule/prefab/sche_fan_1", "fan_controll" },
+        new[] { "schedule/prefab/sche_fan_1_1", "fan_controll" },
+        new[] { "schedule/prefab/sche_fan_1_motion1", "fan_controll" },
+        new[] { "schedule/prefab/sche_fan_2", "fan_controll_2" },
+        new[] { "schedule/prefab/sche_fan_2_1", "fan_controll_2" },
+        new[] { "schedule/prefab/sche_fan_3", "fan_controll_3" },
         new[] { "schedule/prefab/sche_idol_1", "idol_controll" },
         new[] { "schedule/prefab/sche_idol_2", "idol_controll" },
+        new[] { "schedule/prefab/sche_idol_3", "idol_controll_2" },
         new[] { "schedule/prefab/talk_parent", "talk_box_talk_controll" },
         new[] { "schedule/prefab/talk_parent_2", "talk_box_talk_controll" },
         new[] { "schedule/sche_idol_5", "idol_controll" },
@@ -531,6 +558,15 @@ public static class GameScenes
         foreach (string button in new[] { "Button_1", "dontgo" })
             StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
         Scripts(ScreenScripts);
+        // The extras that the audio star and prelude shows put on stage in a solo week (dummy_idol[]) are the figures idol1,
+        // idol1_1, ... that dummy_idol_controll dresses by their names.
+        foreach (GameObject[] extras in new[] { StandInPlayer.InPrefab("schedule/prefab/pre_audio_star").GetComponent<pre_audio_star>().dummy_idol,
+                     StandInPlayer.InPrefab("schedule/prefab/pre_knowing_sis").GetComponent<pre_knowing_sis>().dummy_idol })
+            for (int i = 0; i < extras.Length; i++)
+            {
+                extras[i].name = i == 0 ? "idol1" : "idol1_" + i;
+                StandInPlayer.Place<dummy_idol_controll>(extras[i]);
+            }
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
     }

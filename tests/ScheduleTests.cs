@@ -223,7 +223,7 @@ public class ScheduleTests
     public void Month_result_books_the_profit_fans_and_experience_and_turns_the_month()
     {
         StartWithGroup();
-        StandInPlayer.SetSeed(5);   // a month whose fans send a gift
+        StandInPlayer.SetSeed(6);   // a month whose fans send a gift
         PlayMonth();
         long money = Money_controll.living, income = income_controll.income_long;
         float exp = Company_controll.Company_Exp;
@@ -242,6 +242,37 @@ public class ScheduleTests
         Assert.Equal(1, PlayerPrefs.GetInt("NumofSupport"));   // the fans' gift
         Assert.Equal(0, PlayerPrefs.GetInt("Sche_Made_0"));
         Assert.Null(GameObject.Find("SCHEDULE(Clone)"));
+        Clean();
+    }
+
+    // Issue 29: the crowd of each week's show pops bubbles into the schedule screen. A tap on a love or music bubble pays its click
+    // money into the week's income, a gem bubble pays 1-9 gems, a bad bubble takes fans from those the month has won.
+    [Fact]
+    public void Tapping_the_crowds_bubbles_pays_click_money_and_gems_or_costs_fans()
+    {
+        StartWithGroup();
+        StandInPlayer.SetSeed(0);   // a month whose crowd pops a gem
+        PlanMonth();
+        var tapped = new SortedSet<string>();
+        RunUntil(() =>
+        {
+            foreach (var (bubble, script) in new[] { ("love", "love_controll"), ("music", "music_controll"), ("gem_stone", "gem_stone_controll"), ("bad", "bad_controll") })
+            {
+                string path = "sche_mask_panel/" + bubble + "(Clone)";
+                if (GameObject.Find(path) == null || (bubble == "bad" && bad_controll.fan_N <= 0)) continue;
+                long income = income_controll.income_long;
+                int gems = Money_controll.alone, fans = bad_controll.fan_N;
+                StandInPlayer.Tap(path, script, "btn_love");
+                if (bubble == "gem_stone") Assert.InRange(PlayerPrefs.GetInt("alone") - gems, 1, 9);
+                if (bubble == "bad") Assert.True(bad_controll.fan_N < fans);
+                if (bubble == "love" || bubble == "music")
+                    Assert.True(income_controll.income_long - income >= 1000 && income_controll.income_long - income == love_controll.click_income_money);
+                else Assert.Equal(income, income_controll.income_long);
+                tapped.Add(bubble);
+            }
+            return GameObject.Find("SCHE_RESULT(Clone)") != null;
+        }, 400);
+        Assert.Equal(new[] { "bad", "gem_stone", "love", "music" }, tapped);
         Clean();
     }
 
