@@ -478,6 +478,7 @@ public static class GameScenes
         new[] { "Prefab/Trophy", "Trophy" },
         new[] { "Prefab/Trophy_window", "Trophy_controll" },
         new[] { "Prefab/UpdatePlz", "UpdatePlz" },
+        new[] { "Prefab/award_get_gem", "award_get_gem" },
         new[] { "Prefab/gift_pref", "gift_pref" },
         new[] { "Prefab/norveno_contract", "norveno_contect" },
         new[] { "schedule/prefab/AWARD_NOTIFI", "award_notifi_controll" },
