@@ -378,6 +378,8 @@ public static class GameScenes
         new[] { "Prefab/INVENTORY/Inventory_member", "Inventory_member" },
         new[] { "Prefab/INVENTORY/MyClo", "MyClo" },
         new[] { "Prefab/INVENTORY/MyHair", "MyHair" },
+        new[] { "Prefab/INVENTORY/SpMyClo", "SpMyClo" },
+        new[] { "Prefab/INVENTORY/SpMyHair", "SpMyHair" },
         new[] { "Prefab/INVENTORY/inven_idol_1", "inven_idol_controll" },
         new[] { "Prefab/LuckyResultCard", "ResultCard_LuckyBox" },
         new[] { "Prefab/MAIL", "mail_text" },

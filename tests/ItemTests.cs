@@ -247,6 +247,28 @@ public class ItemTests
     }
 
     [Fact]
+    public void A_special_hair_from_the_special_tab_is_worn_and_adds_its_style_stats()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("NumOfSHair", 1);
+            PlayerPrefs.SetInt("MySHair_0", 11);   // the notice board's apple hair, 10 of each style
+            PlayerPrefs.SetString("Char_N_3_cool", "25");
+        });
+        OpenWardrobe();
+        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "SpecialBtn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("INVENTORY(Clone)/Parent/SpHair/0/11", "SpMyHair", "SelectHair");
+        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
+        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
+        StandInPlayer.Frame();
+        Assert.Equal("Sh_co_11", PlayerPrefs.GetString("IdolSpHair3"));
+        Assert.Equal("35", PlayerPrefs.GetString("Char_N_3_cool"));
+        Assert.Equal("", PlayerPrefs.GetString("IdolSpHair7"));
+        AssertRanClean();
+    }
+
+    [Fact]
     public void Event_hair_can_be_claimed_after_two_hours_and_the_chosen_item_is_given()
     {
         StartSaved(() =>
