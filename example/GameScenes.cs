@@ -361,7 +361,7 @@ public static class GameScenes
         new[] { "Prefab/CONCERT/concert_notifi", "concert_notifi" },
         new[] { "Prefab/CONCERT/concert_notifi_2", "concert_notifi_2" },
         new[] { "Prefab/CONCERT_RESULT", "concert_result_cont" },
-        new[] { "Prefab/COUPON", "coupon_controll" },
+        new[] { "Prefab/COUPON", "coupon_controll", "cash_sell_itempackage", "coupon_text" },
         new[] { "Prefab/Concert_sell", "concert_sell" },
         new[] { "Prefab/ENDING|ending_3(Clone)", "ending_controll" },
         new[] { "Prefab/ENDING|ending_8(Clone)", "ending_controll" },

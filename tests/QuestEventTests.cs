@@ -387,6 +387,24 @@ public class QuestEventTests
     }
 
     [Fact]
+    public void A_package_coupon_gives_1000_gems_and_the_hairs_and_clothes_226_to_235_and_closes_the_window()
+    {
+        using (new StandInServer())
+        {
+            StartSaved();
+            Money_controll.alone = 0;
+            EnterCoupon("PACKAGE-TEST");
+            Assert.Equal(1000, PlayerPrefs.GetInt("alone"));
+            Assert.Equal(10, PlayerPrefs.GetInt("NumOfHair"));
+            Assert.Equal(226, PlayerPrefs.GetInt("MyHair_0"));
+            Assert.Equal(235, PlayerPrefs.GetInt("MyClo_9"));
+            Assert.Equal(5, notification_controll.notifi_N);
+            Assert.Null(GameObject.Find("COUPON(Clone)"));
+            Assert.True(0 == StandInPlayer.Exceptions, Errors());
+        }
+    }
+
+    [Fact]
     public void A_quest_reward_before_its_goal_takes_no_click()
     {
         StartSaved();
