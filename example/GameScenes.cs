@@ -355,6 +355,7 @@ public static class GameScenes
         new[] { "Prefab/CASTING", "gacha_controll", "casting_controll" },
         new[] { "Prefab/CASTING_ING", "casting_ing_controll" },
         new[] { "Prefab/CITY", "CITY_controll" },
+        new[] { "Prefab/CONCERT|concert_panel_2|auto_switch", "auto_controll" },
         new[] { "Prefab/CONCERT", "Concert", "concert_controll" },
         new[] { "Prefab/CONCERT/CONCERT_RATIO", "CONCERT_RATIO" },
         new[] { "Prefab/CONCERT/Concert_member", "concert_member" },
@@ -538,6 +539,8 @@ public static class GameScenes
         Scripts(ScreenScripts);
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
+        // The concert stage's auto switch: its button and on/off buttons stay hidden until auto_controll shows them (auto buff).
+        foreach (string part in new[] { "text_btn", "btn_on", "btn_off" }) StandInPlayer.InPrefab("Prefab/CONCERT", "concert_panel_2", "auto_switch", part).SetActive(false);
     }
 
     // The quest screen's item book (QUEST_ITEM): slot j of each kind shows the catalogue's item of that kind
