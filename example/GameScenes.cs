@@ -361,13 +361,14 @@ public static class GameScenes
         new[] { "Prefab/CASTING", "gacha_controll", "casting_controll" },
         new[] { "Prefab/CASTING_ING", "casting_ing_controll" },
         new[] { "Prefab/CITY", "CITY_controll" },
+        new[] { "Prefab/CONCERT|concert_panel_2|auto_switch", "auto_controll" },
         new[] { "Prefab/CONCERT", "Concert", "concert_controll" },
         new[] { "Prefab/CONCERT/CONCERT_RATIO", "CONCERT_RATIO" },
         new[] { "Prefab/CONCERT/Concert_member", "concert_member" },
         new[] { "Prefab/CONCERT/concert_notifi", "concert_notifi" },
         new[] { "Prefab/CONCERT/concert_notifi_2", "concert_notifi_2" },
         new[] { "Prefab/CONCERT_RESULT", "concert_result_cont" },
-        new[] { "Prefab/COUPON", "coupon_controll" },
+        new[] { "Prefab/COUPON", "coupon_controll", "cash_sell_itempackage", "coupon_text" },
         new[] { "Prefab/Casting_window", "Casting_window" },
         new[] { "Prefab/Concert_sell", "concert_sell" },
         new[] { "Prefab/DRESSROOM", "Dress_room" },
@@ -387,6 +388,8 @@ public static class GameScenes
         new[] { "Prefab/INVENTORY/Inventory_member", "Inventory_member" },
         new[] { "Prefab/INVENTORY/MyClo", "MyClo" },
         new[] { "Prefab/INVENTORY/MyHair", "MyHair" },
+        new[] { "Prefab/INVENTORY/SpMyClo", "SpMyClo" },
+        new[] { "Prefab/INVENTORY/SpMyHair", "SpMyHair" },
         new[] { "Prefab/INVENTORY/inven_idol_1", "inven_idol_controll" },
         new[] { "Prefab/LuckyResultCard", "ResultCard_LuckyBox" },
         new[] { "Prefab/MAIL", "mail_text" },
@@ -405,6 +408,7 @@ public static class GameScenes
         new[] { "Prefab/MANAGE/Idol_Title", "Idol_Title" },
         new[] { "Prefab/MANAGE/Member", "Member" },
         new[] { "Prefab/MANAGE/Plus_member", "Plus_member" },
+        new[] { "Prefab/MANAGE/SNS_obj", "SNS_obj" },
         new[] { "Prefab/MANAGE/TraineeBox", "TraineeBox" },
         new[] { "Prefab/MANAGE/Trainee_window", "Trainee_window", "trainee_window_text" },
         new[] { "Prefab/MOVE_NOTIFI", "Move_notifi" },
@@ -478,6 +482,7 @@ public static class GameScenes
         new[] { "Prefab/SHOP/Product_Clo", "Product_Clo" },
         new[] { "Prefab/SHOP/Product_Hair", "Product_Hair" },
         new[] { "Prefab/SHOP/ResultCard", "ResultCard" },
+        new[] { "Prefab/SNS_notice", "SNS_notice" },
         new[] { "Prefab/Sangin/SanginResultCard", "SanginResultCard" },
         new[] { "Prefab/Sangin/Sangin_Item_Box_Clo", "Sangin_Item_Box" },
         new[] { "Prefab/Sangin/Sangin_Item_Box_Hair", "Sangin_Item_Box" },
@@ -488,6 +493,7 @@ public static class GameScenes
         new[] { "Prefab/Trophy", "Trophy" },
         new[] { "Prefab/Trophy_window", "Trophy_controll" },
         new[] { "Prefab/UpdatePlz", "UpdatePlz" },
+        new[] { "Prefab/award_get_gem", "award_get_gem" },
         new[] { "Prefab/gift_pref", "gift_pref" },
         new[] { "Prefab/norveno_contract", "norveno_contect" },
         new[] { "schedule/prefab/AWARD_NOTIFI", "award_notifi_controll" },
@@ -578,6 +584,8 @@ public static class GameScenes
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
         // CASTING's odds panel starts hidden (its INFO button shows it; the screen's exit waits until it is closed).
         StandInPlayer.InPrefab("Prefab/CASTING", "Probability_Obj").SetActive(false);
+        // The concert stage's auto switch: its button and on/off buttons stay hidden until auto_controll shows them (auto buff).
+        foreach (string part in new[] { "text_btn", "btn_on", "btn_off" }) StandInPlayer.InPrefab("Prefab/CONCERT", "concert_panel_2", "auto_switch", part).SetActive(false);
     }
 
     // The quest screen's item book (QUEST_ITEM): slot j of each kind shows the catalogue's item of that kind
