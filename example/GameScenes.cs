@@ -218,14 +218,23 @@ public static class GameScenes
         StandInPlayer.Place<Ah_CheeringMember>("Prefab/AhYukDae/Ah_CheeringMember");
         foreach (string touched in new[] { "Ah_Enemy_Idol", "Ah_Me_Idol", "rail_end", "rail_end_en", "Huddle", "Huddle_en" })
             StandInPlayer.Place<BoxCollider>("Prefab/AhYukDae/" + touched);
+        // The hurdle course's pieces carry the tag by which the next stage clears the last course.
+        foreach (string piece in new[] { "rail_end", "rail_end_en", "Huddle", "Huddle_en" })
+            Resources.Load<GameObject>("Prefab/AhYukDae/" + piece).tag = "Hurdle";
         // The screen: the race's own rival runner and its points (start of the scroll, the rail end's stop) in the race
-        // ground, the LED board holding the cheer line, the archery target's gold ring; result and reward panels hidden.
+        // ground, and the same in the hurdle ground; the LED board holding the cheer line, the archery target's gold ring;
+        // result and reward panels hidden.
         const string Screen = "Prefab/AkYukDae";
         StandInPlayer.Place<Ah_Enemy_Idol>(StandInPlayer.InPrefab(Screen, "race_obj", "Ah_Enemy_Idol"));
         StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "Ah_Enemy_Idol"));
         StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "MovePoint"));
         StandInPlayer.Place<Race_StopPoint>(StandInPlayer.InPrefab(Screen, "race_obj", "StopPoint"));
         StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "race_obj", "StopPoint"));
+        StandInPlayer.Place<Ah_Enemy_Idol>(StandInPlayer.InPrefab(Screen, "Hurdle_obj", "Ah_Enemy_Idol"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "Hurdle_obj", "Ah_Enemy_Idol"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "Hurdle_obj", "MovePoint"));
+        StandInPlayer.Place<Stop_rail_point>(StandInPlayer.InPrefab(Screen, "Hurdle_obj", "StopPoint"));
+        StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "Hurdle_obj", "StopPoint"));
         StandInPlayer.Place<BoxCollider>(StandInPlayer.InPrefab(Screen, "archery_obj", "Yellow"));
         AhYukDae game = StandInPlayer.Place<AhYukDae>(Screen);
         StandInPlayer.Place<AhYukDaeBarPoint>(game.Bar_Point);
@@ -292,7 +301,7 @@ public static class GameScenes
         // MANAGE's trainee panel and tab, which the trainee list's select modes colour; its scripts (after the parts above,
         // which their fields take); its rename window is the part Manage_Change_N.
         foreach (string part in new[] { "MAIN_PANEL_2", "btn_Trainee" }) StandInPlayer.InPrefab("Prefab/MANAGE", part);
-        foreach (string script in new[] { "manage_Trainee", "manage_company", "manage_Group" }) StandInPlayer.Place(StandInPlayer.InPrefab("Prefab/MANAGE"), script);
+        foreach (string script in new[] { "manage_Trainee", "manage_company", "manage_Group", "Manage_text" }) StandInPlayer.Place(StandInPlayer.InPrefab("Prefab/MANAGE"), script);
         StandInPlayer.Place<manage_controll>(StandInPlayer.InPrefab("Prefab/MANAGE")).NameChangeWin.name = "Manage_Change_N";
     }
 
@@ -351,8 +360,8 @@ public static class GameScenes
         new[] { "Prefab/ALBUM_TITLE", "album_title_controll" },
         new[] { "Prefab/AhYukDae_Select", "AhYukDae_Select" },
         new[] { "Prefab/BUYORNOT", "BuyOrNot_controll" },
-        new[] { "Prefab/CASH_SHOP", "cashshop_controll", "InApp_controller" },
-        new[] { "Prefab/CASTING", "gacha_controll", "casting_controll" },
+        new[] { "Prefab/CASH_SHOP", "cashshop_controll", "InApp_controller", "cashshop_text" },
+        new[] { "Prefab/CASTING", "gacha_controll", "casting_controll", "casting_text" },
         new[] { "Prefab/CASTING_ING", "casting_ing_controll" },
         new[] { "Prefab/CITY", "CITY_controll" },
         new[] { "Prefab/CONCERT", "Concert", "concert_controll" },
@@ -385,6 +394,7 @@ public static class GameScenes
         new[] { "Prefab/MAKE_GROUP", "MakeGroup" },
         new[] { "Prefab/MANAGE/AbilityIdol_member", "AbilityIdol_member" },
         new[] { "Prefab/MANAGE/FirstMake_btn", "FirstMakeBtn" },
+        new[] { "Prefab/MANAGE/History_img", "History_img" },
         new[] { "Prefab/MANAGE/IdolGroup_Plus", "IdolGroupPlus" },
         new[] { "Prefab/MANAGE/IdolGroup_empty", "IdolGroupEmpty" },
         new[] { "Prefab/MANAGE/IdolGroup|_GroupThumnailImg_0", "GroupThumnailImg" },
@@ -401,8 +411,11 @@ public static class GameScenes
         new[] { "Prefab/NOTIFICATION_AD", "NOTIFICATION_AD" },
         new[] { "Prefab/NOTIFICATION_foodshop", "NOTIFICATION_foodshop" },
         new[] { "Prefab/NewTopic", "NewTopic" },
-        new[] { "Prefab/NOTICE", "notice_controll" },
+        new[] { "Prefab/NOTICE", "notice_controll", "notice_text" },
+        new[] { "Prefab/PRODUCING/Pro_Arrow", "Pro_Arrow" },
+        new[] { "Prefab/PRODUCING/Pro_Arrow_down", "Pro_Arrow_down" },
         new[] { "Prefab/PRODUCING/Produce_member", "produce_member" },
+        new[] { "Prefab/PRODUCING/prodone_Idol", "prodone_Idol" },
         new[] { "Prefab/PRODUCING/produce_CompT", "produce_CompT" },
         new[] { "Prefab/PRODUCING/produce_DanceT", "produce_DanceT" },
         new[] { "Prefab/PRODUCING/produce_Idol_T", "produce_Idol_T" },
@@ -415,6 +428,8 @@ public static class GameScenes
         new[] { "Prefab/Play_gift|sche_idol_1 (1)", "Play_gift_Idol" },
         new[] { "Prefab/Play_gift|sche_idol_1", "Play_gift_Idol" },
         new[] { "Prefab/Play_gift", "play_gift" },
+        new[] { "Prefab/PlusSNS", "PlusSNS" },
+        new[] { "Prefab/PlusTrainPoint", "PlusTrainPoint" },
         new[] { "Prefab/QUEST", "QUEST_ITEM", "QUEST_Trainee", "QUEST" },
         new[] { "Prefab/QUEST/QUESTGEM", "QUESTGEM" },
         new[] { "Prefab/RandomShop", "RandomShop" },
@@ -463,23 +478,57 @@ public static class GameScenes
         new[] { "Prefab/SCHE_RESULT", "sche_result_controll" },
         new[] { "Prefab/SETTING", "setting_controll", "GPGS_controll", "xmlcont" },
         new[] { "Prefab/SHOP|FANCY_SHOP", "FancyShop" },
+        new[] { "Prefab/SHOP|gem_confirm_window", "gem_confirm_window" },
         new[] { "Prefab/SHOP", "InApp_controller", "shop_text", "FoodShop_controll", "shop_controll" },
         new[] { "Prefab/SHOP/FoodshopMember", "foodshopMember" },
         new[] { "Prefab/SHOP/Product_Clo", "Product_Clo" },
         new[] { "Prefab/SHOP/Product_Hair", "Product_Hair" },
         new[] { "Prefab/SHOP/ResultCard", "ResultCard" },
+        new[] { "Prefab/Sangin/Product_SpClo", "Product_SpClo" },
+        new[] { "Prefab/Sangin/Product_SpHair", "Product_SpHair" },
         new[] { "Prefab/Sangin/SanginResultCard", "SanginResultCard" },
+        new[] { "Prefab/Sangin/Sangin_Item_Box_Clo|Product_SpClo", "Product_SpClo" },
         new[] { "Prefab/Sangin/Sangin_Item_Box_Clo", "Sangin_Item_Box" },
+        new[] { "Prefab/Sangin/Sangin_Item_Box_Hair|Product_SpHair", "Product_SpHair" },
         new[] { "Prefab/Sangin/Sangin_Item_Box_Hair", "Sangin_Item_Box" },
         new[] { "Prefab/THANKSTO", "Thanksto" },
         new[] { "Prefab/TOPIC", "topic_pick_controll" },
         new[] { "Prefab/TRAINEE_SELECT", "Trainee_select" },
+        new[] { "Prefab/TUTORIAL/CASTING_btn", "Casting_btn" },
+        new[] { "Prefab/TUTORIAL/CASTING_internetbtn", "CASTING_internetbtn" },
+        new[] { "Prefab/TUTORIAL/MANAGE_btn", "MANAGE_btn" },
+        new[] { "Prefab/TUTORIAL/TUTO_Clo_0_Btn", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_ContractBar", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_Expulsion_btn", "TUTO_expulsionbtn" },
+        new[] { "Prefab/TUTORIAL/TUTO_Hair_0_Btn", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_PlusData_btn", "TUTO_Plusdata" },
+        new[] { "Prefab/TUTORIAL/TUTO_SpecilaIdol_btn", "TUTO_specialtrainee" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Buffshop", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Foodshop", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Group", "TUTO_Group" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Joboffer", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Realproperty", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_btn_Trainee", "TUTO_Trainee" },
+        new[] { "Prefab/TUTORIAL/TUTO_concert", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_pro_COOL", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_pro_next", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_producing", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_schedule", "TUTO_mainbtns" },
+        new[] { "Prefab/TUTORIAL/TUTO_shop", "TUTO_mainbtns" },
         new[] { "Prefab/TUTORIAL/Tuto_ResultCard_trainee", "Tuto_ResultCard_trainee" },
         new[] { "Prefab/Trophy", "Trophy" },
+        new[] { "Prefab/Trophy_mini", "Trophy_mini" },
         new[] { "Prefab/Trophy_window", "Trophy_controll" },
         new[] { "Prefab/UpdatePlz", "UpdatePlz" },
+        new[] { "Prefab/exp_ani", "real_destory" },
+        new[] { "Prefab/flash_effect", "real_destory" },
+        new[] { "Prefab/gem_ani", "real_destory" },
         new[] { "Prefab/gift_pref", "gift_pref" },
+        new[] { "Prefab/lovegem_ani", "real_destory" },
+        new[] { "Prefab/money_ani", "real_destory" },
         new[] { "Prefab/norveno_contract", "norveno_contect" },
+        new[] { "Prefab/sell_fire", "real_destory" },
+        new[] { "Prefab/sell_talk", "sell_talk_controll" },
         new[] { "schedule/prefab/AWARD_NOTIFI", "award_notifi_controll" },
         new[] { "schedule/prefab/pre_Autograph_session", "pre_Autograph_session" },
         new[] { "schedule/prefab/pre_Cinematography", "pre_Cinematography" },
@@ -531,6 +580,11 @@ public static class GameScenes
         foreach (string button in new[] { "Button_1", "dontgo" })
             StandInPlayer.Place<Button>(StandInPlayer.InPrefab("schedule/prefab/AWARD_NOTIFI", button));
         Scripts(ScreenScripts);
+        // FANCY_SHOP's theme sets: each colour's panel (its name's first word) holds its girls G_0..4 and boys B_0..4.
+        foreach (string theme in new[] { "Red_Thema", "Black_Thema", "Yellow_Thema", "Blue_Thema" })
+            for (int i = 0; i < 5; i++)
+                foreach (string figure in new[] { "G_", "B_" })
+                    StandInPlayer.Place<FANCY_InappIdol>(StandInPlayer.InPrefab("Prefab/SHOP", "FANCY_SHOP", theme, figure + i));
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
     }

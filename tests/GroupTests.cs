@@ -8,11 +8,14 @@ using static Game;
 public class GroupTests
 {
     const string Manage = "MANAGE(Clone)";
+    const string Founded = "2024,1:Star=0";
 
-    // A saved game past the tutorial: group 0 "Alpha" (girls 15 and 16), trainees 17, 18, 19 (girls)
-    // and 3 (a boy), room for two groups. more adds to it.
+    // A saved game past the tutorial: the company's history opened with its founding (as TUTORIAL writes it when the
+    // company is named), group 0 "Alpha" (girls 15 and 16), trainees 17, 18, 19 (girls) and 3 (a boy), room for two groups.
+    // more adds to it.
     static void StartSaved(int gems, Action more = null) => Game.StartSaved(() =>
     {
+        PlayerPrefs.SetString("CompanyHistory_st", Founded);
         PlayerPrefs.SetInt("MadeFirstGroup", 2);
         PlayerPrefs.SetInt("Group_N_limit", 2);
         PlayerPrefs.SetInt("alone", gems);
@@ -213,7 +216,7 @@ public class GroupTests
         StartSaved(600, () =>
         {
             Group(1, "Gamma", "20", "21", "22");
-            PlayerPrefs.SetString("CompanyHistory_st", ".\n0,1:Alpha=1\n0,5:Gamma=1");
+            PlayerPrefs.SetString("CompanyHistory_st", Founded + "\n0,1:Alpha=1\n0,5:Gamma=1");
         });
         OpenManage();
         StandInPlayer.Frame();
@@ -254,7 +257,7 @@ public class GroupTests
         Assert.Equal(4, GameObject.Find(Manage + "/img_parent").transform.childCount);
         Tap(Manage, "manage_company", "ReallyDestroyHistory");
         ReallyYes();
-        Assert.Equal(".", PlayerPrefs.GetString("CompanyHistory_st"));
+        Assert.Equal(Founded, PlayerPrefs.GetString("CompanyHistory_st"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
 
