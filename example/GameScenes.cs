@@ -580,6 +580,15 @@ public static class GameScenes
                 extras[i].name = i == 0 ? "idol1" : "idol1_" + i;
                 StandInPlayer.Place<dummy_idol_controll>(extras[i]);
             }
+        // The hired teachers' cards (PRODUCING's steps 2 and 3) show their unchecked box (check[0]), which their select reads.
+        produce_VocalT vocal = StandInPlayer.InPrefab("Prefab/PRODUCING/produce_VocalT").GetComponent<produce_VocalT>();
+        vocal.ChckBox.sprite = vocal.check[0];
+        produce_DanceT dance = StandInPlayer.InPrefab("Prefab/PRODUCING/produce_DanceT").GetComponent<produce_DanceT>();
+        dance.ChckBox.sprite = dance.check[0];
+        produce_LyricT lyric = StandInPlayer.InPrefab("Prefab/PRODUCING/produce_LyricT").GetComponent<produce_LyricT>();
+        lyric.ChckBox.sprite = lyric.check[0];
+        produce_CompT comp = StandInPlayer.InPrefab("Prefab/PRODUCING/produce_CompT").GetComponent<produce_CompT>();
+        comp.ChckBox.sprite = comp.check[0];
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
         // CASTING's odds panel starts hidden (its INFO button shows it; the screen's exit waits until it is closed).
