@@ -882,11 +882,11 @@ public class pre_award : MonoBehaviour
 							}
 						}
 					}
+					// After the back-row idols are pushed behind, entry 5 is brought back to the top
+					// of its own row, because it holds that row's center slot.
+					IdolNumbers = int.Parse(schedule_controll.IDolNumberslist[5]);
+					GameObject.Find("sche_idol_1/" + IdolNumbers).transform.SetAsLastSibling();
 				}
-				// After the back-row idols are pushed behind, entry 5 is brought back to the top
-				// of its own row, because it holds that row's center slot.
-				IdolNumbers = int.Parse(schedule_controll.IDolNumberslist[5]);
-				GameObject.Find("sche_idol_1/" + IdolNumbers).transform.SetAsLastSibling();
 			}
 		}
 	}

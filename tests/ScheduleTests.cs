@@ -11,14 +11,15 @@ public class ScheduleTests
     const string Sched = "Main_panel/SCHEDULE(Clone)/";
     static readonly string[] Idols = { "3", "7", "12" };
 
-    // A saved game past the tutorial whose group g holds idols 3, 7 and 12 with 2000 fans each (rank D).
-    static void StartWithGroup(int g = 0)
+    // A saved game past the tutorial whose group g holds idols 3, 7 and 12 (or the members given) with 2000 fans each (rank D).
+    static void StartWithGroup(int g = 0, params string[] members)
     {
+        if (members.Length == 0) members = Idols;
         Game.StartSaved(() =>
         {
             PlayerPrefs.SetInt("NowGroup_N", g);
-            Game.Group(g, "Stars", Idols);
-            foreach (string n in Idols) PlayerPrefs.SetString("Char_N_" + n + "_fan", "2000");
+            Game.Group(g, "Stars", members);
+            foreach (string n in members) PlayerPrefs.SetString("Char_N_" + n + "_fan", "2000");
         });
         StandInPlayer.Run(0.5f);
     }
@@ -285,9 +286,9 @@ public class ScheduleTests
     }
 
     // A December whose last week ends in the awards, played up to the ceremony (in year, with the album rank).
-    static void PlayDecemberToTheCeremony(int year, int albumRank)
+    static void PlayDecemberToTheCeremony(int year, int albumRank, params string[] members)
     {
-        StartWithGroup();
+        StartWithGroup(0, members);
         PlayerPrefs.SetInt("month_0", 12);
         PlayerPrefs.SetInt("year_0", year);
         PlayerPrefs.SetInt("rank_award_int", albumRank);
@@ -313,8 +314,9 @@ public class ScheduleTests
     [Fact]
     public void Year_end_award_pays_the_won_prize_in_gems_and_adds_a_trophy()
     {
-        PlayDecemberToTheCeremony(2, 15);   // album rank 15 in year 2: the second prize of the night
+        PlayDecemberToTheCeremony(2, 15, "3", "7", "12", "15", "18");   // album rank 15 in year 2: the second prize of the night; five on stage
         RunUntil(() => GameObject.Find("AWARD_NOTIFI(Clone)") != null, 200);
+        Assert.True(StandInPlayer.Exceptions == 0, Game.Errors());
         Assert.Equal(50, Money_controll.alone);   // the save held no gems
         Assert.Equal(50, PlayerPrefs.GetInt("alone"));
         LeaveTheAwards();
