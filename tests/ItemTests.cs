@@ -207,6 +207,15 @@ public class ItemTests
         return GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>();
     }
 
+    // The player picks a hair tile of the wardrobe (its script's SelectHair), then idol 3, then OK.
+    static void WearOnIdol3(string tile, string script)
+    {
+        StandInPlayer.Tap("INVENTORY(Clone)/Parent/" + tile, script, "SelectHair");
+        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
+        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
+        StandInPlayer.Frame();
+    }
+
     [Fact]
     public void Dressing_an_idol_saves_the_hair_and_rebuilds_her_style_stats()
     {
@@ -227,20 +236,14 @@ public class ItemTests
         Inventory inventory = OpenWardrobe();
         Assert.Equal("1", inventory.NumofType[0].text);
 
-        StandInPlayer.Tap("INVENTORY(Clone)/Parent/MyHair/0/150", "MyHair", "SelectHair");
-        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
-        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
-        StandInPlayer.Frame();
+        WearOnIdol3("MyHair/0/150", "MyHair");
         Assert.Equal("fh_co_150", PlayerPrefs.GetString("IdolHair3"));
         Assert.Equal("150", PlayerPrefs.GetString("IdolHair_Number3"));
         Assert.Equal("55", PlayerPrefs.GetString("Char_N_3_cool"));
         Assert.Equal("basichair7", PlayerPrefs.GetString("IdolHair7"));
         Assert.Equal("10", PlayerPrefs.GetString("Char_N_7_cool"));
 
-        StandInPlayer.Tap("INVENTORY(Clone)/Parent/MyHair/0/150", "MyHair", "SelectHair");
-        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
-        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
-        StandInPlayer.Frame();
+        WearOnIdol3("MyHair/0/150", "MyHair");
         Assert.Equal("basichair3", PlayerPrefs.GetString("IdolHair3"));
         Assert.Equal("25", PlayerPrefs.GetString("Char_N_3_cool"));
         AssertRanClean();
@@ -258,10 +261,7 @@ public class ItemTests
         OpenWardrobe();
         StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "SpecialBtn");
         StandInPlayer.Frame();
-        StandInPlayer.Tap("INVENTORY(Clone)/Parent/SpHair/0/11", "SpMyHair", "SelectHair");
-        StandInPlayer.Tap("Idol_obj/0/3", "Inventory_member", "SelectIdol");
-        StandInPlayer.Tap("INVENTORY(Clone)", "Inventory", "OKBtn");
-        StandInPlayer.Frame();
+        WearOnIdol3("SpHair/0/11", "SpMyHair");
         Assert.Equal("Sh_co_11", PlayerPrefs.GetString("IdolSpHair3"));
         Assert.Equal("35", PlayerPrefs.GetString("Char_N_3_cool"));
         Assert.Equal("", PlayerPrefs.GetString("IdolSpHair7"));
