@@ -643,6 +643,10 @@ public static class GameScenes
         lyric.ChckBox.sprite = lyric.check[0];
         produce_CompT comp = StandInPlayer.InPrefab("Prefab/PRODUCING/produce_CompT").GetComponent<produce_CompT>();
         comp.ChckBox.sprite = comp.check[0];
+        // The trainee window's idol list IdolParent lies in its SelectIdolPanel, hidden until PlusAbilityBtn shows it.
+        Trainee_window trainee = StandInPlayer.InPrefab("Prefab/MANAGE/Trainee_window").GetComponent<Trainee_window>();
+        trainee.IdolParent.transform.SetParent(trainee.SelectIdolPanel.transform, false);
+        trainee.SelectIdolPanel.SetActive(false);
         // The week notice's resource pickups (Get_iron reads its part's name) stay hidden until the manager's delivery shows them.
         foreach (string pickup in new[] { "get_iron", "get_brick", "get_apple" }) StandInPlayer.InPrefab("Prefab/SCHE_NOTIFI", pickup).SetActive(false);
         // CASTING's odds panel starts hidden (its INFO button shows it; the screen's exit waits until it is closed).

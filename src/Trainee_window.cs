@@ -105,6 +105,15 @@ public class Trainee_window : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Close button: removes the window.
+    /// </summary>
+    public void ExitBtn()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        Destroy(this.gameObject);
+    }
+
     void SetReally()
     {
         GameObject ReallyPanel_r = (GameObject)Resources.Load("Prefab/ReallyExpulsion");
