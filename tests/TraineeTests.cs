@@ -223,6 +223,28 @@ public class TraineeTests
     }
 
     [Fact]
+    public void The_window_closes_and_a_box_opens_it_again_and_its_idol_list_stays_in_its_panel()
+    {
+        StartSaved(0, 0, "27", "29");
+        OpenManage();
+        StandInPlayer.Tap("TraineeBox/1/29", "TraineeBox", "SelectBtn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("Trainee_window(Clone)", "Trainee_window", "ExitBtn");
+        StandInPlayer.Frame();
+        Assert.Null(GameObject.Find("Trainee_window(Clone)"));
+
+        // Left open after MANAGE closes (as the tutorial leaves it), the window keeps its idol list hidden, so "IdolParent" is PRODUCING_DONE's.
+        StandInPlayer.Tap("TraineeBox/1/29", "TraineeBox", "SelectBtn");
+        StandInPlayer.Tap("MANAGE(Clone)", "manage_controll", "btn_exit");
+        StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("Trainee_window(Clone)"));
+        Assert.Null(GameObject.Find("IdolParent"));
+        StandInPlayer.Tap("Trainee_window(Clone)", "Trainee_window", "PlusAbilityBtn");
+        Assert.NotNull(GameObject.Find("Trainee_window(Clone)/SelectIdolPanel/IdolParent/AbilityIdol/0/140"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
     public void Selected_trainees_are_dismissed_or_fed_together_and_the_hundredth_transfer_opens_topic_26()
     {
         StartSaved(0, 0, "27", "29", "38", "18", "55");
