@@ -97,10 +97,10 @@ public class AbilityIdol_member : MonoBehaviour
         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[int.Parse(Name_N[2])];
         NewHairID = PlayerPrefs.GetString("NewHair" + Name_N[2]);
         NewCloID = PlayerPrefs.GetString("NewClo" + Name_N[2]);
-        // Passing null as the default means a missing key returns null, and SetImg then throws on
-        // .Length.
-        SpHairID = PlayerPrefs.GetString("IdolSpHair" + Name_N[2], null);
-        SpCloID = PlayerPrefs.GetString("IdolSpClo" + Name_N[2], null);
+        // Passing "" as the default means a missing key returns an empty ID, which SetImg treats as
+        // no special item.
+        SpHairID = PlayerPrefs.GetString("IdolSpHair" + Name_N[2], "");
+        SpCloID = PlayerPrefs.GetString("IdolSpClo" + Name_N[2], "");
 
         string meiName = PlayerPrefs.GetString("Me_Idol_stagename" + Name_N[2]);
 
