@@ -66,7 +66,7 @@ public class Ah_CheeringMember : MonoBehaviour
         else
         {
             SpHair.GetComponent<Animator>().enabled = false;
-            SpHair.GetComponent<Animator>().enabled = true;
+            SpHair.sprite = Resources.Load<Sprite>("Character/Transperant");
         }
 
         if (SpCloID.Length > 0)
