@@ -236,9 +236,12 @@ public class Autograph_session_s : MonoBehaviour
     public void btn_choice()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // The fan bonus is added before any slot is checked, so it is added even when all four
-        // slots are full.
-        schedule_controll.total_fan_buff += fan_result;
+        // The fan bonus is added only when one of the four slots is still free to be filled.
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 ||
+            schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0)
+        {
+            schedule_controll.total_fan_buff += fan_result;
+        }
         if (schedule_controll.choice_N[0] == 0)
         {
             // Activity code 22 marks a solo autograph session. The chosen member is stored with it
