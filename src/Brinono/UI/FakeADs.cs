@@ -154,6 +154,9 @@ namespace Brinono.UI
             //初始化
             Init();
 
+            // A slide-out still running from the last finish must not end this showing.
+            StopAllCoroutines();
+
             //开始动画
             StartCoroutine
             (
@@ -216,13 +219,15 @@ namespace Brinono.UI
             // Shows 00:00 however much time was left, including early exit or failure.
             UpdateTimeUI(new ClockTime(0, 0, 0, 0));
 
-            if (AdsFinished != null)
-            {
-                AdsFinished(result);
-            }
+            ADsFinishedEventHandler handler = AdsFinished;
 
             //开始隐藏
             Hide();
+
+            if (handler != null)
+            {
+                handler(result);
+            }
         }
 
         //滑动广告窗口，isShow指显示标志
