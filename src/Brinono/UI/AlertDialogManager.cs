@@ -283,7 +283,7 @@ namespace Brinono.UI
                 dialog.CacheTransform.anchoredPosition = Vector3.Lerp(startPos, shakePos, t);
 
                 //时间递增
-                time += Time.deltaTime;
+                time += Time.unscaledDeltaTime;
             }
 
             //设置到反弹位置
@@ -303,7 +303,7 @@ namespace Brinono.UI
                 dialog.CacheCanvasGroup.alpha = Mathf.Lerp(0.7f, 1f, t);
                 dialog.CacheTransform.anchoredPosition = Vector3.Lerp(shakePos, endPos, t);
 
-                time += Time.deltaTime;
+                time += Time.unscaledDeltaTime;
             }
             dialog.CacheTransform.anchoredPosition = endPos;
             dialog.CacheCanvasGroup.alpha = 1f;
@@ -359,7 +359,7 @@ namespace Brinono.UI
                 dialog.CacheCanvasGroup.alpha = Mathf.Lerp(1f, 0.7f, t);
                 dialog.CacheTransform.anchoredPosition = Vector3.Lerp(startPos, shakePos, t);
 
-                time += Time.deltaTime;
+                time += Time.unscaledDeltaTime;
             }
             dialog.CacheTransform.anchoredPosition = shakePos;
             dialog.CacheCanvasGroup.alpha = 0.7f;
@@ -378,7 +378,7 @@ namespace Brinono.UI
                 dialog.CacheCanvasGroup.alpha = Mathf.Lerp(0.7f, 0, t);
                 dialog.CacheTransform.anchoredPosition = Vector3.Lerp(shakePos, endPos, t);
 
-                time += Time.deltaTime;
+                time += Time.unscaledDeltaTime;
             }
 
             //设置到layout之外

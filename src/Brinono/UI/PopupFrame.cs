@@ -351,7 +351,7 @@ namespace Brinono.UI
                 yield return null;
 
                 CacheCanvasGroup.alpha = Mathf.Lerp(startAlpha, endAlpha, time / finalDuration);
-                time += Time.deltaTime;
+                time += Time.unscaledDeltaTime;
             }
             CacheCanvasGroup.alpha = endAlpha;
 
