@@ -4,8 +4,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Cafeteria screen. Spawns members of other groups into free table seats on a repeating random
-/// timer and frees nothing itself. Each spawned CAFE_eat_idol releases its own seat and member
-/// entry.
+/// timer and frees no seat itself; a spawn whose table is full is removed at once. Each seated
+/// CAFE_eat_idol releases its own seat and member entry.
 /// </summary>
 public class CAFETERIA : MonoBehaviour
 {
@@ -358,6 +358,8 @@ public class CAFETERIA : MonoBehaviour
             }
         }
         if (CheckBool == false) { return; }
+        NowEatingMemberN.Remove(AllGroupMemberN[RanN]);
+        Destroy(child);
     }
 
     public void DeleteOTHERGroup()
