@@ -45,7 +45,13 @@ public class CallTime : MonoBehaviour
         }
         else
         {
-            SetXmlLoadHtml();
+            try
+            {
+                SetXmlLoadHtml();
+            }
+            catch (Exception)
+            {
+            }
             GetNetworkTime();
         }
 
