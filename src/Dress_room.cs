@@ -232,19 +232,21 @@ public class Dress_room : MonoBehaviour {
 		flower_img.SetActive (false);
 	}
 	/// <summary>
-	/// Toggles only the button pair and check sprite. No overlay image is shown or hidden here.
+	/// Toggles the button pair, the check sprite and the fan overlay image.
 	/// </summary>
 	public void check_img_3_on()
 	{
 		Button_on_3.SetActive(false);
 		Button_off_3.SetActive(true);
 		check_3.GetComponent<Image> ().sprite = Resources.Load<Sprite>("icon_45");
+		fan_img.SetActive (true);
 	}
 	public void check_img_3_off()
 	{
 		Button_on_3.SetActive(true);
 		Button_off_3.SetActive(false);
 		check_3.GetComponent<Image> ().sprite = Resources.Load<Sprite>("icon_44");
+		fan_img.SetActive (false);
 	}
 	/// <summary>
 	/// Each colour handler tints both last_panel and bg_panel and labels the colour from rows 1739
