@@ -370,20 +370,20 @@ public partial class Event : MonoBehaviour
 
             // A missing passion key reads as 0 and is stored as 0.
             float pass = PlayerPrefs.GetFloat("Me_Idol_Passion_" + Numberint);
-            // The passion becomes one fifth of its old value, for example 50 becomes 10. Any
+            // The passion loses a fifth of its old value, for example 50 becomes 40. Any
             // result at or below zero is stored as exactly 0, so negative passion is never written
             // here.
-            if (pass * 0.2f <= 0)
+            if (pass * 0.8f <= 0)
             {
                 PlayerPrefs.SetFloat("Me_Idol_Passion_" + Numberint, 0f);
             }
             else
             {
-                PlayerPrefs.SetFloat("Me_Idol_Passion_" + Numberint, pass * 0.2f);
+                PlayerPrefs.SetFloat("Me_Idol_Passion_" + Numberint, pass * 0.8f);
             }
         }
-        // The display text shows "-20%" beside the group name, while the stored value is pass *
-        // 0.2.
+        // The display text shows "-20%" beside the group name, matching the stored value of pass *
+        // 0.8.
         Content_t.text = string.Format("{0}{1} : -20%\n\n{2} ", GroupName, text_controll.data[863][setting_controll.lang_int], text_controll.data[953][setting_controll.lang_int]);
     }
     public void event_14()
