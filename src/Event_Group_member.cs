@@ -30,10 +30,10 @@ public class Event_Group_member : MonoBehaviour {
 
         string HairID = PlayerPrefs.GetString("IdolHair" + name[1]);
         string CloID = PlayerPrefs.GetString("IdolClo" + name[1]);
-        // Passing null as the default hands back null when the key is missing, and the Length
-        // checks below need a non-null string.
-        string SpHairID = PlayerPrefs.GetString("IdolSpHair" + name[1], null);
-        string SpCloID = PlayerPrefs.GetString("IdolSpClo" + name[1], null);
+        // Passing an empty default hands back an empty string when the key is missing, which the
+        // Length checks below need, as they require a non-null string.
+        string SpHairID = PlayerPrefs.GetString("IdolSpHair" + name[1], "");
+        string SpCloID = PlayerPrefs.GetString("IdolSpClo" + name[1], "");
 
         BasicHairID = MainPlayerprefs.BCD_Basic_Hair[int.Parse(name[1])];
         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[int.Parse(name[1])];
