@@ -305,9 +305,11 @@ public class Fan_meeting_s : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
-        // The fan bonus is added on every click, even when no slot is free and nothing is
-        // recorded.
-        schedule_controll.total_fan_buff += fan_result;
+        // The fan bonus is added only when a free slot is left to record this card.
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0)
+        {
+            schedule_controll.total_fan_buff += fan_result;
+        }
 
         // Slots fill in order 0 to 3, and one click takes only the first free slot. If all four
         // are full, nothing is recorded.
