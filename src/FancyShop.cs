@@ -636,6 +636,7 @@ public class FancyShop : MonoBehaviour
 
 
 		// E + F = 전체 랜덤으로
+		GameObject boughtSlot = GameObject.Find("Product_1_Hair");
 		SetProduct_1_Hair_N();
 
 		InstantProduct1_hair();
@@ -649,7 +650,7 @@ public class FancyShop : MonoBehaviour
 		GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 		//구매한 칸 삭제
-		Destroy(GameObject.Find("Product_1_Hair"));
+		Destroy(boughtSlot);
 	}
 
 	public void Buy_1_Clo()
@@ -669,6 +670,7 @@ public class FancyShop : MonoBehaviour
 
 
 		// E + F = 전체 랜덤으로
+		GameObject boughtSlot = GameObject.Find("Product_1_Clo");
 		SetProduct_1_Clo_N();
 
 		InstantProduct1_clo();
@@ -682,7 +684,7 @@ public class FancyShop : MonoBehaviour
 		GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 		//구매한 칸 삭제
-		Destroy(GameObject.Find("Product_1_Clo"));
+		Destroy(boughtSlot);
 	}
 
 	public void Buy_2_Hair()
@@ -703,6 +705,7 @@ public class FancyShop : MonoBehaviour
 
 
 		// E + F = 전체 랜덤으로
+		GameObject boughtSlot = GameObject.Find("Product_2_Hair");
 		SetProduct_2_Hair_N();
 
 		InstantProduct2_hair();
@@ -716,7 +719,7 @@ public class FancyShop : MonoBehaviour
 		GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 		//구매한 칸 삭제
-		Destroy(GameObject.Find("Product_2_Hair"));
+		Destroy(boughtSlot);
 	}
 	public void Buy_2_Clo()
 	{
@@ -735,6 +738,7 @@ public class FancyShop : MonoBehaviour
 
 
 		// E + F = 전체 랜덤으로
+		GameObject boughtSlot = GameObject.Find("Product_2_Clo");
 		SetProduct_2_Clo_N();
 
 		InstantProduct2_clo();
@@ -748,7 +752,7 @@ public class FancyShop : MonoBehaviour
 		GameObject.Find("Product_2_Hair").GetComponent<Product_Hair>().MakeAnim_0();
 
 		//구매한 칸 삭제
-		Destroy(GameObject.Find("Product_2_Clo"));
+		Destroy(boughtSlot);
 	}
 	#endregion
 
@@ -1785,6 +1789,7 @@ public class FancyShop : MonoBehaviour
 
 		for (int i = 0; i < manage_company.NumOfGroups; i++)
 		{
+			NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
 			for (int m = 0; m < NumOfIdols; m++)
 			{
 				string m_get = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + m);
@@ -2010,6 +2015,7 @@ public class FancyShop : MonoBehaviour
 
 		for (int i = 0; i < manage_company.NumOfGroups; i++)
 		{
+			NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
 			for (int m = 0; m < NumOfIdols; m++)
 			{
 				string m_get = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + m);

@@ -123,6 +123,7 @@ public class cash_sell_itempackage : MonoBehaviour
         string str5 = PlayerPrefs.GetString("Hair_N_" + (object)this.ResultHair_N + "_HairID", "");
         for (int index1 = 0; index1 < manage_company.NumOfGroups; ++index1)
         {
+            this.NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + (object)index1);
             for (int index2 = 0; index2 < this.NumofIdols; ++index2)
             {
                 string str6 = PlayerPrefs.GetString("Idol_Member_Numbers_" + (object)index1 + (object)this.sp + (object)index2, "");
@@ -220,6 +221,7 @@ public class cash_sell_itempackage : MonoBehaviour
         string str5 = PlayerPrefs.GetString("Clo_N_" + (object)this.ResultClo_N + "_CloID", "");
         for (int index1 = 0; index1 < manage_company.NumOfGroups; ++index1)
         {
+            this.NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + (object)index1);
             for (int index2 = 0; index2 < this.NumofIdols; ++index2)
             {
                 string str6 = PlayerPrefs.GetString("Idol_Member_Numbers_" + (object)index1 + (object)this.sp + (object)index2, "");
