@@ -203,12 +203,15 @@ public class FcountDwon_s : MonoBehaviour
 
     /// <summary>
     /// Fills the first slot that is still 0 with job id 23. With all four full, nothing but the
-    /// sound and the fan bonus below takes effect.
+    /// sound takes effect.
     /// </summary>
     public void btn_choice(){
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // Added before the free-slot check, so a press with all slots taken still adds the bonus.
-        schedule_controll.total_fan_buff += fan_result;
+        // Added only when a slot is still free, so a press with all slots taken adds no bonus.
+        if(schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0
+        || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0){
+            schedule_controll.total_fan_buff += fan_result;
+        }
         if(schedule_controll.choice_N[0] == 0){
             schedule_controll.choice_N[0] = 23;
             // Only this job records which member performs it in the slot.
