@@ -107,14 +107,14 @@ public class FoodShop_controll : MonoBehaviour
                 // the stored stat cannot be parsed.
                 Money_controll.living -= shop_controll.COOL_price;
                 Money_controll.G_controll();
-                // The stat is stored as a string, so it is parsed; when parsing fails, only the
-                // literal "0" resets the result, otherwise the previous result_cool is written
-                // back.
+                // The stat is stored as a string, so it is parsed; when parsing fails, the literal
+                // "0" or an unset/empty value resets the result, otherwise the previous result_cool
+                // is written back.
                 canConvert = int.TryParse(cool, out number1); // True면 숫자, False면 문자
 
                 if (canConvert == false) // 문자인 경우
                 {
-                    if (cool == "0") // 0인 경우
+                    if (cool == "0" || string.IsNullOrEmpty(cool)) // 0인 경우
                     {
                         result_cool = shop_controll.COOL_N;
                     }
@@ -140,7 +140,7 @@ public class FoodShop_controll : MonoBehaviour
 
                 if (canConvert == false) // 문자인 경우
                 {
-                    if (cute == "0") // 0인 경우
+                    if (cute == "0" || string.IsNullOrEmpty(cute)) // 0인 경우
                     {
                         result_cute = shop_controll.CUTE_N;
                     }
@@ -165,7 +165,7 @@ public class FoodShop_controll : MonoBehaviour
 
                 if (canConvert == false) // 문자인 경우
                 {
-                    if (pretty == "0") // 0인 경우
+                    if (pretty == "0" || string.IsNullOrEmpty(pretty)) // 0인 경우
                     {
                         result_pretty = shop_controll.PRETTY_N;
                     }
@@ -190,7 +190,7 @@ public class FoodShop_controll : MonoBehaviour
 
                 if (canConvert == false) // 문자인 경우
                 {
-                    if (sexy == "0") // 0인 경우
+                    if (sexy == "0" || string.IsNullOrEmpty(sexy)) // 0인 경우
                     {
                         result_sexy = shop_controll.SEXY_N;
                     }
