@@ -102,6 +102,7 @@ public class FullScreenDialogBase : MonoBehaviour
         }
         //全屏模式下need确保当前界面不会有任何点击
         m_BGImage.enabled = true;
+        background.DOKill();
         background.gameObject.SetActive(true);
         background.alpha = 0f;
         m_WindowCG.alpha = 0f;
