@@ -36,12 +36,11 @@ public class GotoLiving : MonoBehaviour
         // object is not destroyed.
         sec--;
 
-        // A minute boundary shows as N:60 internally; for example 1:01 ticks to 1:00 and becomes
-        // 0:60.
-        if (min > 0 && sec == 0)
+        // A minute boundary is shown as N:00 first; for example 1:00 then ticks to 0:59.
+        if (min > 0 && sec < 0)
         {
             min--;
-            sec = 60;
+            sec = 59;
         }
 
         // Time Output Format
