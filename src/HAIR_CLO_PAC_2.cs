@@ -295,14 +295,15 @@ public class HAIR_CLO_PAC_2 : MonoBehaviour
         PlayerPrefs.SetString("Hair_N_" + ResultHair_N + "_pretty", result_hair_pretty);
         PlayerPrefs.SetString("Hair_N_" + ResultHair_N + "_sexy", result_hair_sexy);
 
-        // The member count is taken once from the current group and reused as the inner bound for
-        // every group index b.
+        // The member count starts from the current group and is re-read for each group index b
+        // below.
         int IdolMemberCount_num = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         string temp_id_hair = PlayerPrefs.GetString("Hair_N_" + ResultHair_N + "_HairID");
 
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
 
         for (int b = 0; b < manage_company.NumOfGroups; b++) {
+            IdolMemberCount_num = PlayerPrefs.GetInt("NumofIdols_" + b);
             for (int i = 0; i < IdolMemberCount_num; i++)
             {
                 string CallShuffleCheck_num = PlayerPrefs.GetString("Idol_Member_Numbers_" + b + "_" + i);
@@ -470,6 +471,7 @@ public class HAIR_CLO_PAC_2 : MonoBehaviour
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
 
         for (int b = 0; b < manage_company.NumOfGroups; b++) {
+            IdolMemberCount_num = PlayerPrefs.GetInt("NumofIdols_" + b);
             for (int i = 0; i < IdolMemberCount_num; i++)
             {
                 string CallShuffleCheck_num = PlayerPrefs.GetString("Idol_Member_Numbers_" + b + "_" + i);
