@@ -266,6 +266,8 @@ public partial class IDOLHOME : MonoBehaviour
 		SetBackIdol_Obj.GetComponent<Me_Idol_controll> ().Me_button.SetActive (true);
 		SetBackIdol_Obj.GetComponent<Me_Idol_controll>().StartInvokeCollision();
 		ActingNumber.RemoveAt (0);
+		PositionBeforeAct_x.RemoveAt (0);
+		PositionBeforeAct_y.RemoveAt (0);
 		// Every finished activity adds one to this counter, stored under the fixed key
 		// "PetPoint_5".
 		int PetP_h = PlayerPrefs.GetInt ("PetPoint_5", 0);
