@@ -156,8 +156,8 @@ public class IdolGroup : MonoBehaviour
             AllFan = AllFan + _fanRate;
         }
         // Integer division, e.g. fans of 1500, 500 and 1000 average to 1000, which is the "_76_d"
-        // tier. A group with zero members divides by zero here.
-        Fan_rate = AllFan / (long)_NumofIdols;
+        // tier. A group with zero members gets a rate of 0.
+        Fan_rate = _NumofIdols > 0 ? AllFan / (long)_NumofIdols : 0;
         // The tiers are ordered and do not overlap, so at most one branch runs. The lower five
         // swap a static sprite and turn the animator off so it won't override the sprite.
         if (Fan_rate >= 0 && Fan_rate < 1000)
