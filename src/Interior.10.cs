@@ -242,6 +242,14 @@ public partial class Interior : MonoBehaviour
         }
         PlayerPrefs.SetInt("HOME_N" + IdolGroup.NowGroup_N, HOME_N);
         Skin_BackImg.sprite = Resources.Load<Sprite>("Home/home_" + HOME_N);
+        if (GameObject.Find("home_8_tree_prefs(Clone)"))
+        {
+            Destroy(GameObject.Find("home_8_tree_prefs(Clone)"));
+        }
+        if (GameObject.Find("home_8_lessle(Clone)"))
+        {
+            Destroy(GameObject.Find("home_8_lessle(Clone)"));
+        }
         check_skinImg[0].SetActive(true);
         check_skinImg[1].SetActive(false);
         check_skinImg[2].SetActive(false);
