@@ -351,6 +351,9 @@ public class Interior_pet : MonoBehaviour {
     }
 
         if (HavePet == 1) {
+           for (int i = 0; i < Btn_T.Length; i++) {
+               Btn_T[i].text = string.Format("{0}", (string)text_controll.data[314][setting_controll.lang_int]);
+           }
            // PET_N is used as an index without a range check, so a saved value outside 0–10 would
            // throw here.
            Check_Img[PET_N].SetActive(true);
@@ -359,8 +362,7 @@ public class Interior_pet : MonoBehaviour {
   }
         else {
             // With no pet chosen, every button text goes back to the default label. When a pet is
-            // chosen, only that one button text is changed, so the text of a previously chosen
-            // button is not reset on this path.
+            // chosen, every button text is reset first and then only the chosen one is changed.
             for (int i = 0; i < Btn_T.Length; i++) {
                 Btn_T[i].text = string.Format("{0}", (string)text_controll.data[314][setting_controll.lang_int]);
             }
