@@ -1617,7 +1617,10 @@ public class Inventory : MonoBehaviour
             {
                 TUTORIAL.TutorialArrow.SetActive(true);
                 TUTORIAL.TutorialArrow.transform.localPosition = new Vector3(-558, -595, 0);
-                GameObject.Find("Gray_panel").SetActive(false);
+                if (GameObject.Find("Gray_panel"))
+                {
+                    GameObject.Find("Gray_panel").SetActive(false);
+                }
             }       
         }
         Cool_New.SetActive(false);
@@ -3359,7 +3362,7 @@ public class Inventory : MonoBehaviour
     public static List<string> WearingCloIdolN = new List<string>();
     /// <summary>
     /// This handles every member in the picker, checked or not, whose clothes differ from their
-    /// basic set. Each one has the same MyClo stats taken off.
+    /// basic set and are the selected MyClo item. Each one has the MyClo stats taken off.
     /// </summary>
     public void Save_Clo_Data_Minus_AlreadyWear()
     {
@@ -3368,7 +3371,7 @@ public class Inventory : MonoBehaviour
             NowCheckedIdol_Numbers = child.gameObject.name.Split(split_);
             string CloId = MainPlayerprefs.BCD_Basic_Clo[int.Parse(NowCheckedIdol_Numbers[2])];
             string IDOLCloID = PlayerPrefs.GetString("IdolClo" + NowCheckedIdol_Numbers[2]);
-            if (CloId != IDOLCloID)
+            if (CloId != IDOLCloID && PlayerPrefs.GetString("IdolClo_Number" + NowCheckedIdol_Numbers[2]) == MyClo.Clo_Numbers)
             {
                 AlreadyWearIdol_N = int.Parse(NowCheckedIdol_Numbers[2]);
                 DebugExtension.DebugLog("Save_Clo_Data_Minus_AlreadyWear" + AlreadyWearIdol_N);
