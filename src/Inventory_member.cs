@@ -108,10 +108,10 @@ public class Inventory_member : MonoBehaviour
 		NewHairID = PlayerPrefs.GetString ("NewHair" + Name_N [2]);
 		NewCloID = PlayerPrefs.GetString ("NewClo" + Name_N [2]);
 
-		// With no saved special item, the null default reaches SetImg, whose Length checks assume
-		// a non-null string.
-		SpHairID = PlayerPrefs.GetString ("IdolSpHair" + Name_N [2],null);
-		SpCloID = PlayerPrefs.GetString ("IdolSpClo" + Name_N [2],null);
+		// With no saved special item, the empty default reaches SetImg, whose Length checks then
+		// show the transparent sprite.
+		SpHairID = PlayerPrefs.GetString ("IdolSpHair" + Name_N [2],"");
+		SpCloID = PlayerPrefs.GetString ("IdolSpClo" + Name_N [2],"");
 
 		// A stage name the player set wins; otherwise the default name for the current language is
 		// used, and a lang_int outside "1" to "9" leaves the label unchanged.
