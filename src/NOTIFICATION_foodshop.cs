@@ -160,8 +160,8 @@ public class NOTIFICATION_foodshop : MonoBehaviour
             var HairCheck = PlayerPrefs.GetString("IdolHair" + foodshopMember.FoodSelectedIdol_N);
             var CloCheck = PlayerPrefs.GetString("IdolClo" + foodshopMember.FoodSelectedIdol_N);
 
-            var SpCheck = PlayerPrefs.GetString("IdolSpHair" + foodshopMember.FoodSelectedIdol_N, null);
-            var SpCloCheck = PlayerPrefs.GetString("IdolSpClo" + foodshopMember.FoodSelectedIdol_N, null);
+            var SpCheck = PlayerPrefs.GetString("IdolSpHair" + foodshopMember.FoodSelectedIdol_N, "");
+            var SpCloCheck = PlayerPrefs.GetString("IdolSpClo" + foodshopMember.FoodSelectedIdol_N, "");
 
             // The trainee hair sprite is used only while the stored hair still equals the basic
             // one. Any other value switches to the idol hair folder using NewHairID.
