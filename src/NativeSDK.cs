@@ -28,8 +28,8 @@ public class NativeSDK
     }
     public static void ShowVideoAd(string VideoAdBlockId, OnCallBack OnS, OnCallBack OnF)
     {
-        // Passes this class's own OnSuccess and OnFail to AdsManager.
-        AdsManager.ShowIncentivizeAds(OnSuccess, OnFail, VideoAdBlockId);
+        // Passes the caller's success and failure callbacks to AdsManager.
+        AdsManager.ShowIncentivizeAds(() => { if (OnS != null) OnS(); }, () => { if (OnF != null) OnF(); }, VideoAdBlockId);
     }
     public static void Record()
     {
