@@ -40,11 +40,19 @@ public class Play_gift_Idol : MonoBehaviour
 				IDOL_N = int.Parse(IDOL_Number[2]);
 			}
 			// The second figure picks a random group member other than the selected one; with
-			// fewer than two distinct members stored, this loop never ends.
+			// fewer than two distinct members stored, the selected member is shown again.
 			if (gameObject.name == "sche_idol_1 (1)") {
 				int NUmofIdols;
 				NUmofIdols = PlayerPrefs.GetInt ("NumofIdols_" + IdolGroup.NowGroup_N);
-				while (true) {
+				IDOL_N = int.Parse(IDOL_Number[2]);
+				bool hasOther = false;
+				for (int i = 0; i < NUmofIdols; i++) {
+					if (PlayerPrefs.GetString ("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + i) != IDOL_Number [2]) {
+						hasOther = true;
+						break;
+					}
+				}
+				while (hasOther) {
 					int rannum;
 					rannum = UnityEngine.Random.Range (0, NUmofIdols);
 					if (PlayerPrefs.GetString ("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + rannum) != IDOL_Number [2]) {
@@ -274,9 +282,9 @@ public class Play_gift_Idol : MonoBehaviour
 
 		IdolHair = PlayerPrefs.GetString ("IdolHair" + IDOL_N);
 		IdolClo = PlayerPrefs.GetString ("IdolClo" + IDOL_N);
-		// Special items default to null, so Length throws if the key is missing.
-		IdolSpHair = PlayerPrefs.GetString ("IdolSpHair" + IDOL_N, null);
-		IdolSpClo = PlayerPrefs.GetString ("IdolSpClo" + IDOL_N, null);
+		// Special items default to an empty string if the key is missing.
+		IdolSpHair = PlayerPrefs.GetString ("IdolSpHair" + IDOL_N, "");
+		IdolSpClo = PlayerPrefs.GetString ("IdolSpClo" + IDOL_N, "");
 
 		BasicHairID = MainPlayerprefs.BCD_Basic_Hair [IDOL_N];
 		BasicCloID = MainPlayerprefs.BCD_Basic_Clo [IDOL_N];
@@ -342,8 +350,8 @@ public class Play_gift_Idol : MonoBehaviour
 
 		IdolHair = PlayerPrefs.GetString ("IdolHair" + IDOL_N);
 		IdolClo = PlayerPrefs.GetString ("IdolClo" + IDOL_N);
-		IdolSpHair = PlayerPrefs.GetString ("IdolSpHair" + IDOL_N, null);
-		IdolSpClo = PlayerPrefs.GetString ("IdolSpClo" + IDOL_N, null);
+		IdolSpHair = PlayerPrefs.GetString ("IdolSpHair" + IDOL_N, "");
+		IdolSpClo = PlayerPrefs.GetString ("IdolSpClo" + IDOL_N, "");
 
 		BasicHairID = MainPlayerprefs.BCD_Basic_Hair [IDOL_N];
 		BasicCloID = MainPlayerprefs.BCD_Basic_Clo [IDOL_N];
