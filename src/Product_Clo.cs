@@ -264,7 +264,7 @@ public class Product_Clo : MonoBehaviour
 
     /// <summary>
     /// Shows per-stat gains: the stored total minus the BAD_ value. For example, a stored "150"
-    /// with BAD_cool 100 shows 50. When the two are equal, the BAD_ value itself is shown, not 0.
+    /// with BAD_cool 100 shows 50. When the two are equal, 0 is shown.
     /// </summary>
     public void SetData()
     {
@@ -289,7 +289,7 @@ public class Product_Clo : MonoBehaviour
             cool_i = int.Parse(cool) - MainPlayerprefs.BAD_cool[clo_num];            
         }
         else{
-            cool_i = MainPlayerprefs.BAD_cool[clo_num];
+            cool_i = 0;
         }
 
         if (int.Parse(cute) != MainPlayerprefs.BAD_cute[clo_num])
@@ -298,7 +298,7 @@ public class Product_Clo : MonoBehaviour
         }
         else
         {
-            cute_i = MainPlayerprefs.BAD_cute[clo_num];
+            cute_i = 0;
         }
 
         if (int.Parse(pretty) != MainPlayerprefs.BAD_pretty[clo_num])
@@ -307,7 +307,7 @@ public class Product_Clo : MonoBehaviour
         }
         else
         {
-            pretty_i = MainPlayerprefs.BAD_pretty[clo_num];
+            pretty_i = 0;
         }
 
         if (int.Parse(sexy) != MainPlayerprefs.BAD_sexy[clo_num])
@@ -316,7 +316,7 @@ public class Product_Clo : MonoBehaviour
         }
         else
         {
-            sexy_i = MainPlayerprefs.BAD_sexy[clo_num];
+            sexy_i = 0;
         }
 
         Type_list.Clear();

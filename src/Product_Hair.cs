@@ -257,8 +257,8 @@ public class Product_Hair : MonoBehaviour
 
     /// <summary>
     /// Shows the gain for each attribute. A changed attribute shows new minus base. An unchanged
-    /// one shows its full base value rather than 0. For example, base 120 saved as 150 shows 30,
-    /// and base 120 saved as 120 shows 120.
+    /// one shows 0. For example, base 120 saved as 150 shows 30,
+    /// and base 120 saved as 120 shows 0.
     /// </summary>
     public void SetData()
     {
@@ -278,7 +278,7 @@ public class Product_Hair : MonoBehaviour
         }
         else
         {
-            cool_i = MainPlayerprefs.BHD_cool[hair_num];
+            cool_i = 0;
         }
         if (int.Parse(newFancy_hair_cute) != MainPlayerprefs.BHD_cute[hair_num])
         {
@@ -286,7 +286,7 @@ public class Product_Hair : MonoBehaviour
         }
         else
         {
-            cute_i = MainPlayerprefs.BHD_cute[hair_num];
+            cute_i = 0;
         }
         if (int.Parse(newFancy_hair_pretty) != MainPlayerprefs.BHD_pretty[hair_num])
         {
@@ -294,7 +294,7 @@ public class Product_Hair : MonoBehaviour
         }
         else
         {
-            pretty_i = MainPlayerprefs.BHD_pretty[hair_num];
+            pretty_i = 0;
         }
         if (int.Parse(newFancy_hair_sexy) != MainPlayerprefs.BHD_sexy[hair_num])
         {
@@ -302,7 +302,7 @@ public class Product_Hair : MonoBehaviour
         }
         else
         {
-            sexy_i = MainPlayerprefs.BHD_sexy[hair_num];
+            sexy_i = 0;
         }
 
         Type_list.Clear();

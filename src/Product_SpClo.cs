@@ -215,8 +215,8 @@ public class Product_SpClo : MonoBehaviour
     }
     /// <summary>
     /// Shows how much each stat changed against the base table. A stat that differs shows the
-    /// difference: stored "150" with base 100 gives 50. A stat equal to base shows the base value
-    /// itself, so stored 100 with base 100 gives 100, not 0.
+    /// difference: stored "150" with base 100 gives 50. A stat equal to base shows 0, so stored
+    /// 100 with base 100 gives 0.
     /// </summary>
     public void SetData()
     {
@@ -243,7 +243,7 @@ public class Product_SpClo : MonoBehaviour
         }
         else
         {
-            cool_i = MainPlayerprefs.BSAD_cool[clo_num];
+            cool_i = 0;
         }
         if (int.Parse(cute) != MainPlayerprefs.BSAD_cute[clo_num])
         {
@@ -251,7 +251,7 @@ public class Product_SpClo : MonoBehaviour
         }
         else
         {
-            cute_i = MainPlayerprefs.BSAD_cute[clo_num];
+            cute_i = 0;
         }
         if (int.Parse(pretty) != MainPlayerprefs.BSAD_pretty[clo_num])
         {
@@ -259,7 +259,7 @@ public class Product_SpClo : MonoBehaviour
         }
         else
         {
-            pretty_i = MainPlayerprefs.BSAD_pretty[clo_num];
+            pretty_i = 0;
         }
         if (int.Parse(sexy) != MainPlayerprefs.BSAD_sexy[clo_num])
         {
@@ -267,7 +267,7 @@ public class Product_SpClo : MonoBehaviour
         }
         else
         {
-            sexy_i = MainPlayerprefs.BSAD_sexy[clo_num];
+            sexy_i = 0;
         }
         Type_list.Clear();
         Type_list.Add(cool_i);

@@ -224,14 +224,14 @@ public class Product_SpHair : MonoBehaviour
 		string I_pretty = PlayerPrefs.GetString("SHair_N_" + hair_num + "_pretty");
 		string I_sexy = PlayerPrefs.GetString("SHair_N_" + hair_num + "_sexy");
 		// When the stored value differs from the base, this shows the gain. For example, stored
-		// 130 with base 100 shows 30. When they are equal, it shows the base itself, 100, not 0.
+		// 130 with base 100 shows 30. When they are equal, it shows 0.
 		if(int.Parse(I_cool) != MainPlayerprefs.BSHD_cool[hair_num])
 		{
 			cool_i = int.Parse(I_cool) - MainPlayerprefs.BSHD_cool[hair_num];
 		}
 		else
 		{
-			cool_i = MainPlayerprefs.BSHD_cool[hair_num];
+			cool_i = 0;
 		}
 		if (int.Parse(I_cute) != MainPlayerprefs.BSHD_cute[hair_num])
 		{
@@ -239,7 +239,7 @@ public class Product_SpHair : MonoBehaviour
 		}
 		else
 		{
-			cute_i = MainPlayerprefs.BSHD_cute[hair_num];
+			cute_i = 0;
 		}
 		if (int.Parse(I_pretty) != MainPlayerprefs.BSHD_pretty[hair_num])
 		{
@@ -247,7 +247,7 @@ public class Product_SpHair : MonoBehaviour
 		}
 		else
 		{
-			pretty_i = MainPlayerprefs.BSHD_pretty[hair_num];
+			pretty_i = 0;
 		}
 		if (int.Parse(I_sexy) != MainPlayerprefs.BSHD_sexy[hair_num])
 		{
@@ -255,7 +255,7 @@ public class Product_SpHair : MonoBehaviour
 		}
 		else
 		{
-			sexy_i = MainPlayerprefs.BSHD_sexy[hair_num];
+			sexy_i = 0;
 		}
 		
 
