@@ -69,10 +69,10 @@ public class RoomMate_member : MonoBehaviour
         string n_clo = PlayerPrefs.GetString("NewClo"+name_N[2]);
         string i_hair = PlayerPrefs.GetString("IdolHair"+name_N[2]);
         string i_clo = PlayerPrefs.GetString("IdolClo"+name_N[2]);
-        // With a null default, a missing key gives null, so the Length checks below expect these
-        // keys to exist.
-        string i_spHair = PlayerPrefs.GetString("IdolSpHair"+name_N[2], null);
-        string i_spClo = PlayerPrefs.GetString("IdolSpClo"+name_N[2], null);
+        // With an empty default, a missing key gives an empty string, so the Length checks below
+        // treat it as no special item.
+        string i_spHair = PlayerPrefs.GetString("IdolSpHair"+name_N[2], "");
+        string i_spClo = PlayerPrefs.GetString("IdolSpClo"+name_N[2], "");
 
 
         // Basic sprites are shown only while the worn item matches the basic one; otherwise the
