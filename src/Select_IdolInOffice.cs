@@ -383,9 +383,11 @@ public class Select_IdolInOffice : MonoBehaviour {
 		}
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
-		// Cancels every Invoke on this component, including the SNS repeats and the pending skill
-		// gain. HP refill and skill gain are re-armed just below, but the SNS repeats are not.
-		CancelInvoke ();
+		// Cancels the pending HP refill and skill gain, which are re-armed just below. The SNS
+		// repeats keep running.
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusAB");
+		CancelInvoke ("AutoPlusABInvoke");
 		InvokePlusHP ();
 		// The skill-gain cycle restarts 10 s later, not immediately.
 		AutoPlusInvokeAgain ();
@@ -455,7 +457,9 @@ public class Select_IdolInOffice : MonoBehaviour {
 		}
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
-		CancelInvoke ();
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusAB");
+		CancelInvoke ("AutoPlusABInvoke");
 		InvokePlusHP ();
 		AutoPlusInvokeAgain ();
 		IDOLHOME.SelectedIdol_Obj = gameObject;
@@ -520,7 +524,9 @@ public class Select_IdolInOffice : MonoBehaviour {
 		}
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
-		CancelInvoke ();
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusAB");
+		CancelInvoke ("AutoPlusABInvoke");
 		InvokePlusHP ();
 		AutoPlusInvokeAgain ();
 		CAFETERIA.NowBufetIdol = gameObject;
