@@ -157,24 +157,24 @@ public class SpMyClo : MonoBehaviour
         Clo_pretty = pretty;
         Clo_sexy = sexy;
 
-        // Within each branch the second label takes the last nonzero score in check order, not the
-        // larger one. If all the other scores are "0", SecondType stays null and gets passed to
-        // GetText as it is.
+        // Within each branch the second label takes the nonzero score equal to Type[1], the second
+        // highest; on a tie the later check wins. If all the other scores are "0", SecondType stays
+        // null and gets passed to GetText as it is.
         if (FirstType == "co")
         {
             Type_1.text= LanguageNative.instance.GetText("Cool");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(cool));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
 				Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -185,17 +185,17 @@ public class SpMyClo : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Cute");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(cute));
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -206,17 +206,17 @@ public class SpMyClo : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Pretty");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(pretty));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -227,17 +227,17 @@ public class SpMyClo : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Sexy");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(sexy));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));

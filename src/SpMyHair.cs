@@ -123,23 +123,23 @@ public class SpMyHair : MonoBehaviour
         Hair_pretty = pretty;
         Hair_sexy = sexy;
 
-        // The second label shows the last nonzero score in check order; if there is none,
-        // SecondType stays null.
+        // The second label shows the nonzero score equal to Type[1], the second highest; on a tie
+        // the later check wins. If there is none, SecondType stays null.
         if (FirstType == "co")
         {
             Type_1.text = LanguageNative.instance.GetText("Cool");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(cool));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -150,17 +150,17 @@ public class SpMyHair : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Cute");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(cute));
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -171,17 +171,17 @@ public class SpMyHair : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Pretty");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(pretty));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));
             }
-            if (sexy != "0")
+            if (sexy != "0" && int.Parse(sexy) == Type[1])
             {
                 SecondType = "Sexy";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(sexy));
@@ -192,17 +192,17 @@ public class SpMyHair : MonoBehaviour
         {
             Type_1.text = LanguageNative.instance.GetText("Sexy");
             Type_1_t.text = string.Format("{0:n0}", int.Parse(sexy));
-            if (cute != "0")
+            if (cute != "0" && int.Parse(cute) == Type[1])
             {
                 SecondType = "Cute";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cute));
             }
-            if (pretty != "0")
+            if (pretty != "0" && int.Parse(pretty) == Type[1])
             {
                 SecondType = "Pretty";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(pretty));
             }
-            if (cool != "0")
+            if (cool != "0" && int.Parse(cool) == Type[1])
             {
                 SecondType = "Cool";
                 Type_2_t.text = string.Format("{0:n0}", int.Parse(cool));
