@@ -58,7 +58,7 @@ public class SplashStartAnimation : MonoBehaviour
         {
             if (isZalrelixVersion)
             {
-                StartCoroutine(ActiveNextScene());
+                m_AsyncOperation.allowSceneActivation = true;
             }
             else
             {
@@ -92,7 +92,7 @@ public class SplashStartAnimation : MonoBehaviour
             {
                 if (isZalrelixVersion)
                 {
-                    StartCoroutine(ActiveNextScene());
+                    m_AsyncOperation.allowSceneActivation = true;
                 }
                 else
                 {
