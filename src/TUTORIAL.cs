@@ -361,6 +361,7 @@ public class TUTORIAL : MonoBehaviour {
             Info_t.text = string.Format("{0}", text_controll.data[1110][setting_controll.lang_int]);
             TUTO_OBJ.transform.localPosition = new Vector3(0f, -463, 0);
             TUTO_OBJ.GetComponent<RectTransform>().sizeDelta = new Vector2(1920, 578);
+            TutorialArrow.transform.SetParent(GameObject.Find("Money_panel").transform);
             TutorialArrow.transform.localPosition = new Vector3(63, 949, 0);
 
             // "non" only exists if the branch above was taken, so it is removed only when found.
