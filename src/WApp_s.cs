@@ -273,9 +273,9 @@ public class WApp_s : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
-        // The fan bonus is added before any slot is checked. It is added even when all four slots
-        // are already filled.
-        schedule_controll.total_fan_buff += fan_result;
+        // The fan bonus is added only when one of the four slots is still free to take this job.
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0)
+            schedule_controll.total_fan_buff += fan_result;
 
         if (schedule_controll.choice_N[0] == 0)
         {
