@@ -226,15 +226,15 @@ public class album_completion_controll : MonoBehaviour
         // Composition (com_Sco_av)
         if (Producing_controll.com_Sco_av >= 0 && Producing_controll.com_Sco_av < 100) { ability_Sco_T[1].text = string.Format("F-"); Comp_p = 0; }
         if (Producing_controll.com_Sco_av >= 100 && Producing_controll.com_Sco_av < 500) { ability_Sco_T[1].text = string.Format("F"); Comp_p = 1; }
-        if (Producing_controll.com_Sco_av >= 1000 && Producing_controll.com_Sco_av < 5000) { ability_Sco_T[1].text = string.Format("F+"); Comp_p = 2; }
-        if (Producing_controll.com_Sco_av >= 5000 && Producing_controll.com_Sco_av < 10000) { ability_Sco_T[1].text = string.Format("D-"); Comp_p = 3; }
-        if (Producing_controll.com_Sco_av >= 10000 && Producing_controll.com_Sco_av < 30000) { ability_Sco_T[1].text = string.Format("D"); Comp_p = 4; }
-        if (Producing_controll.com_Sco_av >= 30000 && Producing_controll.com_Sco_av < 50000) { ability_Sco_T[1].text = string.Format("D+"); Comp_p = 5; }
-        if (Producing_controll.com_Sco_av >= 50000 && Producing_controll.com_Sco_av < 100000) { ability_Sco_T[1].text = string.Format("C-"); Comp_p = 6; }
-        if (Producing_controll.com_Sco_av >= 100000 && Producing_controll.com_Sco_av < 200000) { ability_Sco_T[1].text = string.Format("C"); Comp_p = 7; }
-        if (Producing_controll.com_Sco_av >= 200000 && Producing_controll.com_Sco_av < 500000) { ability_Sco_T[1].text = string.Format("C+"); Comp_p = 8; }
-        if (Producing_controll.com_Sco_av >= 500000 && Producing_controll.com_Sco_av < 1000000) { ability_Sco_T[1].text = string.Format("B-"); Comp_p = 9; }
-        if (Producing_controll.com_Sco_av >= 1000000 && Producing_controll.com_Sco_av < 3000000) { ability_Sco_T[1].text = string.Format("B"); Comp_p = 10; }
+        if (Producing_controll.com_Sco_av >= 500 && Producing_controll.com_Sco_av < 1000) { ability_Sco_T[1].text = string.Format("F+"); Comp_p = 2; }
+        if (Producing_controll.com_Sco_av >= 1000 && Producing_controll.com_Sco_av < 5000) { ability_Sco_T[1].text = string.Format("D-"); Comp_p = 3; }
+        if (Producing_controll.com_Sco_av >= 5000 && Producing_controll.com_Sco_av < 10000) { ability_Sco_T[1].text = string.Format("D"); Comp_p = 4; }
+        if (Producing_controll.com_Sco_av >= 10000 && Producing_controll.com_Sco_av < 30000) { ability_Sco_T[1].text = string.Format("D+"); Comp_p = 5; }
+        if (Producing_controll.com_Sco_av >= 30000 && Producing_controll.com_Sco_av < 50000) { ability_Sco_T[1].text = string.Format("C-"); Comp_p = 6; }
+        if (Producing_controll.com_Sco_av >= 50000 && Producing_controll.com_Sco_av < 100000) { ability_Sco_T[1].text = string.Format("C"); Comp_p = 7; }
+        if (Producing_controll.com_Sco_av >= 100000 && Producing_controll.com_Sco_av < 200000) { ability_Sco_T[1].text = string.Format("C+"); Comp_p = 8; }
+        if (Producing_controll.com_Sco_av >= 200000 && Producing_controll.com_Sco_av < 500000) { ability_Sco_T[1].text = string.Format("B-"); Comp_p = 9; }
+        if (Producing_controll.com_Sco_av >= 500000 && Producing_controll.com_Sco_av < 1000000) { ability_Sco_T[1].text = string.Format("B"); Comp_p = 10; }
         if (Producing_controll.com_Sco_av >= 1000000 && Producing_controll.com_Sco_av < 3000000) { ability_Sco_T[1].text = string.Format("B+"); Comp_p = 11; }
         if (Producing_controll.com_Sco_av >= 3000000 && Producing_controll.com_Sco_av < 5000000) { ability_Sco_T[1].text = string.Format("A-"); Comp_p = 12; }
         if (Producing_controll.com_Sco_av >= 5000000 && Producing_controll.com_Sco_av < 10000000) { ability_Sco_T[1].text = string.Format("A"); Comp_p = 13; }
@@ -362,7 +362,7 @@ public class album_completion_controll : MonoBehaviour
 
     /// <summary>
     /// Chooses the base badge and the plus or minus marker from journal_long, and the marker from
-    /// Point_rate inside each badge band.
+    /// journal_long's position inside each badge band.
     /// </summary>
     public void SetRankImg()
     {
@@ -376,7 +376,7 @@ public class album_completion_controll : MonoBehaviour
         Sprite platinum = Resources.Load<Sprite>("icon_99");
         Sprite diamond = Resources.Load<Sprite>("icon_98");
         
-        // Each badge band is split into three equal Point_rate ranges. The low range shows
+        // Each badge band is split into three equal journal_long ranges. The low range shows
         // "icon_104_1", the middle range hides the marker by clearing its colour, and the high
         // range shows "icon_104".
         if (journal_long >= 0 && journal_long <= 1600)
@@ -386,18 +386,18 @@ public class album_completion_controll : MonoBehaviour
             rankImgAnimator.enabled = false;
             Rank_plus_img.color = Color.white;
             Rank_img.sprite = wood;
-            if (Point_rate <= 533) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 533 && Point_rate <= 1066) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 1066 && Point_rate <= 1600) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long <= 533) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 533 && journal_long <= 1066) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 1066 && journal_long <= 1600) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         else if (journal_long > 1600 && journal_long <= 6400)
         {
             rankImgAnimator.enabled = false;
             Rank_plus_img.color = Color.white;
             Rank_img.sprite = silver;
-            if (Point_rate > 1600 && Point_rate <= 3200) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 3200 && Point_rate <= 4800) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 4800 && Point_rate <= 6400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long > 1600 && journal_long <= 3200) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 3200 && journal_long <= 4800) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 4800 && journal_long <= 6400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         // This if starts a new chain. A journal_long of exactly 6400 is handled here after the
         // silver band, and the gold branch runs last.
@@ -406,27 +406,27 @@ public class album_completion_controll : MonoBehaviour
             rankImgAnimator.enabled = false;
             Rank_plus_img.color = Color.white;
             Rank_img.sprite = gold;
-            if (Point_rate > 6400 && Point_rate <= 9067) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 9067 && Point_rate <= 11734) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 11734 && Point_rate <= 14400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long > 6400 && journal_long <= 9067) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 9067 && journal_long <= 11734) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 11734 && journal_long <= 14400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         else if (journal_long > 14400 && journal_long <= 38400)
         {
             rankImgAnimator.enabled = false;
             Rank_plus_img.color = Color.white;
             Rank_img.sprite = platinum;
-            if (Point_rate > 14400 && Point_rate <= 22400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 22400 && Point_rate <= 30400) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 30400 && Point_rate <= 38400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long > 14400 && journal_long <= 22400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 22400 && journal_long <= 30400) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 30400 && journal_long <= 38400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         else if (journal_long > 38400 && journal_long <= 96000)
         {
             rankImgAnimator.enabled = false;
             Rank_plus_img.color = Color.white;
             Rank_img.sprite = diamond;
-            if (Point_rate > 38400 && Point_rate <= 57600) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 57600 && Point_rate <= 76800) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 76800 && Point_rate <= 96000) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long > 38400 && journal_long <= 57600) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 57600 && journal_long <= 76800) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 76800 && journal_long <= 96000) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         // S mark animation
         else if (journal_long > 96000 && journal_long <= 230400)
@@ -434,9 +434,9 @@ public class album_completion_controll : MonoBehaviour
             rankImgAnimator.enabled = true;
             rankImgAnimator.runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/S_mark");
             Rank_plus_img.color = Color.white;
-            if (Point_rate > 96000 && Point_rate <= 140800) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
-            else if (Point_rate > 140800 && Point_rate <= 185600) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 185600 && Point_rate <= 230400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
+            if (journal_long > 96000 && journal_long <= 140800) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1"); }
+            else if (journal_long > 140800 && journal_long <= 185600) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 185600 && journal_long <= 230400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104"); }
         }
         // SS mark animation
         else if (journal_long > 230400 && journal_long <= 614400)
@@ -445,9 +445,9 @@ public class album_completion_controll : MonoBehaviour
             rankImgAnimator.runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/SS_mark");
             Rank_plus_img.color = Color.white;
             // The SS band uses the "icon_103" marker pair, not "icon_104".
-            if (Point_rate > 230400 && Point_rate <= 356400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103_1"); }
-            else if (Point_rate > 356400 && Point_rate <= 486400) { Rank_plus_img.color = Color.clear; }
-            else if (Point_rate > 486400 && Point_rate <= 614400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103"); }
+            if (journal_long > 230400 && journal_long <= 356400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103_1"); }
+            else if (journal_long > 356400 && journal_long <= 486400) { Rank_plus_img.color = Color.clear; }
+            else if (journal_long > 486400 && journal_long <= 614400) { Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103"); }
         }
         // P mark animation
         else if (journal_long > 614400)
