@@ -2505,9 +2505,8 @@ public class album_sell_controll : MonoBehaviour {
 			}
 			if (test_time_2 <= 450 && test_time_2 > 300) {
 				long add = Random.Range (25, 250);
-				// This quarter adds add without the buff term, so with pro_buff_int 1 the next
-				// lines take it back out.
-				record_sales_text_long_2 += add;
+				// This quarter uses the same buff formula as the other quarters.
+				record_sales_text_long_2 += (add * times) + (add / pro_buff_int);
 				if (pro_buff_int == 1) {
 					record_sales_text_long_2 -= add;
 				}
