@@ -429,6 +429,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_1 = 300 + gemsCount1 * 120;
         PlayerPrefs.SetInt("event_time_Cash_1", event_time_Cash_1);
         PlayerPrefs.SetInt("time_first_check_Cash_1", 1);
+        time_first_check_Cash_1 = 1;
         InvokeRepeating("Gem_Ad_1_timer", 0f, 1f);
         // The main panel keeps its own gem notice, so it is refreshed here as well as the shop's
         // own badges.
@@ -447,6 +448,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_2 = 300 + gemsCount2 * 120;
         PlayerPrefs.SetInt("event_time_Cash_2", event_time_Cash_2);
         PlayerPrefs.SetInt("time_first_check_Cash_2", 1);
+        time_first_check_Cash_2 = 1;
         InvokeRepeating("Gem_Ad_2_timer", 0f, 1f);
         GameObject.Find("Main_panel").GetComponent<Main_controll>().SetGemsNotice();
         if (Tutorial_controll.Tutorial_N != 0)
@@ -463,6 +465,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_3 = 300 + gemsCount3 * 120;
         PlayerPrefs.SetInt("event_time_Cash_3", event_time_Cash_3);
         PlayerPrefs.SetInt("time_first_check_Cash_3", 1);
+        time_first_check_Cash_3 = 1;
         InvokeRepeating("Gem_Ad_3_timer", 0f, 1f);
         GameObject.Find("Main_panel").GetComponent<Main_controll>().SetGemsNotice();
         if (Tutorial_controll.Tutorial_N != 0)
@@ -479,6 +482,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_4 = 300 + gemsCount4 * 120;
         PlayerPrefs.SetInt("event_time_Cash_4", event_time_Cash_4);
         PlayerPrefs.SetInt("time_first_check_Cash_4", 1);
+        time_first_check_Cash_4 = 1;
         InvokeRepeating("Gem_Ad_4_timer", 0f, 1f);
         GameObject.Find("Main_panel").GetComponent<Main_controll>().SetGemsNotice();
         if (Tutorial_controll.Tutorial_N != 0)
