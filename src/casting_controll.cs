@@ -227,8 +227,8 @@ public class casting_controll : MonoBehaviour
                 CastingPrice_t[0].text = $"3000만원";
                 CastingPrice_t[1].text = $"6억원";
                 CastingPrice_t[2].text = $"30억원";
-                CastingPrice_t[3].text = $"60억원";
-                CastingPrice_t[4].text = $"6000억원";
+                CastingPrice_t[3].text = $"30억원";
+                CastingPrice_t[4].text = $"3000억원";
             }
             else
             {
@@ -247,8 +247,8 @@ public class casting_controll : MonoBehaviour
                 CastingPrice_t[0].text = $"3000万円";
                 CastingPrice_t[1].text = $"6亿円";
                 CastingPrice_t[2].text = $"30亿円";
-                CastingPrice_t[3].text = $"60亿円";
-                CastingPrice_t[4].text = $"6000亿円";
+                CastingPrice_t[3].text = $"30亿円";
+                CastingPrice_t[4].text = $"3000亿円";
             }
             else
             {
@@ -1144,6 +1144,7 @@ public class casting_controll : MonoBehaviour
 
             // If the ad cooldown is unfinished, the main panel takes over the countdown once this
             // screen is destroyed.
+            time_first_check_Casting = PlayerPrefs.GetInt("time_first_check_Casting");
             if (time_first_check_Casting != 2)
             {
                 GameObject.Find("Main_panel").GetComponent<Main_controll>().RepeatCount_CAST_Time();
