@@ -575,7 +575,7 @@ public class concert_result_cont : MonoBehaviour {
         {
             if (income_controll.income_long - spending_long >= 0)
             {
-                long TT = total_profit_ong + (long)(total_profit_ong * 0.3);
+                long TT = total_profit_ong;
                 long CI2 = long.Parse(CompanyIncome_2) + TT;
                 //해당 그룹의 기업 추가 기록 20200101
                 PlayerPrefs.SetString("Group_TotalProfit_" + IdolGroup.NowGroup_N, CI2.ToString());
