@@ -532,10 +532,10 @@ public partial class coupon_controll : MonoBehaviour
             //비우기.
             PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
-            // For each group q, an empty member slot w is filled from the same slot of group q +
-            // 1, and that source slot is then cleared. This moves the following group's roster
-            // down one index.
-            q = 0;
+            // For each group q from the disbanded one on, an empty member slot w is filled from the
+            // same slot of group q + 1, and that source slot is then cleared. This moves the
+            // following group's roster down one index.
+            q = IdolGroup.NowGroup_N;
             while (q < manage_company.NumOfGroups)
             {
                 w = 0;
