@@ -26,6 +26,7 @@ public partial class coupon_controll : MonoBehaviour
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumofMembers = PlayerPrefs.GetInt("NumofIdols_"+i);
             for (int j= 0; j < NumofMembers; j++ )
             { string NowMemberNum = PlayerPrefs.GetString("Idol_Member_Numbers_"+i+"_"+j);
                 string getMyHairId = PlayerPrefs.GetString("IdolHair"+NowMemberNum);
@@ -181,6 +182,7 @@ public partial class coupon_controll : MonoBehaviour
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumofMembers = PlayerPrefs.GetInt("NumofIdols_"+i);
             for (int j = 0; j < NumofMembers; j++)
             {
                 string NowMemberNum = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
