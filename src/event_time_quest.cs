@@ -547,9 +547,9 @@ public class event_time_quest : MonoBehaviour
             }
         }
 
-        // Fill is computed before the decrement, e.g. fill_int 1800 of event_time 1800 left shows
-        // 1.0 only when elapsed equals remaining, not elapsed over total.
-        fill_time.fillAmount = ((float)fill_int)/((float)event_time);
+        // Fill is computed before the decrement as elapsed over total, e.g. fill_int 1800 with
+        // event_time 1800 left shows 0.5.
+        fill_time.fillAmount = ((float)fill_int)/((float)(fill_int + event_time));
 
         fill_int ++;
         event_time--;
