@@ -459,7 +459,7 @@ public class gacha_controll : MonoBehaviour
 		if (Probability_i >= 30f && Probability_i < 55f)
 		{
 			Result_Numbers_i = UnityEngine.Random.Range(30, 60);
-			Result_Rank = "D";
+			Result_Rank = "d";
 			if (Result_Numbers_i >= 45)
 			{
 				Result_Sex = "f";
