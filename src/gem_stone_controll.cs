@@ -53,9 +53,8 @@ public class gem_stone_controll : MonoBehaviour {
         Main_controll._child.transform.SetParent(GameObject.Find("content").transform);
         Main_controll._child.transform.localPosition = new Vector3(-145f, -234.4f, 0);
         Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
-        // Removes whichever gem_ani clone Find returns first after 1 second. When several exist,
-        // it may not be the one just made.
-        Destroy(GameObject.Find("gem_ani(Clone)"), 1.0f);
+        // Removes the gem_ani clone just made after 1 second.
+        Destroy(Main_controll._child, 1.0f);
         // Self-destruction comes last, so a tap or auto collect happens once per gem.
         _destroy();
     }
