@@ -187,7 +187,7 @@ public class gift_pref : MonoBehaviour
 
         if (100000000 <= schedule_controll.test_tatal_rank)
         {
-            int a = UnityEngine.Random.Range(0, 4 + 4 + 4 + 4 + 4 + 4);
+            int a = UnityEngine.Random.Range(0, 4 + 4 + 4 + 4 + 4 + 4 + 7);
 
             if (a == 0) { sup_co_0(); }
             if (a == 1) { sup_cu_0(); }
