@@ -198,10 +198,11 @@ public class idol_controll_2 : MonoBehaviour
         }
         if (schedule_controll.what_week_int == 3)
         {
-            // In week 3 entry 21 is not in the dance list, so it keeps the default motion.
+            // In week 3 entry 21 is in the dance list, as in the other weeks.
             if (schedule_controll.choice_N[2] == 1 |
                 schedule_controll.choice_N[2] == 3 |
-                schedule_controll.choice_N[2] == 5 )
+                schedule_controll.choice_N[2] == 5 |
+                schedule_controll.choice_N[2] == 21)
             {
                 dance_1();
             }
