@@ -81,9 +81,9 @@ public class inven_idol_controll : MonoBehaviour {
 		string This_Head = PlayerPrefs.GetString("IdolHair" + This_Idol_N);
 		string This_Clo = PlayerPrefs.GetString("IdolClo" + This_Idol_N);
 
-		// A missing special key returns null here, and the Length checks below would then throw.
-		string This_SpHair = PlayerPrefs.GetString("IdolSpHair" + This_Idol_N, null);
-		string This_SpClo = PlayerPrefs.GetString("IdolSpClo" + This_Idol_N, null);
+		// A missing special key returns an empty string here, which the Length checks below treat as none.
+		string This_SpHair = PlayerPrefs.GetString("IdolSpHair" + This_Idol_N, "");
+		string This_SpClo = PlayerPrefs.GetString("IdolSpClo" + This_Idol_N, "");
 
 		BasicHairID = (string)MainPlayerprefs.BCD_Basic_Hair [This_Idol_N];
 		BasicCloID = (string)MainPlayerprefs.BCD_Basic_Clo [This_Idol_N];
