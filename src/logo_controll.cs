@@ -147,12 +147,27 @@ public class logo_controll : MonoBehaviour
 				continue;
 			}
 
-			// Versions are compared as floats, so "1.10" counts as lower than "1.9".
-			if (float.Parse(this.Content[0]) > float.Parse(ver) && this.Content[1] == "1")
+			// Versions are compared part by part as numbers, so "1.10" counts as higher than "1.9".
+			if (CompareVersions(this.Content[0], ver) > 0 && this.Content[1] == "1")
 			{
 				SetUpdatePlz();
 			}
 		}
+	}
+
+	private static int CompareVersions(string a, string b)
+	{
+		string[] pa = a.Trim().Split('.');
+		string[] pb = b.Trim().Split('.');
+		for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+		{
+			int x = 0;
+			int y = 0;
+			if (i < pa.Length) int.TryParse(pa[i].Trim(), out x);
+			if (i < pb.Length) int.TryParse(pb[i].Trim(), out y);
+			if (x != y) return x.CompareTo(y);
+		}
+		return 0;
 	}
 
 	public void SetUpdatePlz()
