@@ -705,10 +705,11 @@ public class norveno_contect : MonoBehaviour
 
 	/// <summary>
 	/// Saving 1 makes the next Start go straight to the offer panel. The pending Invoke of
-	/// second_21 from Start still fires later and shows the same panel again.
+	/// second_21 from Start is cancelled so it does not show the panel again later.
 	/// </summary>
 	public void btn_skip()
 	{
+		base.CancelInvoke("second_21");
 		this.norveno_intro_check = 1;
 		PlayerPrefs.SetInt("norveno_intro_check", this.norveno_intro_check);
 		this.screen_norveno[0].SetActive(false);
