@@ -588,10 +588,9 @@ public class pre_Autograph_session : MonoBehaviour {
 					} else {
 						randomY = -650;
 						fan_position ();
-						// The normal path of wave 6 schedules fan_Spawn_7, not itself. fan_Spawn_7
-						// keeps the fan_N > 42 row count running while it places fans at the wave
-						// 7 depth.
-						Invoke ("fan_Spawn_7", 0.1f - (0.1f * schedule_controll.speed_buff_f));
+						// The normal path of wave 6 schedules itself again, so the fan_N > 42
+						// check above decides whether wave 7 starts or the session ends.
+						Invoke ("fan_Spawn_6", 0.1f - (0.1f * schedule_controll.speed_buff_f));
 					}
 				}
 
@@ -608,7 +607,7 @@ public class pre_Autograph_session : MonoBehaviour {
 					} else {
 						randomY = -650;
 						fan_position ();
-						Invoke ("fan_Spawn_7", 0.1f - (0.1f * schedule_controll.speed_buff_f));
+						Invoke ("fan_Spawn_6", 0.1f - (0.1f * schedule_controll.speed_buff_f));
 					}
 				}
 			}
