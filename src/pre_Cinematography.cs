@@ -701,7 +701,7 @@ public class pre_Cinematography : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
             }
@@ -724,7 +724,7 @@ public class pre_Cinematography : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
             }
