@@ -308,7 +308,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 500)
             {
                 CancelInvoke("fan_Spawn_1");
-                Invoke("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -372,7 +372,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 10000)
             {
                 CancelInvoke("fan_Spawn_2");
-                Invoke("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -394,7 +394,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -370;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_2"))
+                        InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -414,7 +415,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -370;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_2"))
+                        InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -432,7 +434,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 100000)
             {
                 CancelInvoke("fan_Spawn_3");
-                Invoke("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -454,7 +456,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -440;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_3"))
+                        InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -474,7 +477,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -440;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_3"))
+                        InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -494,7 +498,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 1000000)
             {
                 CancelInvoke("fan_Spawn_4");
-                Invoke("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -516,7 +520,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -510;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_4"))
+                        InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -536,7 +541,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -510;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_4"))
+                        InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -554,7 +560,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 10000000)
             {
                 CancelInvoke("fan_Spawn_5");
-                Invoke("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -576,7 +582,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -580;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_5"))
+                        InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -596,7 +603,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -580;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_5"))
+                        InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
 
             }
@@ -617,7 +625,7 @@ public class pre_audio_star : MonoBehaviour
             if (schedule_controll.test_tatal_rank >= 100000000)
             {
                 CancelInvoke("fan_Spawn_6");
-                Invoke("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f);
+                InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
             }
         }
         else
@@ -639,7 +647,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_6"))
+                        InvokeRepeating("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -659,7 +668,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_6"))
+                        InvokeRepeating("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
 
@@ -695,7 +705,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -700;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_7"))
+                        InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -715,7 +726,8 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -700;
                     fan_position();
-                    InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
+                    if (!IsInvoking("fan_Spawn_7"))
+                        InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
