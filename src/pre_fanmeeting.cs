@@ -797,11 +797,11 @@ public class pre_fanmeeting : MonoBehaviour
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();
+                schedule_controll_2.earn_money_controll_suc();
                 foreach (Transform Down in GameObject.Find("Down_fan").transform)
                 {
                     Down.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>(null);
                     Down.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
-                    schedule_controll_2.earn_money_controll_suc();
                 }
             }
             else
@@ -846,7 +846,7 @@ public class pre_fanmeeting : MonoBehaviour
         if (schedule_controll.sche_average_passion < 20)
         {
             int fail_percent = UnityEngine.Random.Range(0, 10);
-            if (fail_percent > 2)
+            if (fail_percent <= 2)
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();
