@@ -550,7 +550,7 @@ public class pre_festival_m : MonoBehaviour
             {
                 randomY = -550f;
                 fan_position();
-                Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
             }
         }
     }

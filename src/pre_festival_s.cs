@@ -513,9 +513,7 @@ public class pre_festival_s : MonoBehaviour
             {
                 randomY = -650;
                 fan_position();
-                // Unlike the other waves, this one schedules wave 7 after each placement rather
-                // than itself. Wave 7 then starts even before this wave reaches its count.
-                Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
             }
         }
     }
