@@ -652,7 +652,7 @@ public class pre_norveno_CF : MonoBehaviour {
 				} else {
 					randomY = -650;
 					fan_position ();
-					Invoke ("fan_Spawn_7", 0.1f - 0.1f*schedule_controll.speed_buff_f);
+					Invoke ("fan_Spawn_6", 0.1f - 0.1f*schedule_controll.speed_buff_f);
 				}
 			}
 			if (schedule_controll.choice_N [schedule_controll.what_week_int-1] >= 20) {
@@ -669,7 +669,7 @@ public class pre_norveno_CF : MonoBehaviour {
 				} else {
 					randomY = -650;
 					fan_position ();
-					Invoke ("fan_Spawn_7", 0.1f - 0.1f*schedule_controll.speed_buff_f);
+					Invoke ("fan_Spawn_6", 0.1f - 0.1f*schedule_controll.speed_buff_f);
 				}
 			}
 		}
