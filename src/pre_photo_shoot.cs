@@ -889,7 +889,7 @@ public class pre_photo_shoot : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
             }
@@ -914,7 +914,7 @@ public class pre_photo_shoot : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
             }
