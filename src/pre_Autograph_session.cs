@@ -831,11 +831,10 @@ public class pre_Autograph_session : MonoBehaviour {
 				}
 			}
 
-			// Passion below 20 succeeds 70% of the time and fails 30%. The shown code rates it
-			// more kindly than the middle band.
+			// Passion below 20 succeeds 30% of the time and fails 70%, as the middle band does.
 			if (schedule_controll.sche_average_passion < 20) {
 				var x = Random.Range (0, 10);
-				if (x > 2) {
+				if (x <= 2) {
 					sche_notifi_controll.suc_fail_N = 2;
 					schedule_controll_2.success_B ();
 					schedule_controll_2.earn_money_controll_suc ();

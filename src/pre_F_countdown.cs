@@ -535,7 +535,7 @@ public class pre_F_countdown : MonoBehaviour
             {
                 randomY = -540;
                 fan_position();
-                Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
             }
 
         }
@@ -670,9 +670,9 @@ public class pre_F_countdown : MonoBehaviour
         }
         else if (schedule_controll.sche_average_passion < 20)
         {
-            // With passion below 20: 70% success, 30% fail.
+            // With passion below 20: 30% success, 70% fail.
             int i_rand = Random.Range(0, 10);
-            if (i_rand > 2)
+            if (i_rand <= 2)
             {
                 //success
                 sche_notifi_controll.suc_fail_N = 2;

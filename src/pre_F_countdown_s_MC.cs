@@ -740,7 +740,7 @@ public class pre_F_countdown_s_MC : MonoBehaviour
 
             // Passion 80 or more gives success 7 in 10, since luckyShot runs from 0 to 9 and 3 to
             // 9 succeeds, and a big hit 3 in 10. Passion from 20 up to 80 fails 7 in 10. Below 20
-            // it succeeds 7 in 10. The three bands do not overlap, so exactly one result is set.
+            // it succeeds 3 in 10. The three bands do not overlap, so exactly one result is set.
             if (schedule_controll.sche_average_passion >= 80)
             {
                 int luckyShot = UnityEngine.Random.Range(0, 10);
@@ -809,7 +809,7 @@ public class pre_F_countdown_s_MC : MonoBehaviour
             if (schedule_controll.sche_average_passion < 20)
             {
                 int luckyShot = UnityEngine.Random.Range(0, 10);
-                if (luckyShot > 2)
+                if (luckyShot <= 2)
                 {
                     sche_notifi_controll.suc_fail_N = 2;
                     schedule_controll_2.success_B();

@@ -1376,7 +1376,7 @@ public class pre_award : MonoBehaviour
 		{
 			randomY = -448f;
 			fan_position_0();
-			Invoke ("fan_Spawn_7", 0.1f);
+			Invoke ("fan_Spawn_6", 0.1f);
 		}
 	}
 	public void fan_Spawn_7()

@@ -652,7 +652,7 @@ public class pre_fanmeeting : MonoBehaviour
                 {
                     randomY = -500f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -672,7 +672,7 @@ public class pre_fanmeeting : MonoBehaviour
                 {
                     randomY = -500f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }

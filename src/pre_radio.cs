@@ -579,8 +579,8 @@ public class pre_radio : MonoBehaviour {
                 {
                     randomY = -650;
                     fan_position();
-                    // After this tick the next call goes to fan_Spawn_7, not fan_Spawn_6.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    // After this tick the next call goes back to fan_Spawn_6.
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -600,7 +600,7 @@ public class pre_radio : MonoBehaviour {
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -745,7 +745,7 @@ public class pre_radio : MonoBehaviour {
             else if (schedule_controll.sche_average_passion < 20f)
             {
                 int r = UnityEngine.Random.Range(0, 10);
-                if (r > 2)
+                if (r <= 2)
                 {
                     sche_notifi_controll.suc_fail_N = 2;
                     schedule_controll_2.success_B();

@@ -908,8 +908,7 @@ public class pre_runinng_w : MonoBehaviour
     }
 
     /// <summary>
-    /// Wave 6: limit 42 ticks, advancing at rank 100000000. While running it reschedules
-    /// fan_Spawn_7 rather than itself, so later ticks are handled by wave 7's limit of 49.
+    /// Wave 6: limit 42 ticks, advancing at rank 100000000. While running it reschedules itself.
     /// </summary>
     public void fan_Spawn_6()
     {
@@ -979,7 +978,7 @@ public class pre_runinng_w : MonoBehaviour
                 {
                     randomY = -650f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             else if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -999,7 +998,7 @@ public class pre_runinng_w : MonoBehaviour
                 {
                     randomY = -650f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }

@@ -692,9 +692,7 @@ public class pre_university_f : MonoBehaviour {
                 {
                     randomY = -650f;
                     fan_position();
-                    // Wave 6 queues fan_Spawn_7 instead of itself, so once fan_N passes 42 the
-                    // wave 6 end check never runs again; wave 7 then runs up to its own limit.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -714,7 +712,7 @@ public class pre_university_f : MonoBehaviour {
                 {
                     randomY = -650f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
 

@@ -735,9 +735,7 @@ public class pre_w_app : MonoBehaviour
 
                     fan_position();
 
-                    // Each tick schedules fan_Spawn_7, not fan_Spawn_6, so stage 6 runs for only
-                    // one tick before stage 7 takes over, while fan_N is still below 60.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20){
@@ -759,7 +757,7 @@ public class pre_w_app : MonoBehaviour
 
                     fan_position();
 
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -917,9 +915,9 @@ public class pre_w_app : MonoBehaviour
             }
             if (schedule_controll.sche_average_passion < 20f)
             {
-                // Below passion 20 the same roll gives success 70% and failure 30%.
+                // Below passion 20 the same roll gives success 30% and failure 70%.
                 int num1 = Random.Range(0, 10);
-                if (num1 > 2)
+                if (num1 <= 2)
                 {
                     sche_notifi_controll.suc_fail_N = 2;
 
