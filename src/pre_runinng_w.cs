@@ -1161,7 +1161,7 @@ public class pre_runinng_w : MonoBehaviour
                 Invoke("next_sche", 7f - 7f * schedule_controll.speed_buff_f);
                 return;
             }
-            else if (schedule_controll.Idol_HP[schedule_controll.i_solo] <= 0)
+            else if (schedule_controll.AllMemberHP <= 0 && schedule_controll.Idol_HP[schedule_controll.i_solo] <= 0)
             {
                 sche_notifi_controll.suc_fail_N = 3;
                 schedule_controll_2.fail_B();
