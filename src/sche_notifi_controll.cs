@@ -105,6 +105,8 @@ public class sche_notifi_controll : MonoBehaviour
             Money_controll.alone++;
             Money_controll.G_controll();
             // Removes both the visit prompt and this popup, so exitBtn is not needed on this path.
+            Event_controller.NoEventFalse();
+            Main_controll.GameOBJ_name = string.Empty;
             UnityEngine.Object.Destroy(GameObject.Find("GotoLiving(Clone)"));
             UnityEngine.Object.Destroy(GameObject.Find("SCHE_NOTIFI(Clone)"));
         }
