@@ -294,7 +294,7 @@ public class sche_result_controll : MonoBehaviour
         }
         if (10000000 <= schedule_controll.test_tatal_rank && schedule_controll.test_tatal_rank < 100000000)
         {
-            rank_spending_money = 5000000;
+            rank_spending_money = 500000;
 
             int gift_ran = UnityEngine.Random.Range(0, 10);
             if (gift_ran >= 0 && gift_ran < 4)
@@ -897,7 +897,7 @@ public class sche_result_controll : MonoBehaviour
             }
             else if (test2 + (long)_strToFloat < -10000)
             {
-                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", "900000000000000000");
+                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", "-10000");
             }
             else
             {
