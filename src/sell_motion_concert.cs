@@ -182,8 +182,6 @@ public class sell_motion_concert : MonoBehaviour
 
     public void _destroy()
     {
-        // Find returns the first object with this name, which may belong to another fan.
-        Destroy(GameObject.Find("sell_motion_concert(Clone)"));
         Destroy(this.gameObject);
     }
 

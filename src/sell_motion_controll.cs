@@ -177,8 +177,7 @@ public class sell_motion_controll : MonoBehaviour
             // past 1797. The Invoke calls that are already scheduled are not cancelled by this.
             CancelInvoke("_move");
             get_pre_order();
-            // _destroy looks up the object by the name "sell_motion(Clone)" instead of using this
-            // gameObject. Whichever object with that name Find returns first is the one destroyed.
+            // _destroy removes this buyer's own object, never another buyer's.
             Invoke("_destroy", 3f);
         }
         // Same sequence as the block above, but it books period sales through get_pre_order_2
@@ -207,7 +206,7 @@ public class sell_motion_controll : MonoBehaviour
     /// </summary>
     public void _destroy()
     {
-        Destroy(GameObject.Find("sell_motion(Clone)"));
+        Destroy(gameObject);
 
     }
     /// <summary>

@@ -185,9 +185,8 @@ public class sell_motion_controll_2 : MonoBehaviour
         // through the parent's transform.
         if (this.gameObject.transform.localPosition.x >= 2244f)
         {
-            // Destroys the first object found with this name, which need not be this instance when
-            // several walkers exist.
-            Destroy(GameObject.Find("sell_motion_2(Clone)"));
+            // Destroys this walker's own object, never another walker's.
+            Destroy(this.gameObject);
             CancelInvoke("_move");
 
             // Resources.Load returns the already loaded asset, so comparing references recognizes
