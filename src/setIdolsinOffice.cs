@@ -179,9 +179,9 @@ public class setIdolsinOffice : MonoBehaviour
         if (GameObject.Find("CAFETERIA(Clone)")) { }
         else if ( HavePet == 1)
         {   
-            // The pet is placed before the members while Idol_Index still holds its value from the
-            // previous pass. Setposition therefore gives the pet the spot at that stale index, not
-            // a fixed spot of its own.
+            // The pet is placed before the members. It takes the slot after the members and the
+            // guest, limited to the last position slot.
+            Idol_Index = Mathf.Min(IdolsObjs.Length - 1, Position_x_.Length - 1);
             InstantPet();
         }
 

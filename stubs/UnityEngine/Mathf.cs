@@ -10,6 +10,7 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
         public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
         public static float Floor(float f) => (float)Math.Floor(f);
+        public static int Min(int a, int b) => Math.Min(a, b);
 
         // t is clamped to [0, 1], as in Unity.
         public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
