@@ -542,10 +542,10 @@ public class setting_controll : MonoBehaviour
 	/// </summary>
 	public void btn_lang_korean()
 	{
-		// Runs while lang_int still holds the language in effect before this switch.
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "1";
+		// Runs after lang_int holds the newly chosen language.
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -603,9 +603,9 @@ public class setting_controll : MonoBehaviour
 
 	public void btn_lang_English()
 	{
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "2";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -633,9 +633,9 @@ public class setting_controll : MonoBehaviour
 
 	public void btn_lang_Portuguese()
 	{
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "3";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -665,9 +665,9 @@ public class setting_controll : MonoBehaviour
 
 	public void btn_lang_japaness()
 	{
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "4";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -701,9 +701,9 @@ public class setting_controll : MonoBehaviour
 		fac_btn.SetActive(value: false);
 		ins_btn.SetActive(value: false);
 		twi_btn.SetActive(value: false);
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "5";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -734,9 +734,9 @@ public class setting_controll : MonoBehaviour
 		fac_btn.SetActive(value: false);
 		ins_btn.SetActive(value: false);
 		twi_btn.SetActive(value: false);
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "6";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -769,9 +769,9 @@ public class setting_controll : MonoBehaviour
 		fac_btn.SetActive(value: true);
 		ins_btn.SetActive(value: true);
 		twi_btn.SetActive(value: true);
-		money_word_check();
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		lang_int = "7";
+		money_word_check();
 		PlayerPrefs.SetString("lang_int", lang_int);
 		change_lang();
 		canvas_controll.loop_check();
@@ -805,6 +805,8 @@ public class setting_controll : MonoBehaviour
 	{
 		explain_cloud.text = $"{(string)text_controll.data[1446][lang_int]}\n{(string)text_controll.data[1447][lang_int]}";
 		ios_window.SetActive(value: true);
+		btn_save_true.SetActive(value: true);
+		btn_load_true.SetActive(value: false);
 		if (lang_int == "1")
 		{
 			btn_korea_cafe.SetActive(value: true);
