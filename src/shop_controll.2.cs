@@ -5,6 +5,8 @@ using DG.Tweening;
 
 public partial class shop_controll : MonoBehaviour {
 
+    private Color[] furni_price_color;
+
     /// <summary>
     /// Refreshes the whole furniture shop from saved data: levels, prices, lock overlays,
     /// affordability colors, level labels, MAX state and icons. It then rebuilds the home view if
@@ -167,9 +169,14 @@ public partial class shop_controll : MonoBehaviour {
         {
             btn_furni_lock[7].SetActive(true);
         }
-        // The price text turns red when the price exceeds Money_controll.living. This only ever
-        // sets red: a price that is affordable keeps whatever color the text already had, because
-        // nothing here sets it back.
+        // The price text turns red when the price exceeds Money_controll.living. An affordable
+        // price gets back the color its text had on the first refresh.
+        if (furni_price_color == null)
+        {
+            furni_price_color = new Color[9];
+            for (int i = 0; i < 9; i++) furni_price_color[i] = furni_price_Text[i].GetComponent<Text>().color;
+        }
+        for (int i = 0; i < 9; i++) furni_price_Text[i].GetComponent<Text>().color = furni_price_color[i];
         if (furni_price[0] > Money_controll.living)
         {
             furni_price_Text[0].GetComponent<Text>().color = new Color(255, 0, 0, 255);
