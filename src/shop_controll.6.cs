@@ -96,8 +96,8 @@ public partial class shop_controll : MonoBehaviour {
 
     GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
-    // Money is checked against COOL_price, but the amount charged is company_lv * 1,000,000.
-    if (COOL_price <= Money_controll.living) {
+    // Money is checked against the same amount that is charged, company_lv * 1,000,000.
+    if (Main_controll.company_lv * 1000000 <= Money_controll.living) {
       concept_price[6] = Main_controll.company_lv * 1000000;
       Money_controll.living -= concept_price[6];
       Money_controll.G_controll();
