@@ -229,9 +229,9 @@ public class training_controll : MonoBehaviour
             prac_parent = GameObject.Find("me_prac_parent");
             reco_parent = GameObject.Find("me_reco_parent");
             vera_parent = GameObject.Find("me_vera_parent");
-            act_parent = GameObject.Find("me_prac_parent");
-            write_parent = GameObject.Find("me_act_parent");
-            comp_parent = GameObject.Find("me_write_parent");
+            act_parent = GameObject.Find("me_act_parent");
+            write_parent = GameObject.Find("me_write_parent");
+            comp_parent = GameObject.Find("me_comp_parent");
             Prac_T_parent = GameObject.Find("Prac_teacher");
             Reco_T_parent = GameObject.Find("Reco_teacher");
             Vera_T_parent = GameObject.Find("Vera_teacher");
