@@ -221,12 +221,15 @@ public class visible_radio_s : MonoBehaviour {
     /// </summary>
     public void btn_choice() {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // Added before the slot check, so it is added on every press, even when no slot is free.
-        schedule_controll.total_fan_buff += fan_result;
+        // Added before the slot check, only when at least one slot is free.
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0) {
+            schedule_controll.total_fan_buff += fan_result;
+        }
         if (schedule_controll.choice_N[0] == 0) {
             schedule_controll.choice_N[0] = 24;
             // The idol is stored per slot, so each slot remembers who took part.
             schedule_controll.choice_N_Idol_N[0] = SoloIdol_N;
+            btn.GetComponent<Button>().enabled = false;
             btn.GetComponent<Image>().color = new Color32(130, 130, 130, 255);
             schedule_controll.save_week_money[0] = profit_N_visible_radio_s;
             if (IdolGroup.NowGroup_N == 0) { PlayerPrefs.SetInt("save_week_money[0]_0", schedule_controll.save_week_money[0]); }
