@@ -219,4 +219,23 @@ public class StartTests
         Assert.Null(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
         Assert.Equal(0, StandInPlayer.Exceptions);
     }
+
+    [Fact]
+    public void Online_with_the_feed_server_unreachable_the_start_still_does_the_daily_reset_and_the_access_quest()
+    {
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:1");   // nothing listens there
+        try
+        {
+            StandInPlayer.Reset(NewFolder());
+            StandInPlayer.Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            GameScenes.Register();
+            StandInPlayer.LoadScene(GameScenes.Main);
+            StandInPlayer.Run(1f);
+        }
+        finally { Environment.SetEnvironmentVariable("GAME_SERVER_URL", null); }
+
+        Assert.True(PlayerPrefs.HasKey("SavedTime"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("DQ_3_acess_pt"));
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
 }
