@@ -363,6 +363,26 @@ public class HomeTests
     }
 
     [Fact]
+    public void Cafeteria_drops_a_guest_whose_table_is_full_and_lists_only_the_seated_ones()
+    {
+        // Four more groups of ten: more guests than the tables seat.
+        StartSaved(() =>
+        {
+            for (int g = 1; g <= 4; g++) Game.Group(g, "G" + g, Enumerable.Range(10 + 10 * g, 10).Select(n => n.ToString()).ToArray());
+            Game.RoomLevels();
+            PlayerPrefs.SetInt("Office_N", 5);
+        });
+        Tap(Office + "/CafeteriaBtn_Obj", "office_controll", "Btn_Cafeteria");
+        StandInPlayer.Run(60f);
+        CAFETERIA cafe = GameObject.Find("Office_Parent/CAFETERIA(Clone)").GetComponent<CAFETERIA>();
+
+        string[][] guests = cafe.EAT_member.transform.Cast<Transform>().Select(t => t.name.Split('/')).ToArray();
+        Assert.All(guests, g => Assert.Equal(4, g.Length));   // each one seated as "CAFE_eat_idol/seat/member/table"
+        Assert.Equal(guests.Select(g => int.Parse(g[2])).OrderBy(n => n), cafe.NowEatingMemberN.OrderBy(n => n));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
     public void Travel_notice_offers_the_other_two_places_and_keeps_the_home_locked_below_company_level_10()
     {
         StartSaved(() => { PlayerPrefs.SetInt("Company_Lv", 9); Game.RoomLevels(); });
