@@ -120,6 +120,25 @@ public class ScheduleTests
         Clean();
     }
 
+    // A solo card picked when all four weeks are full books nothing, so it adds no fan bonus either.
+    [Fact]
+    public void A_solo_card_refused_for_a_full_month_adds_no_fan_bonus()
+    {
+        StartWithGroup();
+        OpenSchedule();
+        var cards = OfferedCards();
+        for (int k = 0; k < 4; k++) StandInPlayer.Tap(cards[k].path, cards[k].card, "btn_choice");
+        float buff = schedule_controll.total_fan_buff;
+        foreach (string card in new[] { "Fan_meeting_s", "FcountDwon_s" })
+        {
+            UnityEngine.Object.Instantiate(Resources.Load("Prefab/SCHEDULE/" + card));
+            StandInPlayer.Frame();
+            StandInPlayer.Tap(card + "(Clone)", card, "btn_choice");
+            Assert.True(buff == schedule_controll.total_fan_buff, card + " added its bonus");
+        }
+        Clean();
+    }
+
     static void RunUntil(Func<bool> done, float seconds = 300)
     {
         for (float t = 0; t < seconds && !done(); t += 0.5f) StandInPlayer.Run(0.5f);
