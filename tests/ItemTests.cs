@@ -55,6 +55,27 @@ public class ItemTests
         AssertRanClean();
     }
 
+    // A bought duplicate raises the stats of every wearer, also in another group with more members than the current one.
+    [Fact]
+    public void A_bought_duplicate_hair_raises_its_wearers_in_a_larger_other_group()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("RanProduct_1", 1);
+            PlayerPrefs.SetInt("ProductHair_N_1_f", 150);
+            PlayerPrefs.SetInt("NumOfHair", 1);
+            PlayerPrefs.SetInt("MyHair_0", 150);
+            Game.Group(1, "Moons", "11", "12", "13");
+            PlayerPrefs.SetString("IdolHair13", "fh_co_150"); // the third member of group 1 wears it
+        });
+        OpenShop();
+        StandInPlayer.Tap("SHOP(Clone)", "shop_controll", "btn_Product_1_Hair");
+        StandInPlayer.Run(1f);
+        Assert.Equal("20", PlayerPrefs.GetString("Hair_N_150_cool"));
+        Assert.Equal("20", PlayerPrefs.GetString("Char_N_13_cool"));
+        AssertRanClean();
+    }
+
     [Fact]
     public void Fancy_shop_free_draw_needs_the_internet_then_waits_five_minutes_and_an_ad_refreshes_the_products()
     {
