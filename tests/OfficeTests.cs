@@ -63,6 +63,17 @@ public class OfficeTests
     }
 
     [Fact]
+    public void Selecting_an_idol_keeps_its_sns_rolls_going()
+    {
+        StartWithGroup(ints: new[] { ("SNS_have_You3", 1), ("SNS_You_Lv3", 100) });
+        StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/0/3", "Select_IdolInOffice", "SelectBtn");
+        int gems = Money_controll.alone;
+        StandInPlayer.Run(31f);
+        Assert.Equal(gems + 3, Money_controll.alone);   // a gem every 10 s after the tap too
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
     public void Cat_comes_to_the_office_within_300_s_and_its_gift_pays_a_gem()
     {
         StartWithGroup(gems: 5);
