@@ -113,6 +113,25 @@ public class OfficeTests
     }
 
     [Fact]
+    public void Cafeteria_meal_ends_even_if_the_eating_idol_is_tapped()
+    {
+        StartWithGroup(ints: ("Office_N", 5));
+        StandInPlayer.Tap(Office + "/CafeteriaBtn_Obj", "office_controll", "Btn_Cafeteria");
+        const string Cafe = "Office_Parent/CAFETERIA(Clone)";
+        StandInPlayer.Run(0.1f);
+        const string Idol = Cafe + "/CAFETERIAIdols_grp/Me_Idol_AI_/0/3";
+
+        StandInPlayer.Tap(Idol, "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap(Cafe, "CAFETERIA", "BtnKitchen");
+        StandInPlayer.Run(14.5f + 2f);
+        StandInPlayer.Tap(Idol, "Select_IdolInOffice", "SelectBtn");   // tapped at the table
+        StandInPlayer.Run(3.5f);
+        Assert.False(GameObject.Find(Idol).GetComponent<Select_IdolInOffice>().NowEating);
+        Assert.Equal(101f, PlayerPrefs.GetFloat("Me_Idol_HPmax_3"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
     public void Lesson_needs_stamina_then_raises_the_skill_and_spends_the_trainer_level_in_stamina()
     {
         StartWithGroup();
