@@ -67,6 +67,15 @@ public class ServiceTests
         Assert.Equal("20", shop.Gem_Ad_2_t.text);
         Assert.True(shop.Gem_Ad_2.interactable);
         Assert.Equal(0, StandInPlayer.Exceptions);
+
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "btn_exit");   // opened again ready, claimed, left:
+        StandInPlayer.Frame();                                                    // the main panel counts the 540 s on
+        OpenCashShop();
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "Gem_Ad_2_btn");
+        StandInPlayer.Frame();
+        StandInPlayer.Tap("CASH_SHOP(Clone)", "cashshop_controll", "btn_exit");
+        StandInPlayer.Run(541f);
+        Assert.Equal(2, PlayerPrefs.GetInt("time_first_check_Cash_2"));   // (the office's random events, with no group, log exceptions)
     }
 
     [Fact]
