@@ -391,9 +391,16 @@ public class QuestEventTests
     {
         using (new StandInServer())
         {
-            StartSaved();
+            StartSaved(() =>
+            {
+                Game.Members(0, "3");
+                Game.Members(1, "7", "12");                            // a larger second group; idol 12 wears hair 226
+                PlayerPrefs.SetString("IdolHair12", PlayerPrefs.GetString("Hair_N_226_HairID"));
+            });
+            long cute = long.Parse(PlayerPrefs.GetString("Char_N_12_cute")) + MainPlayerprefs.BHD_cute[226];
             Money_controll.alone = 0;
             EnterCoupon("PACKAGE-TEST");
+            Assert.Equal(cute, long.Parse(PlayerPrefs.GetString("Char_N_12_cute")));   // the second hair 226 is a duplicate
             Assert.Equal(1000, PlayerPrefs.GetInt("alone"));
             Assert.Equal(10, PlayerPrefs.GetInt("NumOfHair"));
             Assert.Equal(226, PlayerPrefs.GetInt("MyHair_0"));
