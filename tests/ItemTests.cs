@@ -153,6 +153,8 @@ public class ItemTests
         StandInPlayer.Run(1f);
         Assert.Equal(5000 - price + 50, PlayerPrefs.GetInt("alone"));
         Assert.Equal(2, PlayerPrefs.GetInt("norveno_intro_check"));
+        StandInPlayer.Run(23f);   // past the skipped intro's timer: the offer does not come back to be paid twice
+        Assert.False(GameObject.Find("norveno_contract(Clone)").GetComponent<norveno_contect>().screen_norveno[1].activeSelf);
         AssertRanClean();
     }
 
