@@ -209,6 +209,24 @@ public class ScheduleTests
         Clean();
     }
 
+    // A rank from ten million up to a hundred million ends the radio show after its sixth wave of fans (43 ticks), not the seventh (50).
+    [Fact]
+    public void A_show_ends_after_the_last_wave_of_its_rank()
+    {
+        StartWithGroup(0, "3");
+        PlayerPrefs.SetString("Char_N_3_fan", "10000000");
+        for (int k = 0; k < 7; k++) { PlayerPrefs.SetInt("sche_month_G[" + k + "]_0", 9); PlayerPrefs.SetInt("sche_month_S[" + k + "]_0", 26); }   // radio offers only
+        PlayerPrefs.SetInt("Sche_Made_0", 1);
+        OpenSchedule();
+        foreach (var (path, card) in OfferedCards().GetRange(0, 4)) StandInPlayer.Tap(path + "/btn", card, "btn_choice");
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");
+        StandInPlayer.Frame();
+        var show = GameObject.Find("pre_radio(Clone)").GetComponent<pre_radio>();
+        RunUntil(() => sche_notifi_controll.suc_fail_N != 0);
+        Assert.Equal(43, show.fan_N);
+        Clean();
+    }
+
     [Fact]
     public void Stamina_decides_whether_the_month_opens_and_an_exhausted_show_fails()
     {
