@@ -283,6 +283,22 @@ public class ScheduleTests
         Clean();
     }
 
+    [Fact]
+    public void A_group_averaging_ten_million_fans_pays_the_half_million_food_tier_per_member()
+    {
+        Game.StartSaved(() =>
+        {
+            Game.Group(0, "Stars", "3");
+            PlayerPrefs.SetString("Char_N_3_fan", "10000000");   // a one-member group: the leaderboards' best fan total stays below other tests'
+        });
+        StandInPlayer.Run(0.5f);
+        PlayMonth();
+        var r = GameObject.Find("Main_panel/SCHE_RESULT(Clone)").GetComponent<sche_result_controll>();
+        Assert.True(sche_result_controll.sche_member_N > 0);
+        Assert.StartsWith("-" + (500000L * sche_result_controll.sche_member_N).ToString("n0"), r.act_T.text);   // between the 200,000 and 1,000,000 tiers
+        Clean();
+    }
+
     // Issue 29: the crowd of each week's show pops bubbles into the schedule screen. A tap on a love or music bubble pays its click
     // money into the week's income, a gem bubble pays 1-9 gems, a bad bubble takes fans from those the month has won.
     [Fact]
