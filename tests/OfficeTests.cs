@@ -87,6 +87,10 @@ public class OfficeTests
         Assert.Equal(1, PlayerPrefs.GetInt("cat_love"));
         Assert.Null(GameObject.Find("GotoLiving(Clone)"));
         Assert.Null(GameObject.Find("SCHE_NOTIFI(Clone)"));
+        Assert.False(Event_controller.NowEvent);                  // office events are no longer held back
+        StandInPlayer.PressKey(KeyCode.Escape);                   // nothing is open: the back key offers to quit
+        StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("GameQuit(Clone)"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 
