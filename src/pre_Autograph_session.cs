@@ -588,10 +588,9 @@ public class pre_Autograph_session : MonoBehaviour {
 					} else {
 						randomY = -650;
 						fan_position ();
-						// The normal path of wave 6 schedules fan_Spawn_7, not itself. fan_Spawn_7
-						// keeps the fan_N > 42 row count running while it places fans at the wave
-						// 7 depth.
-						Invoke ("fan_Spawn_7", 0.1f - (0.1f * schedule_controll.speed_buff_f));
+						// The normal path of wave 6 schedules itself again, so the fan_N > 42
+						// check above decides whether wave 7 starts or the session ends.
+						Invoke ("fan_Spawn_6", 0.1f - (0.1f * schedule_controll.speed_buff_f));
 					}
 				}
 
@@ -608,7 +607,7 @@ public class pre_Autograph_session : MonoBehaviour {
 					} else {
 						randomY = -650;
 						fan_position ();
-						Invoke ("fan_Spawn_7", 0.1f - (0.1f * schedule_controll.speed_buff_f));
+						Invoke ("fan_Spawn_6", 0.1f - (0.1f * schedule_controll.speed_buff_f));
 					}
 				}
 			}
@@ -832,11 +831,10 @@ public class pre_Autograph_session : MonoBehaviour {
 				}
 			}
 
-			// Passion below 20 succeeds 70% of the time and fails 30%. The shown code rates it
-			// more kindly than the middle band.
+			// Passion below 20 succeeds 30% of the time and fails 70%, as the middle band does.
 			if (schedule_controll.sche_average_passion < 20) {
 				var x = Random.Range (0, 10);
-				if (x > 2) {
+				if (x <= 2) {
 					sche_notifi_controll.suc_fail_N = 2;
 					schedule_controll_2.success_B ();
 					schedule_controll_2.earn_money_controll_suc ();

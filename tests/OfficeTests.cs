@@ -63,6 +63,17 @@ public class OfficeTests
     }
 
     [Fact]
+    public void Selecting_an_idol_keeps_its_sns_rolls_going()
+    {
+        StartWithGroup(ints: new[] { ("SNS_have_You3", 1), ("SNS_You_Lv3", 100) });
+        StandInPlayer.Tap(Office + "/Idols_grp/Me_Idol_AI_/0/3", "Select_IdolInOffice", "SelectBtn");
+        int gems = Money_controll.alone;
+        StandInPlayer.Run(31f);
+        Assert.Equal(gems + 3, Money_controll.alone);   // a gem every 10 s after the tap too
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
     public void Cat_comes_to_the_office_within_300_s_and_its_gift_pays_a_gem()
     {
         StartWithGroup(gems: 5);
@@ -76,6 +87,10 @@ public class OfficeTests
         Assert.Equal(1, PlayerPrefs.GetInt("cat_love"));
         Assert.Null(GameObject.Find("GotoLiving(Clone)"));
         Assert.Null(GameObject.Find("SCHE_NOTIFI(Clone)"));
+        Assert.False(Event_controller.NowEvent);                  // office events are no longer held back
+        StandInPlayer.PressKey(KeyCode.Escape);                   // nothing is open: the back key offers to quit
+        StandInPlayer.Frame();
+        Assert.NotNull(GameObject.Find("GameQuit(Clone)"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 
@@ -97,6 +112,25 @@ public class OfficeTests
         Assert.InRange(eater.HomeTimeBar.fillAmount, 0.3f, 0.6f);   // about 2 s of a 4.7 s meal, without the speed buff
         StandInPlayer.Run(3.5f);
         Assert.False(eater.NowEating);
+        Assert.Equal(101f, PlayerPrefs.GetFloat("Me_Idol_HPmax_3"));
+        Assert.True(StandInPlayer.Exceptions == 0, Errors());
+    }
+
+    [Fact]
+    public void Cafeteria_meal_ends_even_if_the_eating_idol_is_tapped()
+    {
+        StartWithGroup(ints: ("Office_N", 5));
+        StandInPlayer.Tap(Office + "/CafeteriaBtn_Obj", "office_controll", "Btn_Cafeteria");
+        const string Cafe = "Office_Parent/CAFETERIA(Clone)";
+        StandInPlayer.Run(0.1f);
+        const string Idol = Cafe + "/CAFETERIAIdols_grp/Me_Idol_AI_/0/3";
+
+        StandInPlayer.Tap(Idol, "Select_IdolInOffice", "SelectBtn");
+        StandInPlayer.Tap(Cafe, "CAFETERIA", "BtnKitchen");
+        StandInPlayer.Run(14.5f + 2f);
+        StandInPlayer.Tap(Idol, "Select_IdolInOffice", "SelectBtn");   // tapped at the table
+        StandInPlayer.Run(3.5f);
+        Assert.False(GameObject.Find(Idol).GetComponent<Select_IdolInOffice>().NowEating);
         Assert.Equal(101f, PlayerPrefs.GetFloat("Me_Idol_HPmax_3"));
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }

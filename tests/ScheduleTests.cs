@@ -120,6 +120,25 @@ public class ScheduleTests
         Clean();
     }
 
+    // A solo card picked when all four weeks are full books nothing, so it adds no fan bonus either.
+    [Fact]
+    public void A_solo_card_refused_for_a_full_month_adds_no_fan_bonus()
+    {
+        StartWithGroup();
+        OpenSchedule();
+        var cards = OfferedCards();
+        for (int k = 0; k < 4; k++) StandInPlayer.Tap(cards[k].path, cards[k].card, "btn_choice");
+        float buff = schedule_controll.total_fan_buff;
+        foreach (string card in new[] { "Fan_meeting_s", "FcountDwon_s" })
+        {
+            UnityEngine.Object.Instantiate(Resources.Load("Prefab/SCHEDULE/" + card));
+            StandInPlayer.Frame();
+            StandInPlayer.Tap(card + "(Clone)", card, "btn_choice");
+            Assert.True(buff == schedule_controll.total_fan_buff, card + " added its bonus");
+        }
+        Clean();
+    }
+
     static void RunUntil(Func<bool> done, float seconds = 300)
     {
         for (float t = 0; t < seconds && !done(); t += 0.5f) StandInPlayer.Run(0.5f);
@@ -190,6 +209,24 @@ public class ScheduleTests
         Clean();
     }
 
+    // A rank from ten million up to a hundred million ends the radio show after its sixth wave of fans (43 ticks), not the seventh (50).
+    [Fact]
+    public void A_show_ends_after_the_last_wave_of_its_rank()
+    {
+        StartWithGroup(0, "3");
+        PlayerPrefs.SetString("Char_N_3_fan", "10000000");
+        for (int k = 0; k < 7; k++) { PlayerPrefs.SetInt("sche_month_G[" + k + "]_0", 9); PlayerPrefs.SetInt("sche_month_S[" + k + "]_0", 26); }   // radio offers only
+        PlayerPrefs.SetInt("Sche_Made_0", 1);
+        OpenSchedule();
+        foreach (var (path, card) in OfferedCards().GetRange(0, 4)) StandInPlayer.Tap(path + "/btn", card, "btn_choice");
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_go");
+        StandInPlayer.Frame();
+        var show = GameObject.Find("pre_radio(Clone)").GetComponent<pre_radio>();
+        RunUntil(() => sche_notifi_controll.suc_fail_N != 0);
+        Assert.Equal(43, show.fan_N);
+        Clean();
+    }
+
     [Fact]
     public void Stamina_decides_whether_the_month_opens_and_an_exhausted_show_fails()
     {
@@ -243,6 +280,22 @@ public class ScheduleTests
         Assert.Equal(1, PlayerPrefs.GetInt("NumofSupport"));   // the fans' gift
         Assert.Equal(0, PlayerPrefs.GetInt("Sche_Made_0"));
         Assert.Null(GameObject.Find("SCHEDULE(Clone)"));
+        Clean();
+    }
+
+    [Fact]
+    public void A_group_averaging_ten_million_fans_pays_the_half_million_food_tier_per_member()
+    {
+        Game.StartSaved(() =>
+        {
+            Game.Group(0, "Stars", "3");
+            PlayerPrefs.SetString("Char_N_3_fan", "10000000");   // a one-member group: the leaderboards' best fan total stays below other tests'
+        });
+        StandInPlayer.Run(0.5f);
+        PlayMonth();
+        var r = GameObject.Find("Main_panel/SCHE_RESULT(Clone)").GetComponent<sche_result_controll>();
+        Assert.True(sche_result_controll.sche_member_N > 0);
+        Assert.StartsWith("-" + (500000L * sche_result_controll.sche_member_N).ToString("n0"), r.act_T.text);   // between the 200,000 and 1,000,000 tiers
         Clean();
     }
 
