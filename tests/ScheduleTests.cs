@@ -189,7 +189,7 @@ public class ScheduleTests
         Clean();
     }
 
-    // Issue 19: the cards named with a space (rank A's phone CF, rank C's first pitch) and their solo forms, from a saved
+    // The cards named with a space (rank A's phone CF, rank C's first pitch) and their solo forms, from a saved
     // month plan, play their shows (the photo shoot, the first pitch) through to the month's result.
     [Fact]
     public void The_phone_CF_and_first_pitch_cards_play_their_shows()
@@ -299,7 +299,7 @@ public class ScheduleTests
         Clean();
     }
 
-    // Issue 29: the crowd of each week's show pops bubbles into the schedule screen. A tap on a love or music bubble pays its click
+    // The crowd of each week's show pops bubbles into the schedule screen. A tap on a love or music bubble pays its click
     // money into the week's income, a gem bubble pays 1-9 gems, a bad bubble takes fans from those the month has won.
     [Fact]
     public void Tapping_the_crowds_bubbles_pays_click_money_and_gems_or_costs_fans()
