@@ -120,12 +120,12 @@ public class produ_result_controll : MonoBehaviour {
 		long new_album_sales_add = (long)album_sell_controll.all_RS;
 
 		// This adds the album's sales to the group's saved running total every time change_lang()
-		// runs. long_2 here is a local and hides the field of the same name.
-		string string_1 = PlayerPrefs.GetString("all_RS_"+IdolGroup.NowGroup_N,"0");
-		long long_1 = long.Parse(string_1);
+		// runs.
+		string savedSalesText = PlayerPrefs.GetString("all_RS_"+IdolGroup.NowGroup_N,"0");
+		long savedSales = long.Parse(savedSalesText);
 
-		long long_2 = new_album_sales_add + long_1; 
-		PlayerPrefs.SetString("all_RS_"+IdolGroup.NowGroup_N,long_2.ToString());
+		long newSalesTotal = new_album_sales_add + savedSales; 
+		PlayerPrefs.SetString("all_RS_"+IdolGroup.NowGroup_N,newSalesTotal.ToString());
 	
 		// The settlement cost is 40% of gross. For 1,012,000 that is 404,800, and the cast on the
 		// next line drops any fraction.
