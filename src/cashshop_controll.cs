@@ -277,17 +277,17 @@ public class cashshop_controll : MonoBehaviour
         // Splits the remaining seconds into m:ss by hand. For example, 125 gives 2 minutes and 5
         // seconds, shown as "2:05". The seconds are split into tens and units so they always show
         // two digits.
-        int num = event_time_Cash_1 / 60;
-        int num2 = event_time_Cash_1 - num * 60;
-        int num3 = num2 / 10;
-        int num4 = num2 % 10;
+        int minutes = event_time_Cash_1 / 60;
+        int seconds = event_time_Cash_1 - minutes * 60;
+        int secondsTens = seconds / 10;
+        int secondsUnits = seconds % 10;
         if (event_time_Cash_1 == 300 + gemsCount1 * 120)
         {
-            Gem_Ad_1_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_1_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         else
         {
-            Gem_Ad_1_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_1_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         if (event_time_Cash_1 <= 0)
         {
@@ -311,17 +311,17 @@ public class cashshop_controll : MonoBehaviour
     public void Gem_Ad_2_timer()
     {
         event_time_Cash_2--;
-        int num = event_time_Cash_2 / 60;
-        int num2 = event_time_Cash_2 - num * 60;
-        int num3 = num2 / 10;
-        int num4 = num2 % 10;
+        int minutes = event_time_Cash_2 / 60;
+        int seconds = event_time_Cash_2 - minutes * 60;
+        int secondsTens = seconds / 10;
+        int secondsUnits = seconds % 10;
         if (event_time_Cash_2 == 300 + gemsCount2 * 120)
         {
-            Gem_Ad_2_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_2_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         else
         {
-            Gem_Ad_2_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_2_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         if (event_time_Cash_2 <= 0)
         {
@@ -343,17 +343,17 @@ public class cashshop_controll : MonoBehaviour
     public void Gem_Ad_3_timer()
     {
         event_time_Cash_3--;
-        int num = event_time_Cash_3 / 60;
-        int num2 = event_time_Cash_3 - num * 60;
-        int num3 = num2 / 10;
-        int num4 = num2 % 10;
+        int minutes = event_time_Cash_3 / 60;
+        int seconds = event_time_Cash_3 - minutes * 60;
+        int secondsTens = seconds / 10;
+        int secondsUnits = seconds % 10;
         if (event_time_Cash_3 == 300 + gemsCount3 * 120)
         {
-            Gem_Ad_3_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_3_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         else
         {
-            Gem_Ad_3_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_3_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         if (event_time_Cash_3 <= 0)
         {
@@ -375,17 +375,17 @@ public class cashshop_controll : MonoBehaviour
     public void Gem_Ad_4_timer()
     {
         event_time_Cash_4--;
-        int num = event_time_Cash_4 / 60;
-        int num2 = event_time_Cash_4 - num * 60;
-        int num3 = num2 / 10;
-        int num4 = num2 % 10;
+        int minutes = event_time_Cash_4 / 60;
+        int seconds = event_time_Cash_4 - minutes * 60;
+        int secondsTens = seconds / 10;
+        int secondsUnits = seconds % 10;
         if (event_time_Cash_4 == 300 + gemsCount4 * 120)
         {
-            Gem_Ad_4_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_4_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         else
         {
-            Gem_Ad_4_t.text = string.Format(num.ToString() + ":" + num3 + num4);
+            Gem_Ad_4_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
         if (event_time_Cash_4 <= 0)
         {
