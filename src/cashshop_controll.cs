@@ -164,12 +164,12 @@ public class cashshop_controll : MonoBehaviour
                 // The saved states are 0 (never claimed, ready), 1 (cooling down) and 2 (cooldown
                 // finished, ready). Each claim lengthens the cooldown by 120 s on top of 300 s.
                 // With gemsCount1 = 2 it is 300 + 240 = 540 s, or 9:00.
-                event_time_Cash_1 = 300 + gemsCount1 * 120;
+                event_time_Cash_1 = counter + gemsCount1 * 120;
                 // While Tutorial_N is 0 the label and button are left alone, so ready rewards
                 // cannot be claimed during the tutorial.
                 if (Tutorial_controll.Tutorial_N != 0)
                 {
-                    Gem_Ad_1_t.text = string.Format("20");
+                    Gem_Ad_1_t.text = string.Format(gem);
                     Gem_Ad_1.interactable = true;
                 }
             }
@@ -186,16 +186,16 @@ public class cashshop_controll : MonoBehaviour
             }
             if (time_first_check_Cash_1 == 2 && Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_1_t.text = string.Format("20");
+                Gem_Ad_1_t.text = string.Format(gem);
                 Gem_Ad_1.interactable = true;
             }
             time_first_check_Cash_2 = PlayerPrefs.GetInt("time_first_check_Cash_2");
             if (time_first_check_Cash_2 == 0)
             {
-                event_time_Cash_2 = 300 + gemsCount2 * 120;
+                event_time_Cash_2 = counter + gemsCount2 * 120;
                 if (Tutorial_controll.Tutorial_N != 0)
                 {
-                    Gem_Ad_2_t.text = string.Format("20");
+                    Gem_Ad_2_t.text = string.Format(gem);
                     Gem_Ad_2.interactable = true;
                 }
             }
@@ -210,16 +210,16 @@ public class cashshop_controll : MonoBehaviour
             }
             if (time_first_check_Cash_2 == 2 && Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_2_t.text = string.Format("20");
+                Gem_Ad_2_t.text = string.Format(gem);
                 Gem_Ad_2.interactable = true;
             }
             time_first_check_Cash_3 = PlayerPrefs.GetInt("time_first_check_Cash_3");
             if (time_first_check_Cash_3 == 0)
             {
-                event_time_Cash_3 = 300 + gemsCount3 * 120;
+                event_time_Cash_3 = counter + gemsCount3 * 120;
                 if (Tutorial_controll.Tutorial_N != 0)
                 {
-                    Gem_Ad_3_t.text = string.Format("20");
+                    Gem_Ad_3_t.text = string.Format(gem);
                     Gem_Ad_3.interactable = true;
                 }
             }
@@ -234,16 +234,16 @@ public class cashshop_controll : MonoBehaviour
             }
             if (time_first_check_Cash_3 == 2 && Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_3_t.text = string.Format("20");
+                Gem_Ad_3_t.text = string.Format(gem);
                 Gem_Ad_3.interactable = true;
             }
             time_first_check_Cash_4 = PlayerPrefs.GetInt("time_first_check_Cash_4");
             if (time_first_check_Cash_4 == 0)
             {
-                event_time_Cash_4 = 300 + gemsCount4 * 120;
+                event_time_Cash_4 = counter + gemsCount4 * 120;
                 if (Tutorial_controll.Tutorial_N != 0)
                 {
-                    Gem_Ad_4_t.text = string.Format("20");
+                    Gem_Ad_4_t.text = string.Format(gem);
                     Gem_Ad_4.interactable = true;
                 }
             }
@@ -258,7 +258,7 @@ public class cashshop_controll : MonoBehaviour
             }
             if (time_first_check_Cash_4 == 2 && Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_4_t.text = string.Format("20");
+                Gem_Ad_4_t.text = string.Format(gem);
                 Gem_Ad_4.interactable = true;
             }
         }
@@ -281,7 +281,7 @@ public class cashshop_controll : MonoBehaviour
         int seconds = event_time_Cash_1 - minutes * 60;
         int secondsTens = seconds / 10;
         int secondsUnits = seconds % 10;
-        if (event_time_Cash_1 == 300 + gemsCount1 * 120)
+        if (event_time_Cash_1 == counter + gemsCount1 * 120)
         {
             Gem_Ad_1_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
@@ -297,7 +297,7 @@ public class cashshop_controll : MonoBehaviour
             CancelInvoke("Gem_Ad_1_timer");
             if (Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_1_t.text = string.Format("20");
+                Gem_Ad_1_t.text = string.Format(gem);
                 Gem_Ad_1.interactable = true;
             }
         }
@@ -315,7 +315,7 @@ public class cashshop_controll : MonoBehaviour
         int seconds = event_time_Cash_2 - minutes * 60;
         int secondsTens = seconds / 10;
         int secondsUnits = seconds % 10;
-        if (event_time_Cash_2 == 300 + gemsCount2 * 120)
+        if (event_time_Cash_2 == counter + gemsCount2 * 120)
         {
             Gem_Ad_2_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
@@ -329,7 +329,7 @@ public class cashshop_controll : MonoBehaviour
             CancelInvoke("Gem_Ad_2_timer");
             if (Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_2_t.text = string.Format("20");
+                Gem_Ad_2_t.text = string.Format(gem);
                 Gem_Ad_2.interactable = true;
             }
         }
@@ -347,7 +347,7 @@ public class cashshop_controll : MonoBehaviour
         int seconds = event_time_Cash_3 - minutes * 60;
         int secondsTens = seconds / 10;
         int secondsUnits = seconds % 10;
-        if (event_time_Cash_3 == 300 + gemsCount3 * 120)
+        if (event_time_Cash_3 == counter + gemsCount3 * 120)
         {
             Gem_Ad_3_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
@@ -361,7 +361,7 @@ public class cashshop_controll : MonoBehaviour
             CancelInvoke("Gem_Ad_3_timer");
             if (Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_3_t.text = $"{"20"}";
+                Gem_Ad_3_t.text = $"{gem}";
                 Gem_Ad_3.interactable = true;
             }
         }
@@ -379,7 +379,7 @@ public class cashshop_controll : MonoBehaviour
         int seconds = event_time_Cash_4 - minutes * 60;
         int secondsTens = seconds / 10;
         int secondsUnits = seconds % 10;
-        if (event_time_Cash_4 == 300 + gemsCount4 * 120)
+        if (event_time_Cash_4 == counter + gemsCount4 * 120)
         {
             Gem_Ad_4_t.text = string.Format(minutes.ToString() + ":" + secondsTens + secondsUnits);
         }
@@ -393,7 +393,7 @@ public class cashshop_controll : MonoBehaviour
             CancelInvoke("Gem_Ad_4_timer");
             if (Tutorial_controll.Tutorial_N != 0)
             {
-                Gem_Ad_4_t.text = string.Format("20");
+                Gem_Ad_4_t.text = string.Format(gem);
                 Gem_Ad_4.interactable = true;
             }
         }
@@ -426,7 +426,7 @@ public class cashshop_controll : MonoBehaviour
     {
         Gem_Ad_1.interactable = false;
         gemsCount1++;
-        event_time_Cash_1 = 300 + gemsCount1 * 120;
+        event_time_Cash_1 = counter + gemsCount1 * 120;
         PlayerPrefs.SetInt("event_time_Cash_1", event_time_Cash_1);
         PlayerPrefs.SetInt("time_first_check_Cash_1", 1);
         time_first_check_Cash_1 = 1;
@@ -445,7 +445,7 @@ public class cashshop_controll : MonoBehaviour
     {
         Gem_Ad_2.interactable = false;
         gemsCount2++;
-        event_time_Cash_2 = 300 + gemsCount2 * 120;
+        event_time_Cash_2 = counter + gemsCount2 * 120;
         PlayerPrefs.SetInt("event_time_Cash_2", event_time_Cash_2);
         PlayerPrefs.SetInt("time_first_check_Cash_2", 1);
         time_first_check_Cash_2 = 1;
@@ -462,7 +462,7 @@ public class cashshop_controll : MonoBehaviour
     {
         Gem_Ad_3.interactable = false;
         gemsCount3++;
-        event_time_Cash_3 = 300 + gemsCount3 * 120;
+        event_time_Cash_3 = counter + gemsCount3 * 120;
         PlayerPrefs.SetInt("event_time_Cash_3", event_time_Cash_3);
         PlayerPrefs.SetInt("time_first_check_Cash_3", 1);
         time_first_check_Cash_3 = 1;
@@ -479,7 +479,7 @@ public class cashshop_controll : MonoBehaviour
     {
         Gem_Ad_4.interactable = false;
         gemsCount4++;
-        event_time_Cash_4 = 300 + gemsCount4 * 120;
+        event_time_Cash_4 = counter + gemsCount4 * 120;
         PlayerPrefs.SetInt("event_time_Cash_4", event_time_Cash_4);
         PlayerPrefs.SetInt("time_first_check_Cash_4", 1);
         time_first_check_Cash_4 = 1;
