@@ -43,7 +43,7 @@ public class SplashStartAnimation : MonoBehaviour
             nextSplash.SetActive(false);
         }
 
-        DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 1, .5f).OnComplete(OnComplete);
+        DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 1, FADE_DURATION).OnComplete(OnComplete);
     }
     #endregion
 
@@ -54,7 +54,7 @@ public class SplashStartAnimation : MonoBehaviour
 
         // Holds full opacity for duration seconds, then fades out: with the defaults, 0.5 in + 3
         // held + 0.5 out gives 4 seconds on screen.
-        DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 0, .5f).SetDelay(duration).OnComplete(() =>
+        DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 0, FADE_DURATION).SetDelay(duration).OnComplete(() =>
         {
             if (isZalrelixVersion)
             {
@@ -88,7 +88,7 @@ public class SplashStartAnimation : MonoBehaviour
         {
             m_CanvasGroup.DOKill();
 
-            DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 0, .5f).OnComplete(() =>
+            DOTween.To(() => m_CanvasGroup.alpha, x => m_CanvasGroup.alpha = x, 0, FADE_DURATION).OnComplete(() =>
             {
                 if (isZalrelixVersion)
                 {
