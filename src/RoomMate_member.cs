@@ -109,7 +109,7 @@ public class RoomMate_member : MonoBehaviour
             if(i_spHair == "Sh_co_3" ||  i_spHair == "Sh_p_3")
             {
                 SpHair.GetComponent<Animator>().enabled = true;
-                SpHair.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/"+i_spHair) as RuntimeAnimatorController;
+                SpHair.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/"+i_spHair);
             }
 
             if(i_spHair != "Sh_co_3" && i_spHair != "Sh_p_3")
@@ -133,7 +133,7 @@ public class RoomMate_member : MonoBehaviour
             if(i_spClo == "Sc_co_0")
             {
                 SpClo.GetComponent<Animator>().enabled = true;
-                SpClo.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Clo/Anim/"+i_spClo) as RuntimeAnimatorController;
+                SpClo.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Clo/Anim/"+i_spClo);
             }
             else
             {

@@ -49,7 +49,7 @@ public class fan_controll_3 : MonoBehaviour {
                                 {
                                     // The fan animation switches to sche_fan_1 before the bad
                                     // bubble is spawned.
-                                    fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                    fan_motion.runtimeAnimatorController = Resources.Load<
                                     RuntimeAnimatorController>("schedule"+"/Animation/" + "sche_fan_1");
                                     // _child2 holds the prefab asset only so its scale can be
                                     // copied after reparenting.
@@ -80,7 +80,7 @@ public class fan_controll_3 : MonoBehaviour {
                                 if (GameObject.Find("pre_Autograph_session(Clone)")){
                                 }
                                 else{
-                                    fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                    fan_motion.runtimeAnimatorController = Resources.Load<
                                     RuntimeAnimatorController>("schedule" + "/Animation/" + "sche_fan_1");
                                 }
 
@@ -96,7 +96,7 @@ public class fan_controll_3 : MonoBehaviour {
                                 if (GameObject.Find("pre_Autograph_session(Clone)")){
                                 }
                                 else{
-                                    fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                    fan_motion.runtimeAnimatorController = Resources.Load<
                                     RuntimeAnimatorController>("schedule" + "/Animation/" + "sche_fan_1");
                                 }
                         //음표
@@ -112,7 +112,7 @@ public class fan_controll_3 : MonoBehaviour {
                                 if (GameObject.Find("pre_Autograph_session(Clone)")){
                                 }
                                 else{
-                                    fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                    fan_motion.runtimeAnimatorController = Resources.Load<
                                     RuntimeAnimatorController>("schedule" + "/Animation/" + "sche_fan_1");
                                 }
                         //실망 노려보기 
@@ -136,10 +136,10 @@ public class fan_controll_3 : MonoBehaviour {
                                          GameObject.Find("pre_F_count_down(Clone)") == bad_check |
                                          GameObject.Find("pre_university(Clone)") == bad_check) {
 
-                                        fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                        fan_motion.runtimeAnimatorController = Resources.Load<
                                         RuntimeAnimatorController>("schedule" + "/Animation/" + "sche_fan_1_1");
                                     }else{
-                                        fan_motion.runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<
+                                        fan_motion.runtimeAnimatorController = Resources.Load<
                                         RuntimeAnimatorController>("schedule" + "/Animation/" + "sche_fan_1");
                                     }
                                 }

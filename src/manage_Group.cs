@@ -1283,7 +1283,7 @@ public class manage_Group : MonoBehaviour {
         if (Fan_rate >= 20000000 && Fan_rate < 200000000)
         {
             Rank_img.GetComponent<Animator>().enabled = true;
-            Rank_img.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/S_mark");
+            Rank_img.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/S_mark");
             Rank_plus_img.color = Color.white;
             if(Fan_rate >= 20000000 && Fan_rate < 50000000)
             {
@@ -1299,7 +1299,7 @@ public class manage_Group : MonoBehaviour {
             }
 
             IdolBackImg.GetComponent<Animator>().enabled = true;
-            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_S");
+            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_S");
 
             IdolRank = "s";
             RemainFan_rate = 200000000 - this.Fan_rate;
@@ -1308,7 +1308,7 @@ public class manage_Group : MonoBehaviour {
         if (Fan_rate >= 200000000 && Fan_rate < 2000000000)
         {
             Rank_img.GetComponent<Animator>().enabled = true;
-            Rank_img.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/SS_mark");
+            Rank_img.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/SS_mark");
             Rank_plus_img.color = Color.white;
             if(Fan_rate >= 200000000 && Fan_rate < 500000000)
             {
@@ -1324,7 +1324,7 @@ public class manage_Group : MonoBehaviour {
             }
 
             IdolBackImg.GetComponent<Animator>().enabled = true;
-            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_SS");
+            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_SS");
 
             IdolRank = "ss";
             RemainFan_rate = 2000000000 - this.Fan_rate;
@@ -1334,7 +1334,7 @@ public class manage_Group : MonoBehaviour {
         if (Fan_rate >= 2000000000)
         {
             Rank_img.GetComponent<Animator>().enabled = true;
-            Rank_img.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/P_mark");
+            Rank_img.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/P_mark");
             Rank_plus_img.color = Color.white;
             // Past 2,000,000,000 fans the remaining count is measured to the next "+" step, not to
             // another rank. Below 5e9 it counts toward 5,000,000,000, below 1e10 toward
@@ -1357,7 +1357,7 @@ public class manage_Group : MonoBehaviour {
             }
 
             IdolBackImg.GetComponent<Animator>().enabled = true;
-            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_P");
+            IdolBackImg.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animation/MnGrp_thumnail_backImg_P");
 
             IdolRank = "p";
 

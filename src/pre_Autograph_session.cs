@@ -739,11 +739,11 @@ public class pre_Autograph_session : MonoBehaviour {
 			schedule_controll.paper_destory_int = 1;
 			foreach (Transform child in GameObject.Find("Idol_folder").transform)
 			{
-				child.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
+				child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
 			}
 			foreach (Transform child in GameObject.Find("Idol_folder_2").transform)
 			{
-				child.GetComponent<Animator>().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
+				child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
 			}
 			// Papers and upper fans are removed. The floor fans (Down_fan) stay and are given a
 			// reaction animation instead.
@@ -763,8 +763,8 @@ public class pre_Autograph_session : MonoBehaviour {
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
 						// The fan animator is set to null before the reaction controller is
 						// assigned.
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
 					}
 					Invoke ("next_sche", 7f - (7f * schedule_controll.speed_buff_f));
 					return;
@@ -777,8 +777,8 @@ public class pre_Autograph_session : MonoBehaviour {
 					schedule_controll_2.fail_B ();
 					schedule_controll_2.earn_money_controll_fail ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
 					}
 					Invoke ("next_sche", 7f - (7f * schedule_controll.speed_buff_f));
 					return;
@@ -794,16 +794,16 @@ public class pre_Autograph_session : MonoBehaviour {
 					schedule_controll_2.success_B ();
 					schedule_controll_2.earn_money_controll_suc ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
 					}
 				} else {
 					sche_notifi_controll.suc_fail_N = 1;
 					schedule_controll_2.big_hit_N_B ();
 					schedule_controll_2.earn_money_controll_great_suc ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
 					}
 				}
 			}
@@ -816,8 +816,8 @@ public class pre_Autograph_session : MonoBehaviour {
 					schedule_controll_2.fail_B ();
 					schedule_controll_2.earn_money_controll_fail ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
 					}
 				} else {
 					sche_notifi_controll.suc_fail_N = 2;
@@ -825,8 +825,8 @@ public class pre_Autograph_session : MonoBehaviour {
 					schedule_controll_2.success_B ();
 					schedule_controll_2.earn_money_controll_suc ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
 					}
 				}
 			}
@@ -839,16 +839,16 @@ public class pre_Autograph_session : MonoBehaviour {
 					schedule_controll_2.success_B ();
 					schedule_controll_2.earn_money_controll_suc ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_1");
 					}
 				} else {
 					sche_notifi_controll.suc_fail_N = 3;
 					schedule_controll_2.fail_B ();
 					schedule_controll_2.earn_money_controll_fail ();
 					foreach (Transform child in GameObject.Find ("Down_fan").transform) {
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> (null);
-						child.GetComponent<Animator> ().runtimeAnimatorController = (RuntimeAnimatorController)Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> (null);
+						child.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("schedule/Animation/sche_fan_3");
 					}
 				}
 			}
