@@ -363,7 +363,7 @@ public class ATTENDANCE : MonoBehaviour
 		Destroy (GameObject.Find ("GACHA(Clone)"));
 		GameObject ArrowParent = GameObject.Find ("Money_panel");
 		GameObject Arrow = 	(GameObject)Resources.Load ("Prefab/ResultCard_trainee") ;
-		GameObject Arrow2 =       (GameObject)Object.Instantiate (Arrow) as GameObject;
+		GameObject Arrow2 =       (GameObject)Object.Instantiate (Arrow);
 		Arrow2.transform.SetParent (ArrowParent.transform);
 		Arrow2.transform.localPosition = Arrow.transform.localPosition;
 		Arrow2.transform.localScale = Arrow.transform.localScale;

@@ -159,7 +159,7 @@ public class ProducingIdol_controll : MonoBehaviour
 	public void InstantIdolMembers()
 	{
 		//상수 초기화
-		Idol_obj_r = (GameObject)Resources.Load("Prefab/PRODUCING/Produce_member") as GameObject;
+		Idol_obj_r = (GameObject)Resources.Load("Prefab/PRODUCING/Produce_member");
 		//생성
 		Idol_obj = Instantiate(Resources.Load("Prefab/PRODUCING/Produce_member")) as GameObject;
 		// The card name holds its slot and idol number, separated by '/', in the form
@@ -486,7 +486,7 @@ public class ProducingIdol_controll : MonoBehaviour
 
 	public void Instant_Idol_T()
 	{
-		Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_Idol_T") as GameObject;
+		Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_Idol_T");
 		Teacher = Instantiate(Resources.Load("Prefab/PRODUCING/produce_Idol_T")) as GameObject;
 		// Idol_T_major_N picks the row: 0 vocal, 1 dance, 2 lyric, 3 composition. Any other value
 		// leaves the teacher without a parent.
@@ -517,7 +517,7 @@ public class ProducingIdol_controll : MonoBehaviour
 	{
 		for (int i = 1; i < 6; i++)
 		{
-			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_LyricT") as GameObject;
+			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_LyricT");
 			Teacher = Instantiate(Resources.Load("Prefab/PRODUCING/produce_LyricT")) as GameObject;
 			Teacher.name = "LyricT/" + i;
 			Teacher.transform.SetParent(LyricT_p.transform);
@@ -530,7 +530,7 @@ public class ProducingIdol_controll : MonoBehaviour
 	{
 		for (int i = 1; i < 6; i++)
 		{
-			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_CompT") as GameObject;
+			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_CompT");
 			Teacher = Instantiate(Resources.Load("Prefab/PRODUCING/produce_CompT")) as GameObject;
 			Teacher.name = "CompT/" + i;
 			Teacher.transform.SetParent(CompT_p.transform);
@@ -543,7 +543,7 @@ public class ProducingIdol_controll : MonoBehaviour
 	{
 		for (int i = 1; i < 6; i++)
 		{
-			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_VocalT") as GameObject;
+			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_VocalT");
 			Teacher = Instantiate(Resources.Load("Prefab/PRODUCING/produce_VocalT")) as GameObject;
 			Teacher.name = "VocalT/" + i;
 			Teacher.transform.SetParent(VocalT_p.transform);
@@ -557,7 +557,7 @@ public class ProducingIdol_controll : MonoBehaviour
 	{
 		for (int i = 1; i < 6; i++)
 		{
-			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_DanceT") as GameObject;
+			Teacher_r = (GameObject)Resources.Load("Prefab/PRODUCING/produce_DanceT");
 			Teacher = Instantiate(Resources.Load("Prefab/PRODUCING/produce_DanceT")) as GameObject;
 			Teacher.name = "DanceT/" + i;
 			Teacher.transform.SetParent(DanceT_p.transform);
@@ -586,7 +586,7 @@ public class ProducingIdol_controll : MonoBehaviour
 		// The arrow is placed under Main_panel, found by name, so this throws if that object is
 		// absent from the scene.
 		parent = GameObject.Find("Main_panel");
-		pro_arrow_r = (GameObject)Resources.Load("Prefab/PRODUCING/Pro_Arrow") as GameObject;
+		pro_arrow_r = (GameObject)Resources.Load("Prefab/PRODUCING/Pro_Arrow");
 		pro_arrow = Instantiate(Resources.Load("Prefab/PRODUCING/Pro_Arrow")) as GameObject;
 		//Set Parent
 		pro_arrow.transform.SetParent(parent.transform);

@@ -86,7 +86,7 @@ public class Sangin_Item_Box : MonoBehaviour
 
         // The prefab is loaded a second time so its own local position and scale can be copied
         // after reparenting.
-        BuyOrNot_r = ( GameObject )Resources.Load ("Prefab/BUYORNOT") as GameObject;
+        BuyOrNot_r = ( GameObject )Resources.Load ("Prefab/BUYORNOT");
         BuyOrNot = ( GameObject )Instantiate ( Resources.Load ("Prefab/BUYORNOT") as GameObject );
         BuyOrNot.transform.SetParent(GameObject.Find("Main_panel").transform);
         BuyOrNot.transform.localPosition = BuyOrNot_r.transform.localPosition;
@@ -484,7 +484,7 @@ public class Sangin_Item_Box : MonoBehaviour
     public void InstantCard()
     {
 
-        Card_r = ( GameObject )Resources.Load ("Prefab/Sangin/SanginResultCard") as GameObject;
+        Card_r = ( GameObject )Resources.Load ("Prefab/Sangin/SanginResultCard");
         Card = ( GameObject )Instantiate ( Resources.Load ("Prefab/Sangin/SanginResultCard") as GameObject );
         Card.transform.SetParent(GameObject.Find("Main_panel").transform);
         Card.transform.localScale = Card_r.transform.localScale;

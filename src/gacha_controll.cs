@@ -1657,7 +1657,7 @@ public class gacha_controll : MonoBehaviour
 	public void Btn_SS_ShowInfo()
 	{
 		GameObject.Find ("BGM_cont").GetComponent<audio_controll> ().btn_1 ();
-		CastingWIn_r = (GameObject)(GameObject)Resources.Load ("Prefab/Casting_window");
+		CastingWIn_r = (GameObject)Resources.Load ("Prefab/Casting_window");
 		CastingWIn = (GameObject)Instantiate (Resources.Load ("Prefab/Casting_window"));
 		CastingWIn.transform.SetParent (GameObject.Find ("Main_panel").transform);
 		CastingWIn.transform.localPosition = CastingWIn_r.transform.localPosition;
