@@ -103,7 +103,7 @@ public class Tuto_ResultCard_trainee : MonoBehaviour {
 
 
 				// Step 0 shows the gacha rank letter without the plus or minus.
-				Rank_t [i].text = string.Format ("{0} {1}", (string)gacha_controll.TutoIdolRank [i], LanguageNative.instance.GetText ("Rank"));
+				Rank_t [i].text = string.Format ("{0} {1}", gacha_controll.TutoIdolRank [i], LanguageNative.instance.GetText ("Rank"));
 
 
 				// Plain sprites need the animator off, or it would overwrite the sprite.

@@ -85,8 +85,8 @@ public class inven_idol_controll : MonoBehaviour {
 		string This_SpHair = PlayerPrefs.GetString("IdolSpHair" + This_Idol_N, "");
 		string This_SpClo = PlayerPrefs.GetString("IdolSpClo" + This_Idol_N, "");
 
-		BasicHairID = (string)MainPlayerprefs.BCD_Basic_Hair [This_Idol_N];
-		BasicCloID = (string)MainPlayerprefs.BCD_Basic_Clo [This_Idol_N];
+		BasicHairID = MainPlayerprefs.BCD_Basic_Hair [This_Idol_N];
+		BasicCloID = MainPlayerprefs.BCD_Basic_Clo [This_Idol_N];
 
 		NewHairID = PlayerPrefs.GetString("NewHair" + This_Idol_N);
 		NewCloID = PlayerPrefs.GetString("NewClo" + This_Idol_N);

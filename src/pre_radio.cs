@@ -203,7 +203,7 @@ public class pre_radio : MonoBehaviour {
                 Main_controll._child2 = Resources.Load("schedule/prefab/chat") as GameObject;
                 Main_controll._child = Instantiate(Resources.Load("schedule/prefab/chat") as GameObject) as GameObject;
                 Main_controll._child.transform.SetParent(GameObject.Find("chat_folder").transform);
-                Main_controll._child.transform.localPosition = new Vector3((float)(rX), (float)(rY), (float)(0f));
+                Main_controll._child.transform.localPosition = new Vector3((float)(rX), (float)(rY), 0f);
                 // SetParent keeps world scale by default, so the prefab's own local scale is
                 // copied back after parenting.
                 Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;

@@ -369,7 +369,7 @@ public class sche_result_controll : MonoBehaviour
 
         // The fan buff adds a flat amount of buff/100 fans, cut down to a whole number, e.g. a
         // buff of 250 adds 2.
-        test1 = (float)schedule_controll.total_fan_buff / 100;
+        test1 = schedule_controll.total_fan_buff / 100;
         plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)test1);
         // The fan gain is copied into test2 before bad_controll.fan_N is cleared below. btn_exit
         // adds test2 to every member's fans, so the order matters.

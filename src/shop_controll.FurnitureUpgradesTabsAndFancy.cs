@@ -712,7 +712,7 @@ public partial class shop_controll : MonoBehaviour
             // the formula below (100 * 50,000,000).
             if (Company_controll.Company_Lv >= 100)
             {
-                Gatcha_Living = (long)5000000000;
+                Gatcha_Living = 5000000000;
             }
             else
             {
@@ -806,7 +806,7 @@ public partial class shop_controll : MonoBehaviour
         {
             if (Company_controll.Company_Lv >= 100)
             {
-                Gatcha_Living = (long)5000000000;
+                Gatcha_Living = 5000000000;
             }
             else
             {
