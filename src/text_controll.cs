@@ -59,12 +59,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "7")
 		{
 			Font font = Resources.Load<Font>("Garuda");
-			Canvas[] array2 = array;
-			foreach (Canvas val in array2)
+			foreach (Canvas val in array)
 			{
-				Text[] componentsInChildren = ((Component)val).GetComponentsInChildren<Text>(true);
-				Text[] array3 = componentsInChildren;
-				foreach (Text val2 in array3)
+				foreach (Text val2 in ((Component)val).GetComponentsInChildren<Text>(true))
 				{
 					val2.font = font;
 				}
@@ -73,12 +70,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "1" || setting_controll.lang_int == "2" || setting_controll.lang_int == "5" || setting_controll.lang_int == "6")
 		{
 			Font font2 = Resources.Load<Font>("ARIALNB");
-			Canvas[] array4 = array;
-			foreach (Canvas val3 in array4)
+			foreach (Canvas val3 in array)
 			{
-				Text[] componentsInChildren2 = ((Component)val3).GetComponentsInChildren<Text>(true);
-				Text[] array5 = componentsInChildren2;
-				foreach (Text val4 in array5)
+				foreach (Text val4 in ((Component)val3).GetComponentsInChildren<Text>(true))
 				{
 					val4.font = font2;
 				}
@@ -87,12 +81,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "3" || setting_controll.lang_int == "4" || setting_controll.lang_int == "8" || setting_controll.lang_int == "9")
 		{
 			Font font3 = Resources.Load<Font>("ARIALNB");
-			Canvas[] array6 = array;
-			foreach (Canvas val5 in array6)
+			foreach (Canvas val5 in array)
 			{
-				Text[] componentsInChildren3 = ((Component)val5).GetComponentsInChildren<Text>(true);
-				Text[] array7 = componentsInChildren3;
-				foreach (Text val6 in array7)
+				foreach (Text val6 in ((Component)val5).GetComponentsInChildren<Text>(true))
 				{
 					val6.font = font3;
 				}
@@ -113,12 +104,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "7")
 		{
 			Font font = Resources.Load<Font>("Garuda");
-			Canvas[] array2 = array;
-			foreach (Canvas val in array2)
+			foreach (Canvas val in array)
 			{
-				Text[] componentsInChildren = ((Component)val).GetComponentsInChildren<Text>(true);
-				Text[] array3 = componentsInChildren;
-				foreach (Text val2 in array3)
+				foreach (Text val2 in ((Component)val).GetComponentsInChildren<Text>(true))
 				{
 					val2.font = font;
 				}
@@ -127,12 +115,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "1" || setting_controll.lang_int == "2")
 		{
 			Font font2 = Resources.Load<Font>("ARIALNB");
-			Canvas[] array4 = array;
-			foreach (Canvas val3 in array4)
+			foreach (Canvas val3 in array)
 			{
-				Text[] componentsInChildren2 = ((Component)val3).GetComponentsInChildren<Text>(true);
-				Text[] array5 = componentsInChildren2;
-				foreach (Text val4 in array5)
+				foreach (Text val4 in ((Component)val3).GetComponentsInChildren<Text>(true))
 				{
 					val4.font = font2;
 				}
@@ -141,12 +126,9 @@ public class text_controll : MonoBehaviour
 		if (setting_controll.lang_int == "3" || setting_controll.lang_int == "4" || setting_controll.lang_int == "8" || setting_controll.lang_int == "9" || setting_controll.lang_int == "5" || setting_controll.lang_int == "6")
 		{
 			Font font3 = Resources.Load<Font>("ARIALNB");
-			Canvas[] array6 = array;
-			foreach (Canvas val5 in array6)
+			foreach (Canvas val5 in array)
 			{
-				Text[] componentsInChildren3 = ((Component)val5).GetComponentsInChildren<Text>(true);
-				Text[] array7 = componentsInChildren3;
-				foreach (Text val6 in array7)
+				foreach (Text val6 in ((Component)val5).GetComponentsInChildren<Text>(true))
 				{
 					val6.font = font3;
 				}
