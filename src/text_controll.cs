@@ -61,7 +61,7 @@ public class text_controll : MonoBehaviour
 			Font font = Resources.Load<Font>("Garuda");
 			foreach (Canvas val in array)
 			{
-				foreach (Text val2 in ((Component)val).GetComponentsInChildren<Text>(true))
+				foreach (Text val2 in val.GetComponentsInChildren<Text>(true))
 				{
 					val2.font = font;
 				}
@@ -72,7 +72,7 @@ public class text_controll : MonoBehaviour
 			Font font2 = Resources.Load<Font>("ARIALNB");
 			foreach (Canvas val3 in array)
 			{
-				foreach (Text val4 in ((Component)val3).GetComponentsInChildren<Text>(true))
+				foreach (Text val4 in val3.GetComponentsInChildren<Text>(true))
 				{
 					val4.font = font2;
 				}
@@ -83,7 +83,7 @@ public class text_controll : MonoBehaviour
 			Font font3 = Resources.Load<Font>("ARIALNB");
 			foreach (Canvas val5 in array)
 			{
-				foreach (Text val6 in ((Component)val5).GetComponentsInChildren<Text>(true))
+				foreach (Text val6 in val5.GetComponentsInChildren<Text>(true))
 				{
 					val6.font = font3;
 				}
@@ -106,7 +106,7 @@ public class text_controll : MonoBehaviour
 			Font font = Resources.Load<Font>("Garuda");
 			foreach (Canvas val in array)
 			{
-				foreach (Text val2 in ((Component)val).GetComponentsInChildren<Text>(true))
+				foreach (Text val2 in val.GetComponentsInChildren<Text>(true))
 				{
 					val2.font = font;
 				}
@@ -117,7 +117,7 @@ public class text_controll : MonoBehaviour
 			Font font2 = Resources.Load<Font>("ARIALNB");
 			foreach (Canvas val3 in array)
 			{
-				foreach (Text val4 in ((Component)val3).GetComponentsInChildren<Text>(true))
+				foreach (Text val4 in val3.GetComponentsInChildren<Text>(true))
 				{
 					val4.font = font2;
 				}
@@ -128,7 +128,7 @@ public class text_controll : MonoBehaviour
 			Font font3 = Resources.Load<Font>("ARIALNB");
 			foreach (Canvas val5 in array)
 			{
-				foreach (Text val6 in ((Component)val5).GetComponentsInChildren<Text>(true))
+				foreach (Text val6 in val5.GetComponentsInChildren<Text>(true))
 				{
 					val6.font = font3;
 				}
