@@ -55,37 +55,37 @@ public class text_controll : MonoBehaviour
 	{
 		// Only canvases that are active now are found, so a screen created later needs its own
 		// call, like CustomProcess_2.
-		Canvas[] array = FindObjectsOfType<Canvas>();
+		Canvas[] canvases = FindObjectsOfType<Canvas>();
 		if (setting_controll.lang_int == "7")
 		{
 			Font font = Resources.Load<Font>("Garuda");
-			foreach (Canvas val in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val2 in val.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val2.font = font;
+					label.font = font;
 				}
 			}
 		}
 		if (setting_controll.lang_int == "1" || setting_controll.lang_int == "2" || setting_controll.lang_int == "5" || setting_controll.lang_int == "6")
 		{
 			Font font2 = Resources.Load<Font>("ARIALNB");
-			foreach (Canvas val3 in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val4 in val3.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val4.font = font2;
+					label.font = font2;
 				}
 			}
 		}
 		if (setting_controll.lang_int == "3" || setting_controll.lang_int == "4" || setting_controll.lang_int == "8" || setting_controll.lang_int == "9")
 		{
 			Font font3 = Resources.Load<Font>("ARIALNB");
-			foreach (Canvas val5 in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val6 in val5.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val6.font = font3;
+					label.font = font3;
 				}
 			}
 		}
@@ -100,37 +100,37 @@ public class text_controll : MonoBehaviour
 	/// </summary>
 	public void CustomProcess_2()
 	{
-		Canvas[] array = FindObjectsOfType<Canvas>();
+		Canvas[] canvases = FindObjectsOfType<Canvas>();
 		if (setting_controll.lang_int == "7")
 		{
 			Font font = Resources.Load<Font>("Garuda");
-			foreach (Canvas val in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val2 in val.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val2.font = font;
+					label.font = font;
 				}
 			}
 		}
 		if (setting_controll.lang_int == "1" || setting_controll.lang_int == "2")
 		{
 			Font font2 = Resources.Load<Font>("ARIALNB");
-			foreach (Canvas val3 in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val4 in val3.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val4.font = font2;
+					label.font = font2;
 				}
 			}
 		}
 		if (setting_controll.lang_int == "3" || setting_controll.lang_int == "4" || setting_controll.lang_int == "8" || setting_controll.lang_int == "9" || setting_controll.lang_int == "5" || setting_controll.lang_int == "6")
 		{
 			Font font3 = Resources.Load<Font>("ARIALNB");
-			foreach (Canvas val5 in array)
+			foreach (Canvas canvas in canvases)
 			{
-				foreach (Text val6 in val5.GetComponentsInChildren<Text>(true))
+				foreach (Text label in canvas.GetComponentsInChildren<Text>(true))
 				{
-					val6.font = font3;
+					label.font = font3;
 				}
 			}
 		}
