@@ -50,8 +50,8 @@ public class sche_result_controll : MonoBehaviour
     /// </summary>
     public long rank_spending_money; // 멤버당 식비
 
-    private float test1; //float
-    private int test2; //int
+    private float buffFans; //float
+    private int fanGain; //int
     public Text iron_t;
     public Text brick_t;
     public Text apple_t;
@@ -369,11 +369,11 @@ public class sche_result_controll : MonoBehaviour
 
         // The fan buff adds a flat amount of buff/100 fans, cut down to a whole number, e.g. a
         // buff of 250 adds 2.
-        test1 = schedule_controll.total_fan_buff / 100;
-        plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)test1);
-        // The fan gain is copied into test2 before bad_controll.fan_N is cleared below. btn_exit
-        // adds test2 to every member's fans, so the order matters.
-        test2 = bad_controll.fan_N + (int)test1;
+        buffFans = schedule_controll.total_fan_buff / 100;
+        plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)buffFans);
+        // The fan gain is copied into fanGain before bad_controll.fan_N is cleared below. btn_exit
+        // adds fanGain to every member's fans, so the order matters.
+        fanGain = bad_controll.fan_N + (int)buffFans;
 
         // With the EXP buff the figure shown is twice the four weekly totals. btn_exit gives the
         // company three times the sum under the same buff.
@@ -399,7 +399,7 @@ public class sche_result_controll : MonoBehaviour
         // again.
         bad_controll.fan_N = 0;
 
-        test1 = 0;
+        buffFans = 0;
     }
 
     public void change_lang()
@@ -889,19 +889,19 @@ public class sche_result_controll : MonoBehaviour
             PlayerPrefs.SetFloat("Me_Idol_HP_" + schedule_controll.IDolNumberslist[i], schedule_controll.Idol_HP[i]);
             PlayerPrefs.SetFloat("Me_Idol_HPmax_" + schedule_controll.IDolNumberslist[i], schedule_controll.Idol_HPMax[i]);
 
-            // Before saving, each member's fans are changed by the month's gain (test2). Totals
+            // Before saving, each member's fans are changed by the month's gain (fanGain). Totals
             // above 9×10^17 are held at that cap so the string stays within long range.
-            if (test2 + (long)_strToFloat > 900000000000000000)
+            if (fanGain + (long)_strToFloat > 900000000000000000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", "900000000000000000");
             }
-            else if (test2 + (long)_strToFloat < -10000)
+            else if (fanGain + (long)_strToFloat < -10000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", "-10000");
             }
             else
             {
-                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", (test2 + (long)_strToFloat).ToString());
+                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[i] + "_fan", (fanGain + (long)_strToFloat).ToString());
             }
         }
         _dg.text = string.Format("{0}", "23");
@@ -956,8 +956,8 @@ public class sche_result_controll : MonoBehaviour
                 IndolObj.GetComponent<Select_IdolInOffice>().SettingHPrefs();
         }
         _dg.text = string.Format("{0}", "23_4");
-        // test2 is cleared only after every member's fans have been updated with it.
-        test2 = 0;
+        // fanGain is cleared only after every member's fans have been updated with it.
+        fanGain = 0;
         _dg.text = string.Format("{0}", "24");
         if (Tutorial_controll.Tutorial_N == 0)
         {
