@@ -814,18 +814,18 @@ public class AhYukDae : MonoBehaviour
 	public void CompareScore()
 	{
 		// Both result texts must hold whole numbers, or int.Parse throws.
-		int num = int.Parse(EnemyResult_t.text);
-		int num2 = int.Parse(Me_Result_t.text);
+		int enemyScore = int.Parse(EnemyResult_t.text);
+		int myScore = int.Parse(Me_Result_t.text);
 		Btn_img.GetComponent<Image>().color = Color.gray;
-		if (num2 > num)
+		if (myScore > enemyScore)
 		{
 			Game_Finish_win();
 		}
-		if (num2 < num)
+		if (myScore < enemyScore)
 		{
 			Game_Finish_lose();
 		}
-		if (num2 == num)
+		if (myScore == enemyScore)
 		{
 			Game_Finish_draw();
 		}
