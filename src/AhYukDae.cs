@@ -472,53 +472,53 @@ public class AhYukDae : MonoBehaviour
 
 	public void GetAllFanAverage()
 	{
-		long num = 0L;
+		long totalFans = 0L;
 		for (int i = 0; i < NumofIdols; i++)
 		{
-			string text = setIdolsinOffice.Idol_Numbers[i];
-			string text2 = PlayerPrefs.GetString("Char_N_" + text + "_fan");
+			string idolNumber = setIdolsinOffice.Idol_Numbers[i];
+			string fanText = PlayerPrefs.GetString("Char_N_" + idolNumber + "_fan");
 			// float.Parse throws on an empty or non-numeric stored fan string. Each member's fan
 			// count is truncated to a whole number before it is added to the total.
-			float num2 = float.Parse(text2);
-			num += (long)num2;
+			float memberFans = float.Parse(fanText);
+			totalFans += (long)memberFans;
 		}
 		// Integer division of the long total by NumofIdols truncates before the float conversion,
 		// so NumofIdols must be at least 1 or this throws. For example, fans of 1500 and 2700 sum
 		// to 4200; 4200 / 2 = 2100, which lands in rank "d".
-		float num3 = num / NumofIdols;
-		PlayerPrefs.SetString("AllFanAverage_" + IdolGroup.NowGroup_N, num3.ToString());
+		float averageFans = totalFans / NumofIdols;
+		PlayerPrefs.SetString("AllFanAverage_" + IdolGroup.NowGroup_N, averageFans.ToString());
 		// The bands are half-open and contiguous from 0 upward, so every non-negative average gets
 		// exactly one rank. A negative average matches none and leaves GroupRank at its previous
 		// value.
-		if (num3 >= 0f && num3 < 1000f)
+		if (averageFans >= 0f && averageFans < 1000f)
 		{
 			GroupRank = "f";
 		}
-		if (num3 >= 1000f && num3 < 30000f)
+		if (averageFans >= 1000f && averageFans < 30000f)
 		{
 			GroupRank = "d";
 		}
-		if (num3 >= 30000f && num3 < 200000f)
+		if (averageFans >= 30000f && averageFans < 200000f)
 		{
 			GroupRank = "c";
 		}
-		if (num3 >= 200000f && num3 < 3000000f)
+		if (averageFans >= 200000f && averageFans < 3000000f)
 		{
 			GroupRank = "b";
 		}
-		if (num3 >= 3000000f && num3 < 2E+07f)
+		if (averageFans >= 3000000f && averageFans < 2E+07f)
 		{
 			GroupRank = "a";
 		}
-		if (num3 >= 2E+07f && num3 < 2E+08f)
+		if (averageFans >= 2E+07f && averageFans < 2E+08f)
 		{
 			GroupRank = "s";
 		}
-		if (num3 >= 2E+08f && num3 < 2E+09f)
+		if (averageFans >= 2E+08f && averageFans < 2E+09f)
 		{
 			GroupRank = "ss";
 		}
-		if (num3 >= 2E+09f)
+		if (averageFans >= 2E+09f)
 		{
 			GroupRank = "p";
 		}
