@@ -191,14 +191,14 @@ public class norveno_contect : MonoBehaviour
 		// The group's average fan count is stored as a string. It is parsed as a float and then
 		// truncated to a long to pick the offer tier.
 		string s = PlayerPrefs.GetString("AllFanAverage_" + IdolGroup.NowGroup_N);
-		float num = float.Parse(s);
-		long num2 = (long)num;
+		float parsedAverage = float.Parse(s);
+		long averageFans = (long)parsedAverage;
 		this.name = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
 		// The tiers are half-open ranges with no gaps from 0 upward: [0,1000), [1000,30000),
 		// [30000,200000), [200000,3000000), [3000000,20000000), [20000000,200000000),
 		// [200000000,2000000000) and [2000000000,∞). A negative average matches no tier, and
 		// contract_text keeps its previous text.
-		if (num2 >= 0L && num2 < 1000L)
+		if (averageFans >= 0L && averageFans < 1000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -217,7 +217,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("We've seen the possibilities {0} have, even though you're still new.", this.name);
 			}
 		}
-		if (num2 >= 1000L && num2 < 30000L)
+		if (averageFans >= 1000L && averageFans < 30000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -236,7 +236,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("It's a pleasure to take {0} as the model of the Rising Star. I hope we can have a good chance with each other.", this.name);
 			}
 		}
-		if (num2 >= 30000L && num2 < 200000L)
+		if (averageFans >= 30000L && averageFans < 200000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -255,7 +255,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("I thought it would be great if {0} could be a model of our product. Because {0} are popular among young people.", this.name);
 			}
 		}
-		if (num2 >= 200000L && num2 < 3000000L)
+		if (averageFans >= 200000L && averageFans < 3000000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -274,7 +274,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("We are pleased to meet {0} as our model, who is currently in the midst of a popularity boom.", this.name);
 			}
 		}
-		if (num2 >= 3000000L && num2 < 20000000L)
+		if (averageFans >= 3000000L && averageFans < 20000000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -293,7 +293,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("Hello. We are norveno-cupban team in Hangyeol Foods.", this.name);
 			}
 		}
-		if (num2 >= 20000000L && num2 < 200000000L)
+		if (averageFans >= 20000000L && averageFans < 200000000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -312,7 +312,7 @@ public class norveno_contect : MonoBehaviour
 				this.contract_text.text = string.Format("We appreciate that {0}, a sensation in Asia, have become our models.", this.name);
 			}
 		}
-		if (num2 >= 200000000L && num2 < 2000000000L)
+		if (averageFans >= 200000000L && averageFans < 2000000000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
@@ -333,7 +333,7 @@ public class norveno_contect : MonoBehaviour
 		}
 		// The top tier has no upper bound. Any average from two billion up, including very large
 		// float values, lands here.
-		if (num2 >= 2000000000L)
+		if (averageFans >= 2000000000L)
 		{
 			if (setting_controll.lang_int == "1")
 			{
