@@ -6,9 +6,8 @@ public partial class IDOLHOME : MonoBehaviour {
 	public void Real_btn_Table(){
 		if(Table_Food_Img.gameObject.activeInHierarchy){
 			GameObject.Find("BGM_cont").GetComponent<audio_controll>().Increase_bell_1();
-			// Kitchen sets 0 and 1 have one table seat. That seat is not checked for use, so a
-			// second idol replaces the first in Table_Idol[0] while the first one's timers are
-			// still pending.
+			// Kitchen sets 0 and 1 have one table seat. btn_Table calls this only while that seat
+			// is free.
 			if(Kitchen_Fur_N<2){
 				
 				Table_Idol[0]=SelectedIdol_Obj;//アイドルを現在テーブルを使っているアイドルに格納
