@@ -394,8 +394,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -370;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_2"))
-                        InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -415,8 +413,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -370;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_2"))
-                        InvokeRepeating("fan_Spawn_2", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -456,8 +452,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -440;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_3"))
-                        InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -477,8 +471,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -440;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_3"))
-                        InvokeRepeating("fan_Spawn_3", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -520,8 +512,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -510;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_4"))
-                        InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -541,8 +531,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -510;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_4"))
-                        InvokeRepeating("fan_Spawn_4", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
@@ -582,8 +570,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -580;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_5"))
-                        InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -603,8 +589,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -580;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_5"))
-                        InvokeRepeating("fan_Spawn_5", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
 
             }
@@ -647,8 +631,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_6"))
-                        InvokeRepeating("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -668,8 +650,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_6"))
-                        InvokeRepeating("fan_Spawn_6", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
 
@@ -705,8 +685,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -700;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_7"))
-                        InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -726,8 +704,6 @@ public class pre_audio_star : MonoBehaviour
                 {
                     randomY = -700;
                     fan_position();
-                    if (!IsInvoking("fan_Spawn_7"))
-                        InvokeRepeating("fan_Spawn_7", 1f - 1f * schedule_controll.speed_buff_f, 0.5f - 0.5f * schedule_controll.speed_buff_f);
                 }
             }
         }
