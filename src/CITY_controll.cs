@@ -157,8 +157,8 @@ public class CITY_controll : MonoBehaviour
             step_4();
         }
 
-        brick_t.text = string.Format("{0}", iron_int);
-        iron_t.text = string.Format("{0}", brick_int);
+        brick_t.text = string.Format("{0}", brick_int);
+        iron_t.text = string.Format("{0}", iron_int);
         apple_t.text = string.Format("{0}", apple_int);
     }
     // Use this for initialization

@@ -324,6 +324,20 @@ public class HomeTests
         Assert.True(StandInPlayer.Exceptions == 0, Errors());
     }
 
+    [Fact]
+    public void City_labels_show_each_material_its_own_count()
+    {
+        StartSaved(() =>
+        {
+            PlayerPrefs.SetInt("iron_int", 7);
+            PlayerPrefs.SetInt("brick_int", 5);
+        });
+        Travel("btn_city");
+        CITY_controll city = GameObject.Find("Main_panel/CITY(Clone)").GetComponent<CITY_controll>();
+        Assert.Equal("7", city.iron_t.text);
+        Assert.Equal("5", city.brick_t.text);
+    }
+
     const string Office = "Office_Parent/OFFICE(Clone)";
 
     [Fact]
