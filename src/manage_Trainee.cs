@@ -202,7 +202,9 @@ public class manage_Trainee : MonoBehaviour
 
         }
         // Destroy only takes effect at the end of the frame, so the rebuild is delayed; building
-        // immediately would leave the old boxes alongside the new ones for that frame.
+        // immediately would leave the old boxes alongside the new ones for that frame. A rebuild
+        // still pending is dropped, so several calls in a row build one set of boxes.
+        CancelInvoke("InstantTraineeBoxes");
         Invoke("InstantTraineeBoxes", 0.01f);
     }
 

@@ -257,6 +257,7 @@ public class TraineeTests
         StandInPlayer.Tap("MANAGE(Clone)", "manage_Trainee", "Select_Ok_Btn");
         Confirm();
         Assert.Equal(new[] { "27", "38", "18" }, Roster());
+        Assert.Equal(new[] { "27", "38", "18" }, Boxes(m));       // one box each, not one set per dismissal
 
         StandInPlayer.Tap("MANAGE(Clone)", "manage_Trainee", "SelectAbilityTransfer");
         StandInPlayer.Tap("TraineeBox/1/38", "TraineeBox", "SelectBtn");
@@ -267,6 +268,7 @@ public class TraineeTests
         StandInPlayer.Tap("MANAGE(Clone)", "manage_Trainee", "SelectBtn");
         Confirm();
         Assert.Equal(new[] { "27" }, Roster());
+        Assert.Equal(new[] { "27" }, Boxes(m));
         Assert.Equal(100, PlayerPrefs.GetInt("PlusAbility_i"));
         Assert.Equal(26, NewTopic.NewTopic_N);
         Assert.NotNull(GameObject.Find("NewTopic(Clone)"));
