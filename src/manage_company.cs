@@ -179,7 +179,7 @@ public class manage_company : MonoBehaviour
         //set Group name text
         string GroupName_str = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
 
-        NowGroupName_t.text = string.Format(GroupName_str);
+        NowGroupName_t.text = string.Format("{0}", GroupName_str);
     }
 
     public void SetGroupText()

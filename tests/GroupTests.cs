@@ -206,6 +206,9 @@ public class GroupTests
         Assert.Equal("Star House", PlayerPrefs.GetString("CompanyName"));
         Rename("ChangeFanClubName_Panel_3", "Alphas");
         Assert.Equal("Alphas", PlayerPrefs.GetString("FanClubName_0"));
+        manage_company company = GameObject.Find(Manage).GetComponent<manage_company>();
+        Rename("ChangeGroupName_Panel_3", "Alpha {2}");   // braces are no format items
+        Assert.Equal("Alpha {2}", company.NowGroupName_t.text);
         Tap(Manage, "manage_controll", "btn_idol_P");
         StandInPlayer.Frame();
         Tap("Idol_Member/1", "Idol_Member", "Btn_Click");
