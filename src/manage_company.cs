@@ -256,7 +256,7 @@ public class manage_company : MonoBehaviour
 
         //set Fan club name
         FanClubName = PlayerPrefs.GetString("FanClubName_" + IdolGroup.NowGroup_N);
-        FanClubName_t.text = string.Format(FanClubName);
+        FanClubName_t.text = string.Format("{0}", FanClubName);
 
         //set group rank 
         SetRankImg();

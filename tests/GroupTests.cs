@@ -209,6 +209,8 @@ public class GroupTests
         manage_company company = GameObject.Find(Manage).GetComponent<manage_company>();
         Rename("ChangeGroupName_Panel_3", "Alpha {2}");   // braces are no format items
         Assert.Equal("Alpha {2}", company.NowGroupName_t.text);
+        Rename("ChangeFanClubName_Panel_3", "{Alphas}");
+        Assert.Equal("{Alphas}", company.FanClubName_t.text);
         Tap(Manage, "manage_controll", "btn_idol_P");
         StandInPlayer.Frame();
         Tap("Idol_Member/1", "Idol_Member", "Btn_Click");
