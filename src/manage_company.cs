@@ -179,7 +179,7 @@ public class manage_company : MonoBehaviour
         //set Group name text
         string GroupName_str = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
 
-        NowGroupName_t.text = string.Format(GroupName_str);
+        NowGroupName_t.text = string.Format("{0}", GroupName_str);
     }
 
     public void SetGroupText()
@@ -256,7 +256,7 @@ public class manage_company : MonoBehaviour
 
         //set Fan club name
         FanClubName = PlayerPrefs.GetString("FanClubName_" + IdolGroup.NowGroup_N);
-        FanClubName_t.text = string.Format(FanClubName);
+        FanClubName_t.text = string.Format("{0}", FanClubName);
 
         //set group rank 
         SetRankImg();
