@@ -656,7 +656,7 @@ public class AhYukDae : MonoBehaviour
 			archery_obj.SetActive(true);
 			Hurdle_obj.SetActive(false);
 			Ssireum_obj.SetActive(false);
-			Me_Name_t.text = string.Format(AhYukDae_Select.SelecetedIdol_Name);
+			Me_Name_t.text = string.Format("{0}", AhYukDae_Select.SelecetedIdol_Name);
 			SetEnemyName_Rnadom();
 			LED_t.transform.parent.gameObject.SetActive(false);
 			Archery_LED.SetActive(true);
@@ -683,7 +683,7 @@ public class AhYukDae : MonoBehaviour
 			archery_obj.SetActive(false);
 			Hurdle_obj.SetActive(false);
 			Ssireum_obj.SetActive(true);
-			Ssireumme_name.text = string.Format(AhYukDae_Select.SelecetedIdol_Name);
+			Ssireumme_name.text = string.Format("{0}", AhYukDae_Select.SelecetedIdol_Name);
 			SetEnemyName_Rnadom();
 			LED_t.transform.parent.gameObject.SetActive(true);
 			InvokeRepeating("SetLED_t", 0f, 9f);

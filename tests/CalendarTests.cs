@@ -48,7 +48,7 @@ public class CalendarTests
     [Fact]
     public void Sports_day_in_february_gold_in_archery_pays_gems_exp_fans_passion_and_a_trophy()
     {
-        StartSaved(2, () => PlayerPrefs.SetFloat("Me_Idol_Passion_16", 80));
+        StartSaved(2, () => { PlayerPrefs.SetFloat("Me_Idol_Passion_16", 80); PlayerPrefs.SetString("Me_Idol_stagename16", "St{a}r"); });
         AhYukDae_Select select = OpenSportsDay();
         Assert.Equal(2, select.Idol_parent.transform.childCount);   // a card for each member
 
@@ -61,6 +61,7 @@ public class CalendarTests
         StandInPlayer.Run(6.1f);   // the countdown, then the rival shoots first
         Assert.Null(GameObject.Find(Select));
         AhYukDae game = GameObject.Find(Games).GetComponent<AhYukDae>();
+        Assert.Equal("St{a}r", game.Me_Name_t.text);   // the saved stage name, braces and all
 
         for (int stage = 1; stage <= 3; stage++)
         {
