@@ -113,8 +113,8 @@ public class resultcard_trainee : MonoBehaviour {
                                                                                     text_controll.data[1388][setting_controll.lang_int] + "\n" + text_controll.data[442][setting_controll.lang_int]);
                 // The stage name replaces the language-specific names that change_lang wrote into
                 // both labels.
-                Name_t.text = string.Format(StageName);
-                Name_t_.text = string.Format(StageName);
+                Name_t.text = string.Format("{0}", StageName);
+                Name_t_.text = string.Format("{0}", StageName);
             }
         }
         btn_esc.SetActive(true);
@@ -182,7 +182,7 @@ public class resultcard_trainee : MonoBehaviour {
 
 		// Lines 173–215 run later in this method and overwrite Name_t_ for every code from "1" to
 		// "9", so this value stays only for other codes.
-		if (gacha_controll.TraineeOrMember) Name_t_.text = string.Format(StageName);
+		if (gacha_controll.TraineeOrMember) Name_t_.text = string.Format("{0}", StageName);
 
         casting_comple_text.text = string.Format("{0}", text_controll.data[368][setting_controll.lang_int]);
 

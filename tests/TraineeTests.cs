@@ -97,6 +97,22 @@ public class TraineeTests
     }
 
     [Fact]
+    public void A_drawn_group_member_shows_its_saved_stage_name_on_the_card()
+    {
+        // Every number the audition can draw (0-59) is a member of group 1, each with a stage name holding braces.
+        string[] all = Enumerable.Range(0, 60).Select(i => i.ToString()).ToArray();
+        StartSaved(0, 5000000);
+        Game.Members(1, all);
+        foreach (string n in all) PlayerPrefs.SetString("Me_Idol_stagename" + n, "St{a}r");
+        OpenCasting();
+        Cast("InternetCasting");
+        StandInPlayer.Run(14);   // the draw, the card, then its member text
+
+        Assert.Equal("St{a}r", GameObject.Find("ResultCard_trainee(Clone)").GetComponent<resultcard_trainee>().Name_t.text);
+        Assert.Equal(0, StandInPlayer.Exceptions);
+    }
+
+    [Fact]
     public void Casting_is_refused_with_a_notice_when_money_is_short_or_the_roster_is_full()
     {
         StartSaved(9999, 100000000, Enumerable.Range(0, 28).Select(i => i.ToString()).ToArray());
