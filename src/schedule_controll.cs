@@ -2712,13 +2712,12 @@ public class schedule_controll : MonoBehaviour
                 month_save();
             }
 
-            // An empty roll here records 5 slots, but the list is given the 4-slot size, 1566.1
-            // tall.
+            // An empty roll shrinks the list to the 5-slot size and records 5 slots.
             if (rand == 3)
             {
-                GameObject.Find("Group_list").GetComponent<RectTransform>().sizeDelta = new Vector2(1732.9f, 1566.1f);
+                GameObject.Find("Group_list").GetComponent<RectTransform>().sizeDelta = new Vector2(1732.9f, 1947.9f);
                 GameObject.Find("Group_list").GetComponent<RectTransform>()
-                    .localPosition = new Vector3(-1.5f, -122.65f, 0f);
+                    .localPosition = new Vector3(-1.5f, -348.8f, 0f);
                 group_N_int = 5;
             }
         }

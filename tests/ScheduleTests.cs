@@ -393,6 +393,25 @@ public class ScheduleTests
         Clean();
     }
 
+    // An A-rank month whose sixth group offer rolls empty lists five offers, sized as its reopening lays them out.
+    [Fact]
+    public void An_A_rank_month_with_an_empty_sixth_offer_keeps_its_list_size_when_reopened()
+    {
+        StartWithGroup();
+        StandInPlayer.SetSeed(5);   // a month whose sixth offer stays empty
+        foreach (string n in Idols) PlayerPrefs.SetString("Char_N_" + n + "_fan", "3000000");
+        OpenSchedule();
+        Assert.Equal("A", schedule_controll.GroupRank_str);
+        Assert.Equal(0, GameObject.Find("G_6").transform.childCount);
+        Vector2 first = GameObject.Find("Group_list").GetComponent<RectTransform>().sizeDelta;
+        StandInPlayer.Tap(Sched.TrimEnd('/'), "schedule_controll", "btn_exit");
+        StandInPlayer.Frame();
+        OpenSchedule();
+        Assert.Equal(0, GameObject.Find("G_6").transform.childCount);
+        Assert.Equal(GameObject.Find("Group_list").GetComponent<RectTransform>().sizeDelta, first);
+        Clean();
+    }
+
     [Fact]
     public void A_fourth_groups_planned_pay_is_reloaded_when_its_schedule_reopens()
     {
